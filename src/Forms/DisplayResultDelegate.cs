@@ -1,0 +1,14 @@
+using AT.Products;
+using AT.Products.Media;
+using AT.Products.Arithmetic;
+using AT.Alignment.Pointset;
+using AT.Users.Workflow;
+using AT.Alignment;
+
+namespace AT.Workflow.Forms
+{
+    /// <summary>
+    /// Called to show the result carried by one FocusFrame.
+    /// </summary>
+    public delegate void DisplayResultDelegate(FocusFrame frame);
+}

@@ -1,0 +1,20 @@
+using AT.Exposure;
+using AT.Kernel;
+using AT.Workflow.Forms;
+using AT.Alignment.Pointset;
+using AT.Core;
+
+namespace AT.Workflow.Forms
+{
+    public delegate void EventMessage(string message);
+
+    /// <summary>
+    /// Run state for a workflow step: normal, suspended or aborted.
+    /// </summary>
+    public enum EventState
+    {
+        Normal,
+        Suspend,
+        Abort
+    }
+}

@@ -1,0 +1,5 @@
+using Picasso.Auto;
+
+namespace Storm.Defect
+{
+}

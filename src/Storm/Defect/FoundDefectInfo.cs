@@ -1,0 +1,6 @@
+using Picasso.Auto;
+using Picasso.UI.Winform;
+
+namespace Storm.Defect
+{ 
+}
