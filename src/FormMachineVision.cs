@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using AT.Workflow.WinForms;
 
 using Infragistics.Win.UltraWinToolbars;
 
@@ -57,7 +58,7 @@ namespace AT.Workflow
 			tools.Ribbon.Tabs["ribbonAction"].Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.ribbonAction.Name");
 			tools.Ribbon.Tabs["ribbonAction"].Groups["ribbonGroupGeneral"].Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.ribbonAction.GroupGeneral");
 			tools.Ribbon.Tabs["ribbonAction"].Groups["ribbonGroupResult"].Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.ribbonAction.ribbonGroupResult");
-			tools.Tools["btnExtract"].SharedProps.Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.Tools.btnRefine");
+			tools.Tools["btnExtract"].SharedProps.Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.Tools.btnExtract");
 			tools.Tools["btnPosition"].SharedProps.Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.Tools.btnPosition");
 			tools.Tools["btnPositions"].SharedProps.Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.Tools.btnPositions");
 			tools.Tools["textPosition"].SharedProps.Caption = ATX.Globalization.RX.GetString("AT.Workflow.Forms.Tools.textPosition");

@@ -1,6 +1,5 @@
 using AT.Kernel;
 using AT.Products.Devices;
-using AT.Products.Roles;
 using Infragistics.Win.UltraWinToolbars;
 using System;
 using System.ComponentModel;
@@ -8,18 +7,13 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Drawing;
 using AT.Settings;
-using AT.Products.Port.Message;
 using System.Collections.Generic;
 using System.Runtime.Remoting.Messaging;
-using AT.Products.Port;
 using AT.Workflow.Tools;
-using AT.Products.Port.SubstrateMapping;
-using AT.Workflow.Job;
 using AT.MachineVision.Common;
 using AT.WaferStage.Common;
 using AT.Products;
 using AT.Misc;
-using AT.Workflow.Event;
 
 namespace AT.Workflow
 {
@@ -35,6 +29,8 @@ namespace AT.Workflow
         IluminationLamp lamp530;
         IExposureLamp lamp405;
         ICamera camera;
+        ISwitch plc;
+        IEnvironmentController environment;
 
         #endregion
 
@@ -67,6 +63,8 @@ namespace AT.Workflow
             lamp530 = PluginProvider.QueryPlugin(typeof(IluminationLamp), true) as IluminationLamp;
             lamp405 = PluginProvider.QueryPlugin(typeof(IExposureLamp), true) as IExposureLamp;
             camera = PluginProvider.QueryPlugin(typeof(ICamera), true) as ICamera;
+            plc = PluginProvider.QueryPlugin(typeof(ISwitch), true) as ISwitch;
+            environment = PluginProvider.QueryPlugin(typeof(IEnvironmentController), true) as IEnvironmentController;
         }
 
         #region tool_ToolClick
@@ -183,15 +181,267 @@ namespace AT.Workflow
             }
         }
         #region IntegralModeTestAndFeedback
+        /// <summary>
+        /// The lamp tests use the dosage and power last entered in the 405 tracer.
+        /// </summary>
+        private static TracerInputRember LampTestInput()
+        {
+            return Cache.Get("FormExposureLampTracer_TracerInputRember", new TracerInputRember()) as TracerInputRember;
+        }
+
+        /// <summary>
+        /// Exposes one dose in integral mode with the tracer's input and shows how long the lamp
+        /// took to deliver it.
+        /// </summary>
         private void IntegralModeTestAndFeedback()
         {
-
+            try
+            {
+                var input = LampTestInput();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                lamp405.Integral(input.Dosage, input.Power, 0);
+                MessageService.ShowMessage(string.Format("Integral mode: dosage {0}, power {1}, {2} ms", input.Dosage, input.Power, watch.ElapsedMilliseconds));
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
         }
         #endregion
         #region TimingModeTestAndFeedback
+        /// <summary>
+        /// Opens the lamp at the tracer's power for the time its dosage needs (t = d / p), then
+        /// closes it and shows the time it was open.
+        /// </summary>
         private void TimingModeTestAndFeedback()
         {
+            try
+            {
+                var input = LampTestInput();
+                int milliseconds = (int)(input.Dosage / input.Power * 1000);
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                lamp405.ConstOpen((int)input.Power);
+                System.Threading.Thread.Sleep(milliseconds);
+                lamp405.ConstClose();
+                MessageService.ShowMessage(string.Format("Timing mode: power {0}, {1} ms planned, {2} ms open", input.Power, milliseconds, watch.ElapsedMilliseconds));
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+        #endregion
+        #region PLC outputs
+        private static readonly SwitchDevice[] TowerLights = { SwitchDevice.RedLight, SwitchDevice.Yellowlight, SwitchDevice.GreenLight };
 
+        private void OpenTower()
+        {
+            SwitchOutputs(true, TowerLights);
+        }
+
+        private void CloseTower()
+        {
+            SwitchOutputs(false, TowerLights);
+        }
+
+        private void OpenElectromagnetism()
+        {
+            SwitchOutputs(true, SwitchDevice.Electromagnet);
+        }
+
+        private void CloseElectromagnetism()
+        {
+            SwitchOutputs(false, SwitchDevice.Electromagnet);
+        }
+
+        private void OpenBuzzer()
+        {
+            SwitchOutputs(true, SwitchDevice.Buzzer);
+        }
+
+        private void CloseBuzzer()
+        {
+            SwitchOutputs(false, SwitchDevice.Buzzer);
+        }
+
+        /// <summary>
+        /// A missing PLC ends in the catch and is shown, like the other devices of this window.
+        /// </summary>
+        private void SwitchOutputs(bool open, params SwitchDevice[] devices)
+        {
+            try
+            {
+                foreach (var device in devices)
+                {
+                    if (open)
+                        plc.Open(device);
+                    else
+                        plc.Close(device);
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+        #endregion
+        #region EnvironmentTestAndFeedback
+        private void EnvironmentTestAndFeedback()
+        {
+            try
+            {
+                MessageService.ShowMessage(string.Format("Temperature: {0:F2} °C, humidity: {1:F1} %", environment.Temperature, environment.Humidity));
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+        #endregion
+        #region DMD patterns
+        /// <summary>
+        /// Shows a box-in-box pattern (an outer frame and an inner square) on the DMD, then exposes
+        /// it once with the tracer's dosage and power.
+        /// </summary>
+        private void BoxInBoxExposureTest()
+        {
+            try
+            {
+                var input = LampTestInput();
+                DisplayPattern("boxinbox", g =>
+                {
+                    g.DrawRectangle(new Pen(Color.White, 20), 200, 200, DmdWidth - 400, DmdHeight - 400);
+                    g.FillRectangle(Brushes.White, DmdWidth / 2 - 100, DmdHeight / 2 - 100, 200, 200);
+                });
+                lamp405.Integral(input.Dosage, input.Power, 0);
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+
+        private void OpenSinglePixel()
+        {
+            try
+            {
+                DisplayPattern("singlepixel", g => g.FillRectangle(Brushes.White, DmdWidth / 2, DmdHeight / 2, 1, 1));
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+
+        private void CloseSinglePixel()
+        {
+            try
+            {
+                DisplayPattern("dark", g => { });
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+
+        private const int DmdWidth = 1920;
+        private const int DmdHeight = 1080;
+
+        /// <summary>
+        /// Draws white on black at the DMD's size, saves it as a bmp beside the program and waits
+        /// until the DMD shows it.
+        /// </summary>
+        private void DisplayPattern(string name, Action<Graphics> draw)
+        {
+            string fileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".bmp");
+            using (var bitmap = new Bitmap(DmdWidth, DmdHeight))
+            {
+                using (var g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.Black);
+                    draw(g);
+                }
+                bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            dmd.WaitDone(dmd.Display(fileName));
+        }
+        #endregion
+        #region Stage tests
+        private const int StageTestCount = 10;
+        private const double StageTestDistance = 10;
+
+        /// <summary>
+        /// Leaves the start point and comes back to it StageTestCount times, and shows the largest
+        /// distance between a return and the start.
+        /// </summary>
+        private void RepeatabilityTest()
+        {
+            try
+            {
+                PointD start = new PointD(stage.GetCurrentPosition("X"), stage.GetCurrentPosition("Y"));
+                double worst = 0;
+                for (int i = 0; i < StageTestCount; i++)
+                {
+                    stage.VectorA(new PointD(start.X + StageTestDistance, start.Y + StageTestDistance));
+                    stage.VectorA(start);
+                    double dx = stage.GetCurrentPosition("X") - start.X;
+                    double dy = stage.GetCurrentPosition("Y") - start.Y;
+                    worst = Math.Max(worst, Math.Sqrt(dx * dx + dy * dy));
+                }
+                MessageService.ShowMessage(string.Format("Repeatability over {0} moves: {1:F6}", StageTestCount, worst));
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+
+        /// <summary>
+        /// Stays where the stage is and samples its position StageTestCount times, 100 ms apart;
+        /// shows the range the position drifted over on each axis.
+        /// </summary>
+        private void StabilizationTest()
+        {
+            try
+            {
+                double minX = double.MaxValue, maxX = double.MinValue, minY = double.MaxValue, maxY = double.MinValue;
+                for (int i = 0; i < StageTestCount; i++)
+                {
+                    double x = stage.GetCurrentPosition("X");
+                    double y = stage.GetCurrentPosition("Y");
+                    minX = Math.Min(minX, x); maxX = Math.Max(maxX, x);
+                    minY = Math.Min(minY, y); maxY = Math.Max(maxY, y);
+                    System.Threading.Thread.Sleep(100);
+                }
+                MessageService.ShowMessage(string.Format("Stabilization: X range {0:F6}, Y range {1:F6}", maxX - minX, maxY - minY));
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+        }
+
+        /// <summary>
+        /// Drives the stage round a hexagon of radius StageTestDistance centred on where it stands,
+        /// then back to the centre.
+        /// </summary>
+        private void MovePolygonTest()
+        {
+            try
+            {
+                PointD center = new PointD(stage.GetCurrentPosition("X"), stage.GetCurrentPosition("Y"));
+                for (int i = 0; i <= 6; i++)
+                {
+                    double angle = Math.PI * 2 * i / 6;
+                    stage.VectorA(new PointD(center.X + StageTestDistance * Math.Cos(angle), center.Y + StageTestDistance * Math.Sin(angle)));
+                }
+                stage.VectorA(center);
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
         }
         #endregion
         #region LoadShutter

@@ -4,12 +4,9 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using BRASAREN.Globalization;
-using AT.ImageBinding.Shared;
 using AT.ImageBinding.Xml;
-using AT.Settings.SubstrateMapping;
 using AT.Misc;
 using AT.Products.Recipes;
-using AT.Products.Library;
 namespace AT.Workflow.Data
 {
     /// <summary>

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using AT.ImageBinding.Xml;
 using AT.Misc;
 using AT.Products.Recipes;
-using AT.Workflow.Shared;
 using BRASAREN.Globalization;
 
 namespace AT.Workflow.Data
@@ -226,8 +225,8 @@ namespace AT.Workflow.Data
 
             XmlSerializer stepperSerializer = new XmlSerializer(typeof(ExposureStepper));
             XmlSerializer lineSerializer = new XmlSerializer(typeof(ExposureLine));
-            // Items go out in Index order; only stepper and line items are written, so scanning
-            // items read from a file are not saved back.
+            XmlSerializer scanningSerializer = new XmlSerializer(typeof(ExposureScanning));
+            // Items go out in Index order: stepper, line and scanning items, as ReadXml reads them.
             foreach (ExposureItem item in items.Values)
             {
                 if (item is ExposureStepper)
@@ -237,6 +236,10 @@ namespace AT.Workflow.Data
                 else if (item is ExposureLine)
                 {
                     lineSerializer.Serialize(writer, item);
+                }
+                else if (item is ExposureScanning)
+                {
+                    scanningSerializer.Serialize(writer, item);
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System.Xml;
 using System.Xml.Serialization;
 using AT.Products.Recipes;
-using Vinci.Data;
 
 namespace AT.Workflow.Data
 {

@@ -12,27 +12,12 @@ using AT.Products.Recipes;
 using AT.Settings;
 using ATX.Globalization;
 using Infragistics.Win.UltraWinEditors;
-using Storm.Command.Common.Dark;
 using Storm.Command.Common.Move;
-using Picasso.UI.WinForm;
-using p=Picasso.UI.WinForm.Popup;
-using Picasso.UI.WinForm.Interaction;
-using Vinci.Data.SDK;
-using Vinci.UI.WinForm;
-using Vinci.UI.WinForm.Logging;
-using Vinci.UI.WinForm.TaskView;
-using Storm.Command.Common.AutoFocus;
 using System.Threading;
-using Storm.Command.Common.Dispatch;
-using Storm.Command.Common.Shutter;
-using Storm.Command.Common.Light;
 using Storm.Command.Common;
-using Storm.Command.Common.Correct;
 using Storm.Die;
 using AT.Kernel;
-using Storm.Command.Common.Illuminate;
 using Storm.Command.Common.AutoWindow;
-using Microsoft.Win32;
 using System.IO;
 namespace AT.Workflow.Forms
 {
@@ -127,6 +112,14 @@ namespace AT.Workflow.Forms
             {
                 errorMessage += nofound.Message + Environment.NewLine;
             }
+            try
+            {
+                dmd = (IDMD)PluginProvider.QueryPlugin(typeof(IDMD), false);
+            }
+            catch (NotFoundException nofound)
+            {
+                errorMessage += nofound.Message + Environment.NewLine;
+            }
 
             try
             {
@@ -180,8 +173,8 @@ namespace AT.Workflow.Forms
         }
 
         /// <summary>
-        /// dmd is never assigned in this class, so this stays null and the DMD methods that test
-        /// for null do nothing.
+        /// Null when the DMD plugin is not found; the DMD methods that test for null then do
+        /// nothing.
         /// </summary>
         public IDMD DMD
         {
@@ -376,10 +369,16 @@ namespace AT.Workflow.Forms
             dmd.WaitDone(dmd.Display(image));
         }
         /// <summary>
-        /// Has no body, so calling it has no effect whatever suspending is.
+        /// Focuses at the current position with the active focus of the current lens and waits
+        /// until it is done. Does nothing without a focus device.
         /// </summary>
         public void FocusHere(bool suspending)
         {
+            if (focus == null) return;
+            focus.SetParameter(focus.GetFocusParameter(SystemLensSetting.CurrentLens));
+            focus.StartFocus();
+            while (focus.IsFocus())
+                Thread.Sleep(50);
         }
 
         /// <summary>

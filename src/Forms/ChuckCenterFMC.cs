@@ -60,7 +60,7 @@ namespace AT.Workflow.Forms
             AlignmentPoint ap2 = GetRotatePoint(new PointD(0, 0), originSetPoint, 0, data);
             AlignmentResult ap2rs = device.SearchMatchPosition(ap2);
             // The R axis is moved to an absolute angle. The predicted search position is then the
-            // previous mark rotated by the same angle.
+            // previous mark rotated by the change of angle.
             device.Stage.MoveA("R", new double[] { data.ChuckCenter.ChuckTinyRotate });
             CheckState();
             Thread.Sleep(1000);
@@ -72,7 +72,7 @@ namespace AT.Workflow.Forms
             device.Stage.MoveA("R", new double[] { -1 * data.ChuckCenter.ChuckTinyRotate });
             CheckState();
             Thread.Sleep(1000);
-            ap2 = GetRotatePoint(new PointD(0, 0), ap3rs.MarkPoint, -1 * data.ChuckCenter.ChuckTinyRotate, data);
+            ap2 = GetRotatePoint(new PointD(0, 0), ap3rs.MarkPoint, -2 * data.ChuckCenter.ChuckTinyRotate, data);
             AlignmentResult ap4rs = device.SearchMatchPosition(ap2);
             CheckState();
             // This rough centre only seeds the prediction for the large rotation below.
@@ -108,13 +108,13 @@ namespace AT.Workflow.Forms
                     DialogResult dialogResult = msgBox.ShowMessage(RX.GetString("AT.Plugin.MachineVision.Alignment.NeedManual"));
                     if (dialogResult == DialogResult.OK)
                     {
-                        // After the operator confirms, the current stage X/Y becomes the new
-                        // reference and the mark is searched there again.
+                        // After the operator confirms, the mark is searched again at the current
+                        // stage X/Y and taken as the rotated mark.
                         originSetPoint = new PointD(device.Stage.GetCurrentPosition("X"), device.Stage.GetCurrentPosition("Y"));
                         alignmentPoint = new AlignmentPoint(originSetPoint, "0", data.ChuckCenter.PatternImage);
                         alignmentPoint.RoughPlane = device.GetCurrentPosition("Z");
-                        result = device.SearchMatchPosition(alignmentPoint);
-                        if (!result.Successed)
+                        ap2Result = device.SearchMatchPosition(alignmentPoint);
+                        if (!ap2Result.Successed)
                         {
                             throw new Exception(RX.GetString("AT.AutoAlignment.Plugins.Alignment.BackSideAlignment.FailureException"));
                         }

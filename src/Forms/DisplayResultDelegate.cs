@@ -1,8 +1,5 @@
 using AT.Products;
-using AT.Products.Media;
 using AT.Products.Arithmetic;
-using AT.Alignment.Pointset;
-using AT.Users.Workflow;
 using AT.Alignment;
 
 namespace AT.Workflow.Forms

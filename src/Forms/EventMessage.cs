@@ -1,8 +1,6 @@
 using AT.Exposure;
 using AT.Kernel;
 using AT.Workflow.Forms;
-using AT.Alignment.Pointset;
-using AT.Core;
 
 namespace AT.Workflow.Forms
 {

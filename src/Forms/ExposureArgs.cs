@@ -582,7 +582,7 @@ namespace AT.Workflow.Forms
                     StringBuilder sb = new StringBuilder(string.Format("(<{0},{1}>", X, Y));
                     foreach (ExposureDosage dose in Dosages)
                     {
-                        sb.AppendFormat("<{0},{1},{2},{3}>", dose.Dosage, dose.Power, dose.Offset, System.IO.Path.GetFileName(dose.Image));
+                        sb.AppendFormat("<{0},{1},{2},{3}>", dose.Dosage, dose.Power, dose.Offset, dose.Image);
                     }
                     sb.Append(")");
                     return sb.ToString();
@@ -1007,14 +1007,13 @@ namespace AT.Workflow.Forms
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            // The editor service is only used as a presence check. The form is shown with its own
-            // ShowDialog, so this works only where the property grid supplies the service. A null
-            // provider throws here.
+            // The form is shown through the property grid's editor service. A null provider throws
+            // here.
             if (provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService)) is
                 System.Windows.Forms.Design.IWindowsFormsEditorService svc)
             {
                 var ed = new FormExposurePointsEditor(value);
-                if (ed.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (svc.ShowDialog(ed) == System.Windows.Forms.DialogResult.OK)
                     return ed.ExposurePoints;
             }
             return value;

@@ -3,6 +3,7 @@ namespace AT.Workflow.Forms
     /// <summary>
     /// 曝光点的格式值
     /// </summary>
+    [System.Flags]
     public enum ExposurePointsFormat
     {
         /// <summary>
@@ -17,5 +18,9 @@ namespace AT.Workflow.Forms
         /// 右上到左下的格式
         /// </summary>
         Format03 = 4,
+        /// <summary>
+        /// 全部格式
+        /// </summary>
+        All = Format01 | Format02 | Format03,
     }
 }

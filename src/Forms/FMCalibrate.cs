@@ -370,13 +370,15 @@ namespace AT.Workflow.Forms
         }
 
         /// <summary>
-        /// Writes the lens settings back unchanged; no projector ratio is stored here.
+        /// Stores the projector ratio with the current lens in "System Lens".
         /// </summary>
         protected override void ConcreteApply()
         {
             CustomSetting sls = SystemSettingsProvider.Query("System Lens");
 
             SystemLensSettings slss = new SystemLensSettings(sls);
+            slss[SystemLensSetting.CurrentLens].DMDRatioX = FM_Parameter.DMDRatio.Result.X;
+            slss[SystemLensSetting.CurrentLens].DMDRatioY = FM_Parameter.DMDRatio.Result.Y;
 
             sls.Clear();
             foreach (string key in slss.Keys)

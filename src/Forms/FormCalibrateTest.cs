@@ -13,6 +13,7 @@ using AT.Misc;
 using AT.Products.Recipes;
 using AT.Kernel;
 using AT.Settings;
+using AT.Workflow.WinForms;
 using AT.Products;
 using AT.Mathematics;
 

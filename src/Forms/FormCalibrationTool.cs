@@ -7,14 +7,12 @@ using AT.Logging;
 using AT.Misc;
 using AT.Kernel;
 using AT.Settings;
+using AT.Workflow.WinForms;
 using AT.Products.Devices;
 using AT.Products.Devices.AutoWindow;
-using AT.Products.Devices.Camera;
 using AT.Products.Arithmetic;
-using AT.Products.Arithmetic.Common;
 using AT.Camera.Common;
 using AT.MachineVision.Common;
-using AT.Products.Recipes.Common;
 using AT.Products.Recipes;
 using AT.Workflow.Workers;
 using Infragistics.Win;
@@ -31,7 +29,7 @@ namespace AT.Workflow.Forms
         /// Every toolbar action goes through this one device object, so the test dialogs and this
         /// form drive the same hardware.
         /// </summary>
-        private readonly CalibrateDevice device = CalibrateDevice.GetInstance();
+        private readonly CalibrateDevice device;
         private readonly TripleEvent evt = new TripleEvent();
         /// <summary>
         /// Tracks the Halt toggle. Its "True"/"False" text is appended to the btnHalt caption key,
@@ -82,6 +80,8 @@ namespace AT.Workflow.Forms
         {
             if (!DesignMode)
                 AT.Kernel.PluginProvider.Initialize();
+            // Taken after the plugins are initialised, so the devices it queries are there.
+            this.device = CalibrateDevice.GetInstance();
             this.InitializeComponent();
             // Has to come after InitializeComponent because panelMatch only exists from that
             // point.
@@ -495,6 +495,7 @@ namespace AT.Workflow.Forms
         {
             try
             {
+                this.device.FocusHere(this.suspending);
             }
             catch (ThreadAbortException)
             { }
@@ -504,9 +505,10 @@ namespace AT.Workflow.Forms
             }
             finally
             {
-                // Lamp and micro-mirrors are switched on again at the textBright level before the
-                // toolbar is unlocked.
-                this.device.OpenLamp(this.GetLampLight());
+                // Lamp and micro-mirrors are switched on again at the textBright level (when one
+                // is entered) before the toolbar is unlocked.
+                if (!string.IsNullOrEmpty(((TextBoxTool)this.tools.Tools["textBright"]).Text.Trim()))
+                    this.device.OpenLamp(this.GetLampLight());
                 this.device.OpenDMD();
                 EnableAllTool();//解锁工具栏
             }

@@ -223,7 +223,7 @@ namespace AT.Workflow.Forms
             // 
             this.tools.DesignerFlags = 1;
             this.tools.DockWithinContainer = this;
-            this.tools.DockWithinContainerBaseType = typeof(FormBase);
+            this.tools.DockWithinContainerBaseType = typeof(AT.Workflow.WinForms.FormBase);
             this.tools.ImageListLarge = this.imageList1;
             this.tools.ImageListSmall = this.imageList1;
             this.tools.MiniToolbar.ToolRowCount = 1;

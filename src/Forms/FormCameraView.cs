@@ -8,9 +8,7 @@ using Infragistics.Win.UltraWinDock;
 using Vinci.Localization;
 using Infragistics.Win.UltraWinStatusBar;
 
-using Microsoft.Win32;
 using System.Drawing;
-using AT.Workflow.DAO;
 using AT.Products;
 using System.Collections.Generic;
 
@@ -139,6 +137,7 @@ namespace AT.Workflow.Forms
             switch (e.Tool.Key)
             {
                 case "AlarmReset":
+                    OnAlarmReset();
                     break;
                 case "OpenCamera":
                     OnOpenCamera(sender, e);

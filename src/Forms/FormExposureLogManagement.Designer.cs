@@ -257,7 +257,7 @@ namespace AT.Workflow.Forms
             // 
             this.tool.DesignerFlags = 1;
             this.tool.DockWithinContainer = this;
-            this.tool.DockWithinContainerBaseType = typeof(FormBase);
+            this.tool.DockWithinContainerBaseType = typeof(AT.Workflow.WinForms.FormBase);
             this.tool.FormDisplayStyle = Infragistics.Win.UltraWinToolbars.FormDisplayStyle.RoundedSizable;
             this.tool.ShowFullMenusDelay = 500;
             popupMenuTool1.SharedProps.Caption = "Array";

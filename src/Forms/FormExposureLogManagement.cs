@@ -4,6 +4,7 @@ using System.Configuration;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using AT.Workflow.WinForms;
 using ATX.Globalization;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
@@ -80,9 +81,21 @@ namespace AT.Workflow.Forms
             }
         }
 
+        /// <summary>
+        /// The order the files of each folder are listed in; null keeps the order they are found in.
+        /// </summary>
+        private Comparison<KeyValuePair<string, FileInfo>> sortComparison;
+
+        private void SortFiles(Comparison<KeyValuePair<string, FileInfo>> comp)
+        {
+            sortComparison = comp;
+            RefreshTree(this.txtFolder.Text);
+        }
+
         private void SortBySize()
         {
             Comparison<KeyValuePair<string, FileInfo>> comp = new Comparison<KeyValuePair<string, FileInfo>>(CompareSize);
+            SortFiles(comp);
         }
 
         private int CompareSize(KeyValuePair<string, FileInfo> x, KeyValuePair<string, FileInfo> y)
@@ -98,6 +111,7 @@ namespace AT.Workflow.Forms
         private void SortByName()
         {
             Comparison<KeyValuePair<string, FileInfo>> comp = new Comparison<KeyValuePair<string, FileInfo>>(CompareFileName);
+            SortFiles(comp);
         }
 
         private int CompareFileName(KeyValuePair<string, FileInfo> x, KeyValuePair<string, FileInfo> y)
@@ -110,6 +124,7 @@ namespace AT.Workflow.Forms
         private void SortByTime()
         {
             Comparison<KeyValuePair<string, FileInfo>> comp = new Comparison<KeyValuePair<string, FileInfo>>(CompareCreateTime);
+            SortFiles(comp);
         }
 
         private int CompareCreateTime(KeyValuePair<string, FileInfo> x, KeyValuePair<string, FileInfo> y)
@@ -258,11 +273,13 @@ namespace AT.Workflow.Forms
                 txtFolder.Text = value ?? Application.StartupPath;
             }
             else
-                this.txtFolder.Text = Application.StartupPath + "\\Exposure";
+                this.txtFolder.Text = Path.Combine(Application.StartupPath, "Exposure");
 
             RefreshTree(this.txtFolder.Text);
             txtContent.Appearance.ForeColor = System.Drawing.Color.Green;
             txtContent.WordWrap = false;
+            // The sort and open tools live in the "treePopup" menu, shown on the tree.
+            tool.SetContextMenuUltra(treeFiles, "treePopup");
         }
 
         private void ExtractAllFiles(string folderName, List<KeyValuePair<string, FileInfo>> fileList, List<KeyValuePair<string, DirectoryInfo>> dirList)
@@ -298,6 +315,8 @@ namespace AT.Workflow.Forms
                 KeyValuePair<string, FileInfo> kvOneFile = new KeyValuePair<string, FileInfo>(file, oneFile);
                 fileList.Add(kvOneFile);
             }
+            if (sortComparison != null)
+                fileList.Sort(sortComparison);
         }
     }
 }

@@ -13,6 +13,8 @@ namespace AT.Workflow.Forms
         public FormExposurePointBuilder()
         {
             InitializeComponent();
+            comboFormatList.ValueChanged += comboFormatList_ValueChanged;
+            btnOK.Click += btnOK_Click;
         }
 
         private string value;
@@ -52,9 +54,54 @@ namespace AT.Workflow.Forms
 
         }
 
+        /// <summary>
+        /// Shows the data tab of the chosen format; the tab keys are the combo's data values.
+        /// </summary>
+        private void comboFormatList_ValueChanged(object sender, EventArgs e)
+        {
+            string key = comboFormatList.Value as string;
+            foreach (string format in new[] { "format01", "format02", "format03" })
+            {
+                this.tabs.Tabs[format].Visible = format == key;
+            }
+            if (key != null)
+            {
+                this.tabs.SelectedTab = this.tabs.Tabs[key];
+            }
+        }
+
+        /// <summary>
+        /// Parses the points typed in the preview in the chosen format and writes them back the
+        /// way the point classes print them; that text becomes Value.
+        /// </summary>
         private void btnGenerate_Click(object sender, EventArgs e)
         {
+            try
+            {
+                switch (comboFormatList.Value as string)
+                {
+                    case "format01":
+                    case "format02":
+                        textPreview.Text = ExposurePoint.ToString(ExposurePoint.ParsePoints(textPreview.Text, 0, 0, 0, null));
+                        break;
+                    case "format03":
+                        textPreview.Text = string.Concat(Array.ConvertAll(ScanPoint.ParsePoints(textPreview.Text), p => p.ToString()));
+                        break;
+                }
+                Value = textPreview.Text;
+                // The keyless Preview tab is the fourth one.
+                this.tabs.SelectedTab = this.tabs.Tabs[3];
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, ATX.Globalization.RX.GetString("AT.Global.Dialog.Caption.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
 
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            Value = textPreview.Text;
+            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using AT.Exposure.ExposurePoints.Extensions;
+using AT.Workflow.WinForms;
 using ATX.Globalization;
 
 namespace AT.Workflow.Forms

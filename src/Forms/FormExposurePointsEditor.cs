@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using AT.Workflow.WinForms;
 
 namespace AT.Workflow.Forms
 {
@@ -98,7 +99,7 @@ namespace AT.Workflow.Forms
             rbOffsetDirectionX.Text = ATX.Globalization.RX.GetString("AT.Workflow.FormExposurePointsEditor.rbOffsetDirectionX");
             rbOffsetDirectionY.Text = ATX.Globalization.RX.GetString("AT.Workflow.FormExposurePointsEditor.rbOffsetDirectionY");
             rbPowerDirectionX.Text = ATX.Globalization.RX.GetString("AT.Workflow.FormExposurePointsEditor.rbPowerDirectionX");
-            rbPowerDirectionY.Text = ATX.Globalization.RX.GetString("AT.Workflow.FormExposurePointsEditor.rbPowerDirectionY ");
+            rbPowerDirectionY.Text = ATX.Globalization.RX.GetString("AT.Workflow.FormExposurePointsEditor.rbPowerDirectionY");
             ugRules.Text = ATX.Globalization.RX.GetString("AT.Workflow.FormExposurePointsEditor.ugRules");
 
             base.TranslateUI();
@@ -169,12 +170,12 @@ namespace AT.Workflow.Forms
         }
 
         /// <summary>
-        /// Unlike the other constructor, this one does not call Initial, so no cached settings are
-        /// loaded.
+        /// Like the other constructor, this one loads the cached settings through Initial.
         /// </summary>
         public FormExposurePointsEditor()
         {
             InitializeComponent();
+            Initial();
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using AT.Products.Media;
 
 namespace AT.Workflow.Forms
 {

@@ -47,6 +47,6 @@ namespace AT.Workflow.PreAlignment
         /// <summary>
         /// home is a params array, so it can be called with zero, one or several points.
         /// </summary>
-        PreAlignmentStatusCode DoPreAlignment(bool warnFlag, params PointD[] home);
+        PreAlignmentStatusCode DoPreAlignment(bool noWarn, params PointD[] home);
     }
 }

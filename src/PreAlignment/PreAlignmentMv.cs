@@ -9,10 +9,8 @@ using AT.Kernel;
 using AT.Exposure;
 using ATX.Globalization;
 using AT.Logging;
-using AT.Products.Com;
 using AT.Products.Arithmetic;
 using AT.Products.Devices;
-using AT.Products.Data;
 
 using AT.Misc;
 using AT.Settings;
@@ -171,11 +169,10 @@ namespace AT.Workflow.PreAlignment
         #region 图像错误
 
         /// <summary>
-        /// This is used as a direct string prefix, so it should end with a separator for the saved
-        /// file names to land inside it.
+        /// The saved images and logs go to the folder subPath inside it.
         /// </summary>
         public string workPath;
-        private string subPath = @"PreAlignmentSave\";
+        private string subPath = @"PreAlignmentSave";
         private int logWriterIndex;
         private string shortFileName;
 		public string WorkPath
@@ -238,8 +235,10 @@ namespace AT.Workflow.PreAlignment
 
             byte[] nativeBinary = NativeImageUtil.ConvertTo8bppQuick((Bitmap)image, image.Size, 0);
             // The image stays locked until the finally block, so the native calls can run while
-            // the bitmap is in use. The stride comes from this lock, not from the 8bpp copy.
+            // the bitmap is in use. The native calls read the 8bpp copy, so its own row length is
+            // the stride they get.
             System.Drawing.Imaging.BitmapData nativeImage = ((Bitmap)image).LockBits(new System.Drawing.Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadWrite, image.PixelFormat);
+            int nativeStride = nativeBinary.Length / image.Height;
             // Pinning keeps the 8bpp buffer from moving while the native code reads it through the
             // raw pointer. It is released in finally, even when an exception is thrown.
             GCHandle binaryHandle = GCHandle.Alloc(nativeBinary, GCHandleType.Pinned);
@@ -247,13 +246,13 @@ namespace AT.Workflow.PreAlignment
             {
                 byte* ptr = (byte*)Marshal.UnsafeAddrOfPinnedArrayElement(nativeBinary, 0).ToPointer();
                 // 比较与白色的差异值(0-255)，比如值为10，图像某位置值207，则差异值为255-207=48,大于10 , 则为黑边 ; 如值为 16，像素值为226，则差异值为255-226=29，大于16，判定为黑边;区分黑白 根据白色差异值 ---48  29 
-                blackSide = MachineVisionAPI.FindDarkBorder(ptr, image.Width, image.Height, nativeImage.Stride, 100, 50, Direction);                         
+                blackSide = MachineVisionAPI.FindDarkBorder(ptr, image.Width, image.Height, nativeStride, 100, 50, Direction);                         
                 LogSuccessInfo("FindDarkBorder "+blackSide.ToString()+"  OK\n");
                 if ((blackSide >= 1) && (blackSide <= 4))
                 {
                     //2, 找分割线                              
                     //点黑密度==10，shu--底部轮廓上本身黑点个数， 0.6--黑点个数除以大轮廓矩形区域 
-                    point_dis = MachineVisionAPI.GetDividingLine(ptr, image.Width, image.Height, nativeImage.Stride, 0.8f, 10, Direction, ref dis_x, ref dis_y, breturn);  
+                    point_dis = MachineVisionAPI.GetDividingLine(ptr, image.Width, image.Height, nativeStride, 0.8f, 10, Direction, ref dis_x, ref dis_y, breturn);  
                     LogSuccessInfo("MiddlePoint:"+dis_x.ToString()+","+dis_y.ToString()+ " OK\n"); 
                 }
             }
@@ -442,14 +441,14 @@ namespace AT.Workflow.PreAlignment
                     {
                         int index = 0;
                         string saveFileName = "";
-                        saveFileName = this.workPath + subPath + index + ".bmp";
+                        saveFileName = Path.Combine(this.workPath, subPath, index + ".bmp");
 
                         //目标不存在
                         while (File.Exists(saveFileName))
                         {
                             index++;
 
-                            saveFileName = this.workPath + subPath + index + ".bmp";
+                            saveFileName = Path.Combine(this.workPath, subPath, index + ".bmp");
                         }
 
                         if (!System.IO.Directory.Exists(Path.GetDirectoryName(saveFileName)))
@@ -479,27 +478,36 @@ namespace AT.Workflow.PreAlignment
         #region 预对准开始
         /// <summary>
         /// Runs the full pre-alignment: right, left, bottom, then top. Any side that is not found
-        /// ends the run early with NOT_FOUND. finishPreAlignment always runs, switching the lamp
-        /// off and sending the stage to zero.
+        /// ends the run early with NOT_FOUND. finishPreAlignment runs after every started run,
+        /// switching the lamp off and sending the stage to zero.
         /// </summary>
         public PreAlignmentStatusCode DoPreAlignment(bool noWarn, params PointD[] homes)
 		{
+			// The move warning and the re-entry guard come before the try, so a cancel or a refused
+			// second run does not reach finishPreAlignment (lamp off, stage home, flag cleared).
+			if (noWarn == false)
+			{
+				if (MessageBox.Show(RX.GetString("AT.Workflow.MoveStageWarning"), RX.GetString("AT.Workflow.MoveStageWarning"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
+				{
+					return PreAlignmentStatusCode.PREALIGNMENT_CANCEL;
+				}
+			}
+			#region 重复调用
+			// This guard stops re-entry while a run is in progress. The flag is cleared in
+			// finishPreAlignment.
+			if (preAlignmenting==true)
+			{
+				MessageBox.Show("preAlignmenting");
+				return PreAlignmentStatusCode.PREALIGNMENT_ERROR;
+			}
+			preAlignmenting = true;
+			#endregion
 			try
 			{
 				if (homes.Length == 0)
 					homePoint = PointD.Empty;
 				else
 					homePoint = homes[0];
-				#region 重复调用
-				// This guard stops re-entry while a run is in progress. The flag is cleared in
-				// finishPreAlignment.
-				if (preAlignmenting==true)
-				{
-					MessageBox.Show("preAlignmenting");
-					return PreAlignmentStatusCode.PREALIGNMENT_ERROR;
-				}
-				preAlignmenting = true;
-				#endregion
 
 				this.shortFileName = "PreAlignment";
 				char[] invalids = Path.GetInvalidFileNameChars();
@@ -509,7 +517,7 @@ namespace AT.Workflow.PreAlignment
 					shortFileName = shortFileName.Replace(c, '_');
 				}
 
-				string savePath = this.workPath + this.subPath + this.shortFileName;
+				string savePath = Path.Combine(this.workPath, this.subPath, this.shortFileName);
 
 				// 创建日志
 				if (!System.IO.Directory.Exists(Path.GetDirectoryName(savePath)))
@@ -519,22 +527,13 @@ namespace AT.Workflow.PreAlignment
 
 				// The log name combines the time and a per-instance counter, so two runs in the
 				// same second still get distinct files.
-				this.logWriter = new StreamWriter(string.Format("{0}\\{1}.{2}.{3}.LOG", this.workPath + this.subPath, this.shortFileName, System.DateTime.Now.ToString("HH_mm_ss"), logWriterIndex++.ToString("000")), false, System.Text.Encoding.Default);
+				this.logWriter = new StreamWriter(string.Format("{0}.{1}.{2}.LOG", savePath, System.DateTime.Now.ToString("HH_mm_ss"), logWriterIndex++.ToString("000")), false, System.Text.Encoding.Default);
 				logWriter.AutoFlush = true;
 
                 WorkflowSetting WSSetting = new WorkflowSetting(SystemSettingsProvider.Query("Workflow Setting"));
                 #region 移动到预对准位置
                 try
 				{
-					if (noWarn == false)
-					{
-						if (MessageBox.Show(RX.GetString("AT.Workflow.MoveStageWarning"), RX.GetString("AT.Workflow.MoveStageWarning"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
-						{
-							// On cancel, the finally block still runs, so the stage is driven to
-							// zero.
-							return PreAlignmentStatusCode.PREALIGNMENT_CANCEL;
-						}
-					}
                     PointV vAppUnload = WSSetting.EnclosedPosition;
                     stageDoneEvent = stage.BeginMoveA("XY", vAppUnload.X,vAppUnload.Y);
 					stage.WaitDone(stageDoneEvent);
@@ -746,6 +745,10 @@ namespace AT.Workflow.PreAlignment
                 // Sends the stage to the origin without waiting for the move to finish.
                 stage.VectorA(new PointD());
 			}
+			if (logWriter != null)
+			{
+				logWriter.Close();
+			}
 		}
 
 
@@ -753,11 +756,11 @@ namespace AT.Workflow.PreAlignment
 		{
             // logWriter is created in DoPreAlignment; logging before the first run would hit a
             // null writer.
-            logWriter.WriteLine("{0} SUCCESSED {1} \r\n", DTime.Now.ToString("HH:mm:ss.ms"), str);
+            logWriter.WriteLine("{0} SUCCESSED {1} \r\n", DTime.Now.ToString("HH:mm:ss.fff"), str);
 		}
 		private void LogErrorInfo(string str)
 		{
-			logWriter.WriteLine("{0} ERROR {1} \r\n", DTime.Now.ToString("HH:mm:ss.ms"), str);
+			logWriter.WriteLine("{0} ERROR {1} \r\n", DTime.Now.ToString("HH:mm:ss.fff"), str);
 		}
 	}
 }

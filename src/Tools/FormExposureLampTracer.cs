@@ -11,21 +11,15 @@ using AT.Kernel;
 using AT.Logging;
 using AT.Misc;
 using AT.Products.Devices;
-using AT.Products.Wafer;
 using AT.Settings;
-using AT.Workflow.Misc.Parser;
+using AT.Workflow.WinForms;
 
-using AT.Exposure.UI;
 using System.Collections.Generic;
 
-using Bach.Job.Common;
 
-using ATX.UI.WinForm.UltraWinGrid;
 
 using AT.Products;
 
-using AT.Workflow.FormWafer.MapData;
-using AT.Exposure.Common;
 using Infragistics.Win.UltraWinTabControl;
 
 namespace AT.Workflow.Tools
@@ -309,7 +303,8 @@ namespace AT.Workflow.Tools
 		{
 			if( ( ( Control )this ).InvokeRequired ){
 				_DelegateAddRow delegateAddRow = new _DelegateAddRow( AddMainRow );
-				this.BeginInvoke( delegateAddRow, new object[]{ dt, repeat, dosage, power, spantime, k } );
+				// Invoke, not BeginInvoke: the trace thread writes the file right after this call.
+				this.Invoke( delegateAddRow, new object[]{ dt, repeat, dosage, power, spantime, k } );
 				return;
 			}
 
@@ -380,7 +375,7 @@ namespace AT.Workflow.Tools
 			this.btnTracer.Text = RX.GetString("AT.Workflow.Tools.FormExposureLampTracer.btnTrace");
 
 			//Table
-			if( table == null ) return;
+			if( table != null ){
 
 			table.Columns["DateTime"].Caption = RX.GetString("AT.Workflow.Tools.FormExposureLampTracer.Tracer.Datetime");
 			table.Columns["Repeat"].Caption = RX.GetString("AT.Workflow.Tools.FormExposureLampTracer.lblRepeat");
@@ -388,6 +383,7 @@ namespace AT.Workflow.Tools
 			table.Columns["Power"].Caption  = RX.GetString("AT.Workflow.Tools.FormExposureLampTracer.lblPower");
 			table.Columns["SpanTime"].Caption  = RX.GetString("AT.Workflow.Tools.FormExposureLampTracer.Tracer.SpanTime");
 			table.Columns["K"].Caption  = RX.GetString("AT.Workflow.Tools.FormExposureLampTracer.Tracer.K");
+			}
 
 			base.TranslateUI();
 		}//end of TranslateUI()
@@ -839,7 +835,7 @@ namespace AT.Workflow.Tools
 			this.btnHelp.Size = new System.Drawing.Size(75, 23);
 			this.btnHelp.TabIndex = 9;
 			this.btnHelp.Text = "Help";
-			this.btnHelp.Visible = false;
+			this.btnHelp.Visible = true;
 			this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
 			// 
 			// progressBar

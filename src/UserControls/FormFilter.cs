@@ -148,7 +148,7 @@ namespace AT.Workflow.UserControls
                 Size s = new Size(defectChart.Width, defectChart.Height);
                 Bitmap bmp = new Bitmap(s.Width, s.Height);
                 defectChart.DrawToBitmap(bmp, new Rectangle(0, 0, s.Width, s.Height));
-                bmp.Save(dlg.FileName);
+                bmp.Save(dlg.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 MessageService.ShowMessage("导出成功!");
             }
         }

@@ -252,8 +252,9 @@ namespace AT.Workflow.UserControls
 
             int rowCnt = m_tableFilterSettings.Rows.Count;
             // Each new range goes just above the last row, so the catch-all stays at the bottom.
-            // With 3 rows, it is inserted at index 2 and the catch-all moves to index 3.
-            m_tableFilterSettings.Rows.InsertAt(newRow, rowCnt - 1);
+            // With 3 rows, it is inserted at index 2 and the catch-all moves to index 3; an empty
+            // table gets it at index 0.
+            m_tableFilterSettings.Rows.InsertAt(newRow, Math.Max(rowCnt - 1, 0));
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using Vinci.Generel.Extensions;
-using Vinci.Localization.Extensions;
 
 using System.Drawing;
 
@@ -11,7 +9,6 @@ using AT.Exposure.Recipes;
 using System.Windows.Forms;
 using System;
 using AT.Exposure.Pitchs;
-using AT.Exposure.Interfaces;
 using AT.Exposure.Data;
 using Storm.Die;
 using AT.Exposure;
@@ -19,9 +16,6 @@ using AT.Misc;
 using AT.Settings;
 using AT.Kernel;
 using AT.Logging;
-using AT.Exposure.PitchLayouts;
-using AT.Exposure.Defines;
-using Picasso.Data;
 using System.ComponentModel;
 using AT.Products;
 using AT.Products.Devices;
@@ -30,7 +24,6 @@ using Picasso.UI.Linkage;
 using AT.Exposure.Forms;
 using AT.Products.Arithmetic;
 using Infragistics.Win.UltraWinGrid;
-using AT.Manage.Contants;
 
 namespace AT.Workflow.UserControls
 {
@@ -455,10 +448,11 @@ namespace AT.Workflow.UserControls
 
             if (count > 0)
             {
-                // count is reset for each column, so the test after the loop sees the last column
-                // scanned. When maxCol − minCol is below 3 the loop does not run and count keeps
-                // the total from the first pass.
-                for (int col = minCol + 1; col < maxCol - 1; col++)
+                // Every column between the first and the last must hold an inspect die: the loop
+                // stops at the first empty column, which the test after it reports. When
+                // maxCol − minCol is below 2 the loop does not run and count keeps the total from
+                // the first pass.
+                for (int col = minCol + 1; col < maxCol; col++)
                 {
                     count = 0;
                     foreach (PitchField[] rowFields in recipe.Pitchs)
@@ -469,6 +463,8 @@ namespace AT.Workflow.UserControls
                                 count++;
                         }
                     }
+                    if (count == 0)
+                        break;
                 }
                 if (count == 0)
                 {
@@ -644,7 +640,7 @@ namespace AT.Workflow.UserControls
 
             SetAlignmentParam();
             Log.Info(this, "WagerLayout", "Move Die Begin");
-            MoveToDie(boundaryField._inner_boundary, boundaryField._die_pos, workflowSetting);
+            MoveToDie(boundaryField._inner_boundary, (enMoveToDie)boundaryField._die_pos, workflowSetting);
             Log.Info(this, "WagerLayout", "Move Die End");
 
             // The die just visited is marked, then the index moves on to the next die.

@@ -5,10 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AT.Workflow.WinForms;
+using AT.Kernel;
 using AT.Misc;
 using AT.Products.Arithmetic;
 using AT.Products.Devices;
-using AT.Products.Exposure;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -20,12 +20,6 @@ using WP.inssl.Source;
 
 namespace AT.Workflow.UserControls
 {
-    public enum enRunAs
-    {
-        ForLoad,
-        ForInspect
-    }
-
     public class ucWaferLoaderNew : AT.Workflow.UserControls.ControlBase
     {
         private IWaferStage m_stage;
@@ -40,6 +34,19 @@ namespace AT.Workflow.UserControls
         private System.Threading.Thread m_ThdQueryPLC = null;
 
         private enRunAs m_runAs = enRunAs.ForInspect;
+
+        public ucWaferLoaderNew()
+        {
+            InitializeComponent();
+            InitCstControl();
+            InitDataTable();
+            // Image 0 is shown while the lot is not in position, image 1 while it is.
+            m_lotStateImg = new Image[] { global::AT.Workflow.Properties.Resources.LOT, global::AT.Workflow.Properties.Resources.LOT2 };
+            m_stage = PluginProvider.QueryPlugin<IWaferStage>();
+            m_plc = PluginProvider.QueryPlugin<ISwitch>();
+            m_LotDataA = WaferInspector.Instance.CassetteA;
+            m_LotDataB = WaferInspector.Instance.CassetteB;
+        }
 
         public bool ManualLoad
         {
@@ -571,7 +578,7 @@ namespace AT.Workflow.UserControls
                     if (!m_bManualLoad)
                     {
                         lotData.Initialize();
-                        m_bLotFinshedExeFlag = false;
+                        m_lotsFinshedExe.Remove(lotData);
                         txtInput.Text = "";
                     }
                 }
@@ -775,7 +782,7 @@ namespace AT.Workflow.UserControls
                             m_plc.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, true);
                         }
 
-                        m_bLotFinshedExeFlag = false;
+                        m_lotsFinshedExe.Remove(lotData);
                     }
                 } else if (lotData.UseState == enLotUseState.Scan_Finished)
                 {
@@ -971,7 +978,7 @@ iActWater);
         //3、LOT 扫描完成
         //4、手动停止该lOT
         //软件重启后第一次检查到LOT已经完成,则执行一次
-        private bool m_bLotFinshedExeFlag = false;
+        private readonly HashSet<LotData> m_lotsFinshedExe = new HashSet<LotData>();
         
         private bool m_bManualLoad = false;
 
@@ -1005,11 +1012,10 @@ iActWater);
             }
             if (finished == total && total > 0)
             {
-                if (!m_bLotFinshedExeFlag )
+                if (m_lotsFinshedExe.Add(_lotData))
                 {
                     _lotData.UseState = enLotUseState.Scan_Finished;
                     EventLotFinished?.Invoke(_lotData, EventArgs.Empty);
-                    m_bLotFinshedExeFlag = true;
                     AT.Logging.Log.Error(this, "ucWaferLoaderNew", "Execute EventLotFinished handle.");
                 }
             }
@@ -1170,7 +1176,7 @@ iActWater);
 
             lot.Mapped = false;
 
-            var mainJob = Vinci.Auto.Job.GetMainJob("0") as IWaferWorkFlow;
+            var mainJob = Vinci.Auto.Job.GetMainJob(Bach.Job.WaferWithoutPrealignment.WaferWithoutPrealignmentJobKeys.WaferWithoutPrealignment.ToString()) as IWaferWorkFlow;
             var opt = new ModelRunOptionBuilder().
                 WithData((List<WaferData>)null, new List<LotData> { lot }).
                 WithWaferSize(lot.WaferSize).ErrorHandler(new Action<Exception>((ex) =>
@@ -1404,7 +1410,7 @@ iActWater);
             if (lotOCRString.ContainsKey(lot.LotID)) lotOCRString.Remove(lot.LotID);
             lotOCRString.Add(lot.LotID, ocrString);
         }
-        private string[] ocrStr { get; set; }
+        private string[] ocrStr { get; set; } = new string[0];
         public void ShowOCRSetting()
         {
             if (hasOCRLayer)

@@ -1,7 +1,6 @@
 using AT.Logging;
 using AT.Misc;
 using AT.Products.Devices;
-using AT.Products.Devices.WaferLoader;
 using Picasso.General;
 using Picasso.General.Model;
 using System;
@@ -21,8 +20,6 @@ using Picasso.Auto.Device;
 using Picasso.Auto.Device.Interface;
 using Picasso.Auto.Device.WaferLoader;
 using AT.Settings;
-using AT.Kernel.MachineVision;
-using AT.MachineVision.Halcon19;
 
 namespace AT.Workflow.UserControls
 {
@@ -91,7 +88,7 @@ namespace AT.Workflow.UserControls
                     ckbWaferId.Enabled = true;
                 }
 
-                if (PluginProvider.QueryPlugin<Alignment>() == null)
+                if (PluginProvider.QueryPlugin<Picasso.Auto.Device.Alignment>() == null)
                 {
                     ckbAlignment.Checked = false;
                     ckbAlignment.Enabled = false;
@@ -450,7 +447,7 @@ namespace AT.Workflow.UserControls
                 // "A" selects fork A; any other text selects fork B.
                 Fork fork = cbArm.SelectedItem.ToString() == "A" ? inspector.CleanLoader.ForkA : inspector.CleanLoader.ForkB;
                 IWaferStage WaferStage = PluginProvider.QueryPlugin<IWaferStage>();
-                Alignment Alignment = PluginProvider.QueryPlugin<Alignment>();
+                Picasso.Auto.Device.Alignment Alignment = PluginProvider.QueryPlugin<Picasso.Auto.Device.Alignment>();
                 switch (loaderAction)
                 {
                     case CleanLoaderAction.Load://上片
@@ -545,7 +542,7 @@ namespace AT.Workflow.UserControls
         private void btnAlignment_Click(object sender, EventArgs e)
         {
             WaferSize waferSize = (WaferSize)Enum.Parse(typeof(WaferSize), cbWaferSize.SelectedItem.ToString());
-            Alignment Alignment = WaferInspector.Instance.Alignment;
+            Picasso.Auto.Device.Alignment Alignment = WaferInspector.Instance.Alignment;
             var wa = Alignment as IConnection;
             wa.Connect();
             // The empty callback means loading onto the aligner triggers no robot action. Run

@@ -1,6 +1,5 @@
 using AT.Products;
 using Infragistics.Win.UltraWinTabControl;
-using Picasso.Tree;
 using System.Windows.Forms;
 
 namespace AT.Workflow.WinForms

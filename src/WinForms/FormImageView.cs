@@ -176,11 +176,12 @@ namespace AT.Workflow.WinForms
                         PluginProvider.RemovePlugin(instanceName, (IPlugin)camera);
                         view.Dispose();
                     }
-                    if (_stage != null)
-                    {
-                        _stage.StatusNotify -= StatusNotify;
-                    }
                 }
+            }
+            // Load subscribes for every view, so every view unsubscribes here.
+            if (_stage != null)
+            {
+                _stage.StatusNotify -= StatusNotify;
             }
         }
 

@@ -24,7 +24,6 @@ using AT.Workflow.Workers;
 using AT.Workflow.Workers.Inspect;
 using Picasso.General.Model;
 using AT.Workflow.UserControls;
-using AT.Job.General;
 using Picasso.General;
 using Storm.Command.Common.AutoWindow;
 namespace AT.Workflow.WinForms
@@ -419,7 +418,7 @@ namespace AT.Workflow.WinForms
             {
                 if (this.InvokeRequired)
                 {
-                    ProgressChangedDelegate method = new ProgressChangedDelegate(currentWorker_ProgressChanged);
+                    Workers.Inspect.ProgressChangedDelegate method = new Workers.Inspect.ProgressChangedDelegate(currentWorker_ProgressChanged);
                     this.BeginInvoke(method, args);
                 }
                 else
@@ -571,7 +570,7 @@ namespace AT.Workflow.WinForms
             }
             else
             {
-                var ds = Storm.DAO.CommonFactory.CreateInstance(Storm.DAO.CommonData.Mysql, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+                var ds = Storm.DAO.CommonFactory.CreateInstance(Storm.DAO.CommonData.MYSQL, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
                 if (ds == null) return;
 
                 string sql = "";

@@ -11,7 +11,6 @@ using ATX.Globalization;
 
 using Vinci.Auto.Enum;
 using Vinci.Localization;
-using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;
@@ -21,45 +20,29 @@ using Infragistics.Win.UltraWinTabbedMdi;
 
 using AT.Camera.Common;
 using AT.Exposure.Pitchs;
-using AT.Exposure.Reference;
 using AT.Exposure.Recipes;
-using AT.Fundamental;
-using AT.Hardware;
-using AT.Job.Device;
-using AT.Job.Filter;
-using AT.Job.FocuserFineAlign;
 using AT.Kernel;
 using AT.Logging;
 using AT.Misc;
 using AT.Products.Devices;
 using AT.Products.Recipes;
 using AT.Settings;
-using AT.System;
-using AT.Vision;
 using AT.WaferStage.Common;
 
 
-using AT.Workflow.Resources;
-using AT.Workflow.Statistics;
 using AT.Workflow.Workers.Inspect;
 
 using Picasso.Auto.Device;
-using Picasso.General.Extension;
 using Picasso.Auto.WorkFlow;
-using Picasso.Control.WPF.IO;
-using Picasso.General.Helper;
 using Picasso.General.Model;
 using Picasso.UI.WPF.Map;
 
 using Storm.Command.Common;
 using Storm.Command.Common.AutoWindow;
 using Storm.Defect;
-using WP.inssl.Dsl;
-using WP.inssl.Dsl.Tasks;
 using WP.inssl.Source;
 
 using Storm.Die;
-using Storm.Generel;
 
 namespace AT.Workflow.WinForms
 {
@@ -183,12 +166,12 @@ namespace AT.Workflow.WinForms
             // robot is available.
             if (radioProduction.Checked)
             {
-                WaferInspector.Instance.InspectMode = enInspectMode.motorize;
+                WaferInspector.Instance.InspectMode = enInspectMode.Auto;
                 currentWorker.IsManualLoad = false;
             }
             else
             {
-                WaferInspector.Instance.InspectMode = enInspectMode.singleAuto;
+                WaferInspector.Instance.InspectMode = enInspectMode.Manual;
                 if (chkJumpAutoLoader.Checked || !m_bRobotAvailable)
                 {
                     currentWorker.IsManualLoad = true;
@@ -261,10 +244,7 @@ namespace AT.Workflow.WinForms
             if (this.InvokeRequired)
             {
                 Action<object, bool> actionDelegate = currentWorker_UpdateUI;
-                // The marshalled call passes the field m_bUpdatingListView instead of the
-                // bUpdateListview argument, so the UI thread sees the form's current refresh flag
-                // rather than the value the worker raised.
-                this.BeginInvoke(actionDelegate, sender, m_bUpdatingListView);
+                this.BeginInvoke(actionDelegate, sender, bUpdateListview);
             }
             else
             {
@@ -845,12 +825,12 @@ namespace AT.Workflow.WinForms
                         #endregion
 
                         string strMsg = "";
-                        if (WaferInspector.Instance.InspectMode == enInspectMode.motorize)
+                        if (WaferInspector.Instance.InspectMode == enInspectMode.Auto)
                         {
                             strMsg = string.Format("当前为连续检测模式,任务启动后,请登记LOT后,系统将开始检测,\r\n" +
                                 "确认执行该操作?");
                         }
-                        else if (WaferInspector.Instance.InspectMode == enInspectMode.singleAuto)
+                        else if (WaferInspector.Instance.InspectMode == enInspectMode.Manual)
                         {
                             if (chkJumpAutoLoader.Checked == true)
                             {
@@ -868,7 +848,7 @@ namespace AT.Workflow.WinForms
                         if (!MessageService.AskQuestion(strMsg, "确认"))
                             return;
 
-                        if(WaferInspector.Instance.InspectMode==enInspectMode.singleAuto)
+                        if(WaferInspector.Instance.InspectMode==enInspectMode.Manual)
                             m_ucSelectWafer.ShowOCRSetting();
 
                         // When a cassette pick fails the flow goes on to the next wafer only if
@@ -885,14 +865,14 @@ namespace AT.Workflow.WinForms
                                 {
                                     case FlowActor.CassetteRead:
                                         AT.Logging.Log.Error(this, "FromInspectWindows", "InspectRecipe():Call HandlerBeforeRun,Enabled Register button.");
-                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot1, true, true);
-                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot2, true, true);
+                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.A, true, true);
+                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.B, true, true);
                                         Global.IsInspecting = true;
                                         break;
                                     case FlowActor.ContinuesInspect:
                                         AT.Logging.Log.Error(this, "FromInspectWindows", "InspectRecipe():Call HandlerBeforeRun,Disable Register button.");
-                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot1, true, false);
-                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot2, true, false);
+                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.A, true, false);
+                                        m_ucSelectWafer.UpdateRegButtonState(enLotID.B, true, false);
                                         Global.IsInspecting = true;
                                         break;
 
@@ -911,8 +891,8 @@ namespace AT.Workflow.WinForms
                                 }
 
                                 //Cassette莫名奇妙使用CompleteMode启动. 需要重置.
-                                m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot1, true, false);
-                                m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot2, true, false);
+                                m_ucSelectWafer.UpdateRegButtonState(enLotID.A, true, false);
+                                m_ucSelectWafer.UpdateRegButtonState(enLotID.B, true, false);
                             })
                             .ContinueAfterInspectError(workflowSetting.InspectOrLoadOnStageFailed == HandlerInspectOrLoadOnStageFailed.Nothing ? true : false);
 
@@ -926,17 +906,16 @@ namespace AT.Workflow.WinForms
                         else
                         {
                             currentWorker.IsManualLoad = false;
-                            // Main job "0" is assumed to be a wafer workflow; if it is not, wf is
-                            // null and RunAsync throws, which is reported by the catch below.
-                            IWaferWorkFlow wf = Vinci.Auto.Job.GetMainJob(string.Format("{0}", 0)) as IWaferWorkFlow;
+                            // The wafer workflow registered by JobRegister runs the loader.
+                            IWaferWorkFlow wf = Vinci.Auto.Job.GetMainJob(Bach.Job.WaferWithoutPrealignment.WaferWithoutPrealignmentJobKeys.WaferWithoutPrealignment.ToString()) as IWaferWorkFlow;
                             jobTask = null;
 
                             switch (WaferInspector.Instance.InspectMode)
                             {
-                                case enInspectMode.motorize:
+                                case enInspectMode.Auto:
                                     jobTask = wf.RunAsync(FlowActor.CassetteRead, option);
                                     break;
-                                case enInspectMode.singleAuto:
+                                case enInspectMode.Manual:
                                     jobTask = wf.RunAsync(FlowActor.ContinuesInspect, option);
                                     break;
                                 // The robot mode starts no job, so jobTask stays null.

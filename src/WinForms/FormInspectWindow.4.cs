@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Picasso.General;
 using Picasso.General.Model;
-using Picasso.General.Model.Enum;
 using Picasso.General.Setup;
 using AT.Workflow.Workers;
 using AT.Products.Devices;
@@ -15,42 +14,27 @@ using AT.Products.Recipes;
 using AT.Kernel;
 using AT.Misc;
 using AT.Logging;
-using AT.Workflow.Workers.Scan;
 using AT.Exposure.Recipes;
-using AT.Products.Normals;
 using AT.Settings;
 using AT.Exposure.Data;
 using AT.Exposure.Pitchs;
-using AT.Workflow.Wizard;
 using AT.Exposure.Forms;
-using AT.Exposure.PitchLayouts;
 using AT.Camera.Common;
-using AT.Workflow.Workers.Align;
-using Storm.Tools;
 using AT.WaferStage.Common;
 using Infragistics.Win.UltraWinToolbars;
-using MachineVision;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using Storm.SubstrateMap;
 using Storm.Defect;
 using ATX.Globalization;
 using System.Windows.Forms;
 using Picasso.Auto.Device;
-using Vinci.Generel.Address;
 using NImage = AT.ImageBinding.NImage;
 using System.Data.SqlClient;
-using Picasso.General.Extensions;
-using Storm.FileExtension;
 using Infragistics.Win.Misc;
 using AT.Products.Arithmetic;
 using AT.Workflow.Workers.Inspect;
 using Storm.Command.Common.AutoWindow;
 using Storm;
-using AT.Workflow.Wizard.FineAlign;
-using Vinci.Checkster;
-using ED.Detecting.Model;
-using ED.Detecting.Model.Enum;
 using WpfControlLibrary;
 
 namespace AT.Workflow.WinForms
@@ -793,7 +777,7 @@ namespace AT.Workflow.WinForms
         private void btnSelectJob_Click(object sender, EventArgs e)
         {
             // The recipe cannot be changed while an inspection is running.
-            if (Picasso.General.Global.IsInspecting)
+            if (Global.IsInspecting)
             {
                 AT.Misc.MessageService.ShowMessage("当前检测状态为运行态,不能切换程式。\r\n请先点击停止后再更改程式。", "提示");
             }

@@ -3,13 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Vinci.Core;
-using Vinci.Core.ACS;
 using Infragistics.Win.UltraWinToolbars;
 using System.Drawing.Drawing2D;
 using Picasso.UI.WPF;
 using Picasso.Auto.Device;
-using Picasso.Auto.PreAlign;
 using Picasso.UI.Winform;
 using AT.Products.Recipes;
 using AT.Exposure.Recipes;
@@ -18,15 +15,8 @@ using AT.Logging;
 using AT.Settings;
 using Storm.Die;
 using AT.Kernel;
-using HalconDotNet;
 using AT.MachineVision;
-using AT.MachineVision.Halcon80;
-using AT.Inspection;
 using AT.Misc;
-using AT.Workflow.Contract;
-using AT.Workflow.Contract.Com;
-using AT.Workflow.Contract.MachineCTRL;
-using AT.Workflow.Contract.View;
 using AT.Workflow.Workers.Inspect;
 
 namespace AT.Workflow.WinForms
@@ -140,26 +130,26 @@ namespace AT.Workflow.WinForms
         {
             if (radioManual.Checked)
             {
-                // In manual mode, the register buttons for the Manual lot and magazine A depend on
-                // whether the wafer is loaded by hand.
-                WaferInspector.Instance.InspectMode = Picasso.General.Model.enInspectMode.IMode_Manual;
+                // In manual mode, the register buttons of lot A and lot B depend on whether the
+                // wafer is loaded by hand.
+                WaferInspector.Instance.InspectMode = Picasso.General.Model.enInspectMode.Manual;
                 radioManual.BackColor = Color.FromArgb(255, 128, 0);
                 radioProduction.BackColor = Color.DarkGray;
                 chkJumpAutoLoader.Visible = true;
                 if (m_ucSelectWafer.ManualLoad)
                 {
-                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.Manual, true, true);
-                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.MagazineA, false, false);
+                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.A, true, true);
+                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.B, false, false);
                 }
                 else
                 {
-                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.Manual, true, false);
-                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.MagazineA, true, false);
+                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.A, true, false);
+                    m_ucSelectWafer.UpdateRegButtonState(Picasso.General.Model.enLotID.B, true, false);
                 }
             }
             else
             {
-                WaferInspector.Instance.InspectMode = Picasso.General.Model.enInspectMode.IMode_AutoLoader;
+                WaferInspector.Instance.InspectMode = Picasso.General.Model.enInspectMode.Auto;
                 radioProduction.BackColor = Color.FromArgb(255, 128, 0);
                 radioManual.BackColor = Color.DarkGray;
                 // The jump option is cleared before it is hidden, so it cannot stay set while in

@@ -6,10 +6,8 @@ using System.Collections.Generic;
 using AT.Logging;
 using Storm.Die;
 using AT.Kernel;
-using AT.General;
 using AT.Exposure;
 using AT.Settings;
-using AT.Statistics;
 using AT.Misc;
 using AT.ImageBinding;
 using AT.WaferStage.Common;
@@ -20,19 +18,10 @@ using AT.Products;
 using AT.Products.Devices;
 using AT.Products.Recipes;
 using AT.Workflow.Forms;
-using AT.Workflow.Jobs;
-using AT.Workflow.Common;
 using AT.Workflow.UserControls;
-using AT.Workflow.General;
 using AT.Workflow.Workers.Inspect;
 using AT.Exposure.Forms;
-using AT.Workflow.Utils;
-using AT.Exposure.Interface;
-using AT.Exposure.Core.Interface;
-using AT.Exposure.InnerInterface;
-using AT.Exposure.Core;
 using AT.Camera.Common;
-using AT.UIPlugin.WAXIS;
 
 using Storm.Defect;
 using Infragistics.Win.UltraWinGrid;
@@ -40,11 +29,8 @@ using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinDataSource;
-using AT.UIPlugin.WAXIS.Views;
-using AT.Workflow.Settings;
 using Picasso.Auto.Device;
 using Picasso.Auto.WorkFlow;
-using Picasso.General.Configuration;
 using Picasso.General.Model;
 using Picasso.General.Setup;
 using Picasso.General;
@@ -682,7 +668,7 @@ namespace AT.Workflow.WinForms
         {
             // In manual load, lot A must be enabled first. The register button handler is reused
             // with null arguments, and bRegisteredWaferID tells whether it worked.
-            if (this.m_ucSelectWafer.ManualLoad && this.m_ucSelectWafer.m_LotDataA.UseState != enLotUseState.enable)
+            if (this.m_ucSelectWafer.ManualLoad && this.m_ucSelectWafer.m_LotDataA.UseState != enLotUseState.Registered)
             {
                 m_ucSelectWafer.btnReg_Lot1_Click(null, null);
                 if (!this.m_ucSelectWafer.bRegisteredWaferID)
@@ -691,7 +677,7 @@ namespace AT.Workflow.WinForms
             List<WaferData> wafers = new List<WaferData>();
             ((D2DScanningInspectWorker)this.currentWorker).m_list4ManualLoad.Clear();
 
-            if (WaferInspector.Instance.InspectMode == enInspectMode.eWaferInspect)
+            if (WaferInspector.Instance.InspectMode == enInspectMode.Manual)
             {
                 LotData[] lots = new LotData[] { m_ucSelectWafer.m_LotDataA, m_ucSelectWafer.m_LotDataB };
                 //添加Wafer
@@ -722,8 +708,8 @@ namespace AT.Workflow.WinForms
                     mb.WithData(wafers)
               .WithWaferSize(wafers[0].ParentLot.WaferSize);
                 // Both lots are registered after the builder is filled.
-                m_ucSelectWafer.OnRegLot4ManualMode(enLotID.LotA);
-                m_ucSelectWafer.OnRegLot4ManualMode(enLotID.LotB);
+                m_ucSelectWafer.OnRegLot4ManualMode(enLotID.A);
+                m_ucSelectWafer.OnRegLot4ManualMode(enLotID.B);
 
             }
             return 0;

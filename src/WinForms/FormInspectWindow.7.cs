@@ -11,36 +11,18 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Picasso.Auto.Device;
-using Picasso.Core.ComInterface;
 using Picasso.General.Model;
-using Picasso.Management.General;
-using Picasso.Management.Defect;
-using Picasso.Management.Inspect;
 using Picasso.UI.Winform;
 using Storm.Die;
 using Picasso.UI.WPF.Map;
 using AT.Exposure;
-using AT.Exposure.Databases;
-using AT.Exposure.Diagnostics;
 using AT.Exposure.Forms;
-using AT.Exposure.OpticalAlignment;
 using AT.Exposure.Pitchs;
-using AT.Exposure.Products.DieDefectTypes;
-using AT.Exposure.Products.Displacements;
 using AT.Exposure.Recipes;
-using AT.Exposure.Results;
-using AT.Exposure.UserControls;
 using AT.Logging;
 using AT.MachineVision.Common;
-using AT.MachineVision.Common.GUI;
-using AT.MachineVision.DieInspection;
-using AT.MachineVision.Image;
-using AT.MachineVision.Image.IO;
 using AT.Misc;
 using AT.Products.Recipes;
-using AT.RecipeManagement;
-using AT.Workflow.ExposureFlows.SOBIR;
-using AT.Workflow.ExposureFlows.SOBIR.Data;
 using AT.Workflow.UserControls;
 using AT.Workflow.Workers.Inspect;
 using Infragistics.Win.UltraWinEditors;
@@ -142,14 +124,14 @@ namespace AT.Workflow.WinForms
                 if (map.RecipeLayout.ParentControl != null) map.RecipeLayout.ParentControl.Invalidate();
 
                 map.RecipeLayout.BackColor = System.Drawing.Color.Transparent;
-                map.RecipeLayout.FilterSettings = controlRecipeLayout.RecipeLayout.FilterSettings.Copy();
+                map.RecipeLayout.FilterSettings = controlRecipeLayout.RecipeLayout.FilterSettings?.Copy();
                 map.Repaint();
 
                 // The bitmap already holds the pixels, so the host form can be closed before the
                 // file is written.
                 map.DrawToBitmap(bmp, new Rectangle(0, 0, mapSize.Width, mapSize.Height));
                 tempFrom.Close();
-                bmp.Save(sfd.FileName);
+                bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
         }
 
@@ -164,7 +146,7 @@ namespace AT.Workflow.WinForms
                 {
                     c = 200;
                     duplicateTask.Wait();
-                    m_ucSelectWafer.m_LotDataA.UseState = enLotUseState.NotUse;
+                    m_ucSelectWafer.m_LotDataA.UseState = enLotUseState.Unknown;
                     c = 1;
                 }
             }
@@ -173,7 +155,7 @@ namespace AT.Workflow.WinForms
             InitializeWorker();
             // Slot 24 is given a new GUID as WID and a lot ID built from the hhmmss clock time,
             // then registered with WaferInspector both as a wafer and as cassette A.
-            m_ucSelectWafer.m_LotDataA.UseState = enLotUseState.InUse;
+            m_ucSelectWafer.m_LotDataA.UseState = enLotUseState.Registered;
             m_ucSelectWafer.m_LotDataA.Wafers[24].Exist = true;
             m_ucSelectWafer.m_LotDataA.Wafers[24].Selected = true;
             m_ucSelectWafer.m_LotDataA.Wafers[24].ScanState = enWaferScanState.IN;
@@ -212,7 +194,7 @@ namespace AT.Workflow.WinForms
                         m_ucSelectWafer.m_LotDataA.LotID = "A_" + System.DateTime.Now.ToString("hhmmss");
                         WaferInspector.Instance.AddAWafer(m_ucSelectWafer.m_LotDataA.Wafers[24]);
                         WaferInspector.Instance.AddCassette(m_ucSelectWafer.m_LotDataA);
-                        m_ucSelectWafer.m_LotDataA.UseState = enLotUseState.InUse;
+                        m_ucSelectWafer.m_LotDataA.UseState = enLotUseState.Registered;
                         _task1 = Task.Factory.StartNew(() =>
                         {
                             this.InitCoreRes();
@@ -308,11 +290,12 @@ namespace AT.Workflow.WinForms
         private void btnMap_Click(object sender, EventArgs e)
         {
             MapListView mapListForm = new MapListView(ShowFormFrom.Inspect);
-            // waferMAP is only updated when a map is chosen in the list window, which stays
+            // The map path is only updated when a map is chosen in the list window, which stays
             // non-modal.
             mapListForm.GetSelectEvent = (funcSender, model, modelForm) =>
             {
-                waferMAP = model;
+                mapFTP = model;
+                txtMap.Text = model.MapUpdatePath;
             };
             mapListForm.Show();
         }

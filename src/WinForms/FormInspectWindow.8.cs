@@ -4,43 +4,29 @@ using AT.Kernel;
 using AT.Logging;
 using AT.MachineVision.Common;
 using AT.Misc;
-using AT.ObjectCode;
 using AT.Products;
 using AT.Settings;
 using AT.WaferStage.Common;
 using AT.Workflow.UserControls;
-using ATX.Globalization.Logical;
 using Bach.Job.FineAlign_Mark_NoDB;
 using Bach.Job.Measure;
 using Bach.Job.PassiveFocus;
 using Newtonsoft.Json;
-using Picasso.Auto.Controls;
 using Picasso.Auto.WorkFlow;
-using Picasso.Controllers;
-using Picasso.DieData.Controllers;
-using Picasso.Query;
-using Picasso.Storage;
 using Picasso.General.Model;
 using Picasso.UI.Winform;
 using Picasso.UI.WPF;
 using Picasso.UI.WPF.Map;
 using Storm.Command.Common;
-using StormFDBase;
-using StormFDBase.UI.UserControls;
 using Storm.Die;
-using Storm.Die.Model;
 using SubstrateMapping;
-using SubstrateMapping.Class;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Vinci.Auto;
 using Vinci.Auto.Enum;
-using Vinci.Auto.Model;
 using Vinci.Data;
 using Vinci.FileSaver;
-using Vinci.Localaztion;
-using Vinci.UI.WinForm;
 using DataTable = System.Data.DataTable;
 using DataRow = System.Data.DataRow;
 using Image = System.Drawing.Image;
@@ -80,10 +66,10 @@ namespace AT.Workflow.WinForms
                     Log.Error(this,
               "FromInspectWindows",
               "InspectRecipe():Call HandlerBeforeRun,Enabled Register button.");
-                    // The operator gets the register button enabled for both lots, so both Lot_A
-                    // and Lot_B get the same call.
-                    m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot_A, true, true);
-                    m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot_B, true, true);
+                    // The operator gets the register button enabled for both lots, so both lot A
+                    // and lot B get the same call.
+                    m_ucSelectWafer.UpdateRegButtonState(enLotID.A, true, true);
+                    m_ucSelectWafer.UpdateRegButtonState(enLotID.B, true, true);
                     Global.IsInspecting = true;
                     break;
                 case FlowActor.MachineMaintenance:
@@ -92,8 +78,8 @@ namespace AT.Workflow.WinForms
               "InspectRecipe():Call HandlerBeforeRun,Disable Register button.");
                     // Maintenance passes false as the last argument for both lots, so registration
                     // is disabled while inspection is still marked as running.
-                    m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot_A, true, false);
-                    m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot_B, true, false);
+                    m_ucSelectWafer.UpdateRegButtonState(enLotID.A, true, false);
+                    m_ucSelectWafer.UpdateRegButtonState(enLotID.B, true, false);
                     Global.IsInspecting = true;
                     break;
                 case FlowActor.EngineerAccessNoRecipe:
@@ -121,8 +107,8 @@ namespace AT.Workflow.WinForms
                 case FlowLaunchStates.Stop:
                     break;
             }
-            m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot_A, true, false);
-            m_ucSelectWafer.UpdateRegButtonState(enLotID.Lot_B, true, false);
+            m_ucSelectWafer.UpdateRegButtonState(enLotID.A, true, false);
+            m_ucSelectWafer.UpdateRegButtonState(enLotID.B, true, false);
         }
         #endregion
         /// <summary>

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using AT.Camera.Common;
 using AT.Exposure.Forms;
 using AT.Exposure.Pitchs;
-using AT.Exposure.PitchLayouts;
 using AT.Exposure.Recipes;
 using AT.Exposure.WinForms;
 using AT.Exposure.Data;
@@ -44,7 +43,7 @@ namespace AT.Workflow.WinForms
 		/// A fresh setting is read on every access, so light changes made elsewhere are seen on the
 		/// next alarm. A missing "Light Setting" falls back to an empty CustomSetting.
 		/// </summary>
-		private Settings.SystemLightSetting lightSetting
+		private AT.Settings.SystemLightSetting lightSetting
 		{
 			get
 			{
@@ -302,21 +301,6 @@ namespace AT.Workflow.WinForms
             // The defect image view goes in the lower right panel, which starts 800 pixels down.
             splitContainerRight.SplitterDistance = 800;
             splitContainerRight.Panel2.Controls.Add(m_ucDefectView);
-			// Both move-to items share the DataValue "MoveTo", so they are told apart by index or
-			// display text, not by value.
-			UltraComboEditorMaskItem trangleItem = new UltraComboEditorMaskItem();
-			trangleItem.DataValue = "MoveTo";
-			trangleItem.DisplayText = AT.Exposure.Pitchs.InspectDieSelectedType.Normal.ToString();
-			trangleItem.Image = imagelist_MoveToDie.Images[0];
-			trangleItem.SelectionDisplayText = "Normal";
-			cbxMoveTo.Items.Clear();
-			cbxMoveTo.Items.Add(trangleItem);
-			UltraComboEditorMaskItem trangleItem1 = new UltraComboEditorMaskItem();
-			trangleItem1.DataValue = "MoveTo";
-			trangleItem1.DisplayText = AT.Exposure.Pitchs.InspectDieSelectedType.Flagged.ToString();
-			trangleItem1.Image = imagelist_MoveToDie.Images[1];
-			trangleItem1.SelectionDisplayText = "Flagged";
-			cbxMoveTo.Items.Add(trangleItem1);
 			cbxMoveTo.SelectedIndex = 0;
 
 			// The layout and camera controls are created only at run time, so the designer does

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using AT.Exposure.WinForms;
 using AT.Exposure.Data;
-using AT.Products.Data;
 using AT.Products.Recipes;
 using AT.Logging;
 using AT.Misc;

@@ -5,7 +5,6 @@ using AT.Logging;
 using AT.Misc;
 using AT.Products.Devices;
 using AT.WaferStage.Common;
-using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDock;
@@ -104,9 +103,9 @@ namespace AT.Workflow.WinForms
                 bool bWafer = false;
                 foreach (Form frm in this.MdiChildren)
                 {
-                    // An existing tab is matched by comparing its window text with the wafer ID,
-                    // not with the task name.
-                    if (frm.Text == strWaferId)
+                    // An existing tab is matched by comparing its window text (the task name, which
+                    // FormDefectView shows as its caption) with the task name.
+                    if (frm.Text == strTask)
                     {
                         frm.Activate();
                         resultValue[i] =1;
@@ -224,6 +223,7 @@ namespace AT.Workflow.WinForms
                         }
                     case "AlarmReset":
                         {
+                            this.OnAlarmReset();
                             break;
                         }
                     case "ControlPad":
@@ -361,6 +361,7 @@ namespace AT.Workflow.WinForms
                 // controls.
                 if (this.IsDisposed) return;
                 InitializeUI();
+                this.LoadDocksCache();
                 if (errorMessage != "") PluginErrorProcess(errorMessage);
             }
             catch (Exception ex)

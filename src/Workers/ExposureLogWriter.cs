@@ -56,8 +56,8 @@ namespace AT.Workflow.Workers
                 }
 				this.shortFileName = shortName;
                 // The file name joins the cleaned short name, the time and a three-digit counter,
-                // e.g. "job.14_03_22.000.LOG", so rotations within the same second still differ.
-                this.logWriter = new StreamWriter(string.Format(@"{0}\{1}.{2}.{3}.LOG", path, shortName, DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
+                // e.g. "job.14_03_22.000.log", so rotations within the same second still differ.
+                this.logWriter = new StreamWriter(string.Format(@"{0}.{1}.{2}.log", Path.Combine(path, shortName), DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
 				this.logWriter.AutoFlush = true;
 			}
 			else
@@ -137,14 +137,14 @@ namespace AT.Workflow.Workers
 		/// </summary>
 		public void Refresh(int currentRepeat)
 		{
-			if (this.logWriter != null)
+			lock (this.syncObject)
 			{
-				lock (this.syncObject)
+				if (this.logWriter != null)
 				{
 					if (this.logWriter.BaseStream.Length > MAX_LOG_LENGTH)
 					{
 						this.logWriter.Close();
-                        this.logWriter = new StreamWriter(string.Format(@"{0}\{1}.{2}.{3}.LOG", this.workPath, this.shortFileName, DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
+                        this.logWriter = new StreamWriter(string.Format(@"{0}.{1}.{2}.log", Path.Combine(this.workPath, this.shortFileName), DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
 						this.logWriter.AutoFlush = true;
 					}
 					// Every repeat starts with a timestamped marker line, also in a newly rotated

@@ -40,15 +40,25 @@ namespace AT.Workflow.Workers
         {
             Log.Info(this, "StageStatusService", "Initialize Stage Status Service");
 
-            // The stage is queried but not subscribed here, while UnloadService detaches
-            // StatusNotify and DrawPosition, so they must be attached elsewhere for positions to
-            // update.
+            // StatusNotify and DrawPosition are attached here and detached by UnloadService.
             IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
             // The font and brushes are created here and DrawPosition needs them, so drawing before
             // InitializeService fails.
             font = new Font("新宋体", 12);
             yellowSolid = new SolidBrush(Color.Yellow);
             blackSolid = new SolidBrush(Color.Black);
+            if (stage != null)
+            {
+                stage.StatusNotify -= new StatusNotifyEventHandler(StatusNotify);
+                stage.StatusNotify += new StatusNotifyEventHandler(StatusNotify);
+            }
+            IDrawPanel panel = PluginProvider.QueryPlugin<IDrawPanel>();
+            if (panel != null)
+            {
+                panel.CustomDraw -= new CustomDrawHandler(DrawPosition);
+                panel.CustomDraw += new CustomDrawHandler(DrawPosition);
+            }
+            Initialize?.Invoke(this, EventArgs.Empty);
         }
 
         public void UnloadService()
@@ -61,6 +71,7 @@ namespace AT.Workflow.Workers
             IDrawPanel panel = PluginProvider.QueryPlugin<IDrawPanel>();
             if (panel != null)
                 panel.CustomDraw -= new CustomDrawHandler(DrawPosition);
+            Unload?.Invoke(this, EventArgs.Empty);
         }
 
 

@@ -53,13 +53,24 @@ namespace AT.Workflow.Workers
         {
             if (!m_bInit)
             {
-                Logging.Log.Info(this, "LensSwitchService", "Initialize Lens Switch Service");
+                Logging.Log.Info(this, "SystemService", "Initialize System Service");
+                // The clean-up of old inspection tasks runs every hour on a worker thread.
+                timer = new System.Windows.Forms.Timer { Interval = 3600000 };
+                timer.Tick += SystemCleanup;
+                timer.Start();
                 m_bInit = true;
             }
+            Initialize?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Tasks older than the app setting "CleanHistoryDays" are removed on a worker thread;
+        /// without the setting OnCleanHandle gets no parameter.
+        /// </summary>
         private void SystemCleanup(object sender, EventArgs e)
         {
+            string days = System.Configuration.ConfigurationManager.AppSettings["CleanHistoryDays"];
+            new Thread(OnCleanHandle) { IsBackground = true }.Start(days == null ? null : new object[] { int.Parse(days) });
         }
 
         /// <summary>
@@ -79,7 +90,7 @@ namespace AT.Workflow.Workers
         private void CleanHistoryRpt(int iSafeDays)
         {
             string recPath = Global.DataPath;
-            var _Common = Storm.DAO.CommonFactory.CreateInstance(Storm.DAO.CommonData.Db_MySQL, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+            var _Common = Storm.DAO.CommonFactory.CreateInstance(Storm.DAO.CommonData.MYSQL, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
             string sDate = System.DateTime.Now.ToString("yyyy-MM-dd 00:00:00");
             // The cutoff keeps the current time of day. With 7 at 14:30, tasks begun before 14:30
             // seven days ago are selected.
@@ -211,7 +222,9 @@ namespace AT.Workflow.Workers
                 return;
             }
             timer.Stop();
+            m_bInit = false;
             Logging.Log.Info(this, "Unload  System Service");
+            Unload?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace Storm.Defect
 {
-    // 0：None、1：Area_um2、2：Gray_level、3：Diagonal_um、4：Distance_um、5：Diameter_um、6：Circularity、7：Height_um
+    // 0：None、1：Area_um2、2：Gray_level、3：Diagonal_um、4：Distance_um、5：Diameter_um、6：Circularity、7：Height_um、8：WIDTH
     public enum Entity_type
     {
         None = 0,
@@ -13,6 +13,10 @@ namespace Storm.Defect
         Distance_um,
         Diameter_um,
         Circularity,
-        Height_um
+        Height_um,
+        /// <summary>
+        /// A single measured width (BumpNg).
+        /// </summary>
+        WIDTH
     }
 }

@@ -1,3 +1,4 @@
+using AT.Workflow.WinForms;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,31 +9,16 @@ using System.Data;
 using Infragistics.Win.UltraWinGrid;
 using System.IO;
 using Storm.DAO;
-using ATDatabase;
 using AT.MachineVision.Common;
 using AT.Logging;
-using AT.Kernel.Rpc;
 using AT.Kernel;
-using AT.Grayscales;
 using System.Net.Sockets;
-using AT.EXPStation;
 using Picasso.General;
-using Bach.Job.Common;
-using Picasso.Auto.Sequences;
 using Picasso;
 using Infragistics.Win.Misc;
-using ATX.Vision.DataInterface;
-using Bach.Job.Common.Guarantee.Request;
-using AT.MachineVision.Common.Guarantee;
-using AT.MachineVision.Common.Guarantee.Request;
-using AT.MachineVision.Common.Guarantee.Response;
-using AT.MachineVision.Common.Tasking;
-using AT.MachineVision.Common.VisionSetup;
 using AT.Exposure.Pitchs;
 using System.Linq;
 using SubstrateMapping;
-using AT.Products.SubstrateMaps;
-using DotNetFrameWork.Business;
 using Grid = Storm.Grid;
 namespace AT.Workflow.UserControls.Report
 {
@@ -458,6 +444,7 @@ namespace AT.Workflow.UserControls.Report
 
                                 Entity_type entityType = (Entity_type)int.Parse(dr["entity_type"].ToString());
                                 float entityVal = (float)float.Parse(dr["entity_val"].ToString());
+                                int.TryParse(dr["meas_result_OK_flag"].ToString(), out val4_resultOkFalg);
 
                                 if (entityType == Entity_type.Diameter_um)
                                 {
@@ -499,6 +486,7 @@ namespace AT.Workflow.UserControls.Report
                             if (rows5 != null && rows5.Length != 0)
                             {
                                 float.TryParse(rows5[0]["entity_val"].ToString(), out val5);
+                                int.TryParse(rows5[0]["meas_result_OK_flag"].ToString(), out val5_result_okFalg);
                                 // As with the other measured types, -1 in entity_val means no
                                 // width was measured.
                                 have5 = (val5 == -1f) ? false : true;
@@ -541,7 +529,7 @@ namespace AT.Workflow.UserControls.Report
             // only if the load afterwards fails and falls through to the end.
             _refDefData = new WaferDefectData(m_strTaskName, m_recipe);
 
-            CommonInterface ci = CommonFactory.CreateInstance(CommonData.MySql, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+            CommonInterface ci = CommonFactory.CreateInstance(CommonData.MYSQL, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
             if (ci == null)
             {
                 Log.Error(this, "LoadDefectData :Connect to DB failed");
@@ -694,7 +682,7 @@ namespace AT.Workflow.UserControls.Report
         /// </summary>
         private string GetLotYield()
         {
-            CommonInterface conn = CommonFactory.CreateInstance(CommonData.MySql, System.Configuration.ConfigurationManager.AppSettings["ConnStrLibrary"]);
+            CommonInterface conn = CommonFactory.CreateInstance(CommonData.MYSQL, System.Configuration.ConfigurationManager.AppSettings["ConnStrLibrary"]);
             try
             {
                 string sql = "SELECT `lot_guid` FROM `tbl_inspection_task` WHERE `name`='" + EscapeSqlValue(m_strTaskName) + "'";

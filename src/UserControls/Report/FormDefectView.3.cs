@@ -1,3 +1,4 @@
+using AT.Workflow.WinForms;
 using AT.Exposure;
 using AT.Exposure.Forms;
 using AT.Exposure.Recipes;
@@ -5,7 +6,6 @@ using AT.Products.Arithmetic;
 using AT.Kernel;
 using AT.Logging;
 using Microsoft.Reporting.WinForms;
-using Storm.Products.Arithmetic;
 using System;
 using System.Configuration;
 using System.Data;
@@ -323,6 +323,9 @@ namespace AT.Workflow.UserControls.Report
             int iResult = 0;
             info.TemplateName = "D2D_DefectTemplate.rdlc";
             info.ReportName = "RPT_" + this.m_strTaskName;
+            // The wafer map bitmap and the marked images must be drawn again before the tables
+            // read them and the map's path is handed to the report, so the files exist.
+            this.GenerateDefectPics();
             iResult = this.GetReportDataSource(out info.dataSource);
             // On a nonzero code no parameters are added, and the code is passed on to the caller.
             if (iResult != 0)
@@ -331,9 +334,6 @@ namespace AT.Workflow.UserControls.Report
             }
             info.ExtraParmeters.Add("Insp_Programm", Global.ProductInfo.ProductName + " Ver:" + Global.ProductInfo.ProductVersion.ToString());
             info.ExtraParmeters.Add("Insp_ReportName", this.m_strTaskName);
-            // The wafer map bitmap must be drawn again before its path is handed to the report, so
-            // the file exists when the template loads it.
-            this.GenerateDefectPics();
             // The first 10 characters of the begin time name the date folder. This needs
             // m_taskBeginTime to be at least 10 characters long, or Substring throws.
             string _dateStr = this.m_taskBeginTime.Substring(0, 10);
@@ -343,8 +343,8 @@ namespace AT.Workflow.UserControls.Report
             info.ExtraParmeters.Add("InspectResult_DefectMapImage", defectMapViewImage);
             info.ExtraParmeters.Add("RP_Show_Defect_image", this.m_bGenImageInRpt);
             AddDefectCountPara(info);
-            System.Data.DataTable _table_Die = info.DataSource[2].Value as System.Data.DataTable;
-            System.Data.DataTable _table_Item = info.DataSource[3].Value as System.Data.DataTable;
+            System.Data.DataTable _table_Die = info.dataSource[2].Value as System.Data.DataTable;
+            System.Data.DataTable _table_Item = info.dataSource[3].Value as System.Data.DataTable;
             // The totals count only the rows that passed the filters in CreateDefectTables, while
             // the total defect area comes from the whole defect data.
             info.ExtraParmeters.Add("RP_Total_Defect_Count", _table_Item.Rows.Count);

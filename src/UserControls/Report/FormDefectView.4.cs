@@ -1,25 +1,22 @@
+using AT.Workflow.WinForms;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using AT.Exposure.PitchLayouts;
 using AT.Exposure.Pitchs;
 using AT.Exposure.Recipes;
 using AT.Logging;
 using AT.Misc;
-using AT.Workflow.Helper;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Picasso.Runtime;
 using Storm.DAO;
 using Storm.Defect;
 using Storm.Defect.Pad;
-using Vinci.UI.WinForm.Toolbars;
 using ConfigurationSettings = System.Configuration.ConfigurationSettings;
 
 namespace AT.Workflow.UserControls.Report
@@ -368,9 +365,8 @@ namespace AT.Workflow.UserControls.Report
                 controlRecipeLayout.RecipeLayout.FilterSettings = st1;
                 controlRecipeLayout.Invalidate();
             }
-            // The sender is copied after the if block, so a sender that is not a DataTable throws
-            // here.
-            m_DefectFilterSetting = st1.Copy();
+            // A sender that is not a DataTable clears the filter.
+            m_DefectFilterSetting = st1 != null ? st1.Copy() : null;
             btn_Query_Click(null, EventArgs.Empty);
             m_formFilter.UpdateResult();
         }
@@ -392,9 +388,9 @@ namespace AT.Workflow.UserControls.Report
 
         private static string EscapeSqlLiteral(string value)
         {
-            // Each single quote is doubled so the value can sit inside a quoted SQL literal, for
-            // example O'Neil becomes O''Neil. A null value stays null.
-            return value == null ? null : value.Replace("'", "''");
+            // Backslashes and single quotes are doubled so the value can sit inside a quoted SQL
+            // literal, for example O'Neil becomes O''Neil. A null value stays null.
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         private void OnDefectConfirmHandle(object sender, EventArgs e)
@@ -437,7 +433,7 @@ namespace AT.Workflow.UserControls.Report
             // The update is limited to rows of the current task, which keeps ids from other tasks
             // that share the table untouched.
             defectsql_condition = " where task_name = '" + EscapeSqlLiteral(m_strTaskName) + "' and " + defect_id_col_name + " in (" + defect_id_list + ")";
-            CommonInterface commonInterface = CommonFactory.CreateInstance(CommonData._db_log, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+            CommonInterface commonInterface = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
             if (commonInterface == null) {
                 Log.Error(this, "FormDefectView::OnDefectConfirmHandle() :Connect to DB failed");
                 return;
@@ -678,7 +674,7 @@ namespace AT.Workflow.UserControls.Report
         public static Account[] GetAccount(string account_guid)
         {
             String ConnStr = System.Configuration.ConfigurationSettings.AppSettings["ConnStrProfile"];
-            CommonInterface commonInterface = CommonFactory.CreateInstance(CommonData._db_log, ConnStr);
+            CommonInterface commonInterface = CommonFactory.CreateInstance(CommonData.MYSQL, ConnStr);
 
             try
             {
@@ -734,7 +730,7 @@ namespace AT.Workflow.UserControls.Report
             DieData die = m_defectData.DieArray[iRow, iCol];
             if (die == null)
                 return null;
-            DefectImageInfo find = die.Images.Find((s) => s.DefectImage_path.Equals(strpath));
+            DefectImageInfo find = Array.Find(die.Images, (s) => s.DefectImage_path.Equals(strpath));
             return find;
         }
 

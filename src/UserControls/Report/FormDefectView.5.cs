@@ -1,3 +1,4 @@
+using AT.Workflow.WinForms;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,22 +10,16 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 
 using AT.Misc;
-using AT.Misc.Plugin;
 using AT.Logging;
 using AT.Settings;
 using AT.Exposure.Pitchs;
-using AT.Exposure.Workflow;
-using AT.Exposure.Job;
 using AT.Exposure.Forms;
 using SubstrateMapping;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
 using Storm.Misc.WaitForm;
 using System.Drawing.Imaging;
-using AT.Uv.Bach.Milestones.Misc.Workflow;
 using AT.Exposure.Recipes;
-using AT.Uv.Bach.Misc.ReportUtil;
-using AT.Uv.Bach.Milestones.Misc.Workflow.ReportView;
 
 namespace AT.Workflow.UserControls.Report {
     public partial class FormDefectView : FormBase {

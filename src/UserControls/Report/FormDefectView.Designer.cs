@@ -2101,7 +2101,7 @@ namespace AT.Workflow.UserControls.Report
             // 
             this.ultraToolbarsManager1.DesignerFlags = 1;
             this.ultraToolbarsManager1.DockWithinContainer = this;
-            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(AT.Workflow.UserControls.Report.FormBase);
+            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(AT.Workflow.WinForms.FormBase);
             this.ultraToolbarsManager1.ImageListLarge = this.imageList1;
             this.ultraToolbarsManager1.ImageListSmall = this.imageList1;
             this.ultraToolbarsManager1.Office2007UICompatibility = false;

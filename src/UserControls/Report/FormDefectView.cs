@@ -1,3 +1,4 @@
+using AT.Workflow.WinForms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,24 +12,17 @@ using AT.Exposure.Recipes;
 using AT.Logging;
 using AT.Kernel;
 using AT.Misc;
-using Vinci.Workflow;
 using AT.Exposure.Pitchs;
 using AT.Exposure;
 using Storm;
 using Storm.Defect;
 using Storm.Defect.Pad;
-using Storm.Util;
 using Storm.DAO;
-using Storm.Generel.Delegates;
 using System.IO;
 using ScalablePictureBox;
-using Vinci.UI.WinForm;
 using Infragistics.Win.UltraWinGrid;
-using Storm.Filter;
-using Infragistics.Documents.Excel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Storm.Defect.Public;
 using System.Linq;
 
 namespace AT.Workflow.UserControls.Report
@@ -229,7 +223,7 @@ namespace AT.Workflow.UserControls.Report
         private FormFilter m_formFilter;
         private string m_lastError = "";            // 历史消息
 
-        private Dictionary<string, Image> m_dictImges;
+        private Dictionary<string, Image> m_dictImges = new Dictionary<string, Image>();
         private Pen m_penSolid;
         private Pen m_penSolidArrow;
         private int m_iCurDefectID;
@@ -368,7 +362,7 @@ namespace AT.Workflow.UserControls.Report
 
             // The 4 is cast to CommonData and picks which database backend the factory builds; a
             // null result returns -1 before any query.
-            CommonInterface dao = Storm.DAO.CommonFactory.CreateInstance((CommonData)4, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+            CommonInterface dao = Storm.DAO.CommonFactory.CreateInstance(CommonData.MYSQL, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
             if (dao == null)
             {
                 AT.Logging.Log.Error(this, "LoadRecipeFromDB :Connect to DB failed");
@@ -441,10 +435,9 @@ namespace AT.Workflow.UserControls.Report
                     m_recipe = (ProductSetupRecipe)ObjectSerializer.Deserialize(destPath);
 
                     string operId = dt.Rows[0]["operator_id"].ToString();
-                    // Indexing [0] throws when GetAccount returns an empty list, and the null
-                    // check below then never runs; the catch swallows that, so m_operator keeps
-                    // its previous value.
-                    AT.Misc.Account account = GetAccount(operId)[0];
+                    // GetAccount returns null when no user matches; the account is then null and
+                    // m_operator keeps its previous value.
+                    AT.Misc.Account account = GetAccount(operId)?[0];
                     if (account != null)
                     {
                         m_operator = account.Name;

@@ -1,4 +1,4 @@
 namespace AT.Workflow.UserControls.Report {
 
-    public delegate int[] TaskClicked(string[] strTaskNames,string[] strTaskGuids);
+    public delegate int[] TaskClicked(string[] strWaferIDs,string[] strTaskNames);
 }

@@ -19,22 +19,14 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
-using AT.Exposure.Pitchs.DefectReview;
 using System.Configuration;
 using VCommon = Storm.DAO.CommonInterface;
 using static AT.Workflow.Workers.Inspect.D2DScanningInspectWorker;
-using ATX.IO;
 using Picasso.UI.WPF;
 using System.Runtime.CompilerServices;
 using AT.Exposure.Pitchs;
-using static ATX.IO.SystemIOApi;
 using AT.Logging;
-using Picasso.UI.Event;
-using AT.MachineVision.Halcon80;
 using static AT.Exposure.Recipes.RecipeEdge;
-using AT.Exposure.Recipes.Z;
-using AT.Exposure.Logging;
-using static AT.Workflow.Workers.IInspectWorker;
 
 namespace AT.Workflow.Workers.Inspect
 {
@@ -474,7 +466,7 @@ namespace AT.Workflow.Workers.Inspect
         {
             // Opens its own connection, separate from the result-thread connection. The finally
             // block always closes it.
-            CommonInterface dbconn = CommonFactory.CreateInstance((CommonData)CommonData.Access, ConfigurationManager.AppSettings["ConnStrLibrary"]);
+            CommonInterface dbconn = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationManager.AppSettings["ConnStrLibrary"]);
             try
             {
                 string sqlcmd = "SELECT * FROM `tbl_inspection_task` WHERE `lot_guid` = '" + EscapeSqlText(lotGuid) + "'";
@@ -549,7 +541,7 @@ namespace AT.Workflow.Workers.Inspect
             // here.
             if (m_DBConResultThd == null)
             {
-                m_DBConResultThd = CommonFactory.CreateInstance((CommonData)CommonData.Access, ConfigurationManager.AppSettings["ConnStrLibrary"]);
+                m_DBConResultThd = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationManager.AppSettings["ConnStrLibrary"]);
             }
             try
             {

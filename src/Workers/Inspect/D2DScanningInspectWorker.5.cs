@@ -10,12 +10,9 @@ using AT.Products.Recipes;
 using AT.Misc;
 using AT.Logging;
 using AT.Products.Devices;
-using AT.Products.ResultReferences;
 using AT.Products.Arithmetic;
-using AT.Products.Results.MapResult;
 using AT.Kernel;
 using AT.Settings;
-using StormDie;
 using AT.Alignment;
 using System.Diagnostics;
 using AT.WaferStage.Common;
@@ -164,7 +161,7 @@ namespace AT.Workflow.Workers.Inspect
                         if (ret != 0)
                         {
                             args.BeginTime = DTime.Ticks;
-                            args.Message = "移动 Z 轴失败";
+                            args.Message = "移动 R 轴失败";
                             OnProgressChanged();
                         }
                         else

@@ -31,13 +31,8 @@ using System.Windows.Threading;
 using Vinci.FileSaver;
 using Vinci.FileSaver.Interface;
 using Vinci.FileSaver.Storage;
-using Vinci.UI.WinForm;
 using System.Text.RegularExpressions;
-using WP.inssl.Dsl;
 using WP.inssl.Source;
-using WP.inssl.Source.Algorithms;
-using WP.inssl.Source.DataBinding;
-using static WP.inssl.Source.StitcherHelper;
 
 namespace AT.Workflow.Workers.Inspect
 {
@@ -87,6 +82,7 @@ namespace AT.Workflow.Workers.Inspect
             // plugin to be present.
             m_alignment.SwitchLens(SystemLensSetting.CurrentLens);
             m_hardwareFocus = PluginProvider.QueryPlugin<IActiveFocus>();
+            camera = PluginProvider.QueryPlugin<ICamera>();
 
             //get line camera:
             camera_line = PluginProvider.QueryPlugin(typeof(ILineCamera), true, "#camType", CamType.LineCamera) as ILineCamera;
@@ -484,6 +480,7 @@ namespace AT.Workflow.Workers.Inspect
                     Log.Error(this, "Import Map catch a Exception, Msg = " + ex.Message);
                     args.BeginTime = DTime.Ticks;
                     args.Message = "Map文件生成失败，" + ex.Message;
+                    OnProgressChanged();
                 }
             }
             Log.Status(this, "ResultHandling", "Wafer {0} Gen map finished", m_current_wafer.WaferID);

@@ -27,17 +27,14 @@ using AT.Products.Arithmetic;
 using AT.Workflow.Forms;
 using Storm.Net;
 
-using VinciCommon;
 using Exception = System.Exception;
 using System.Data;
 using Storm.Defect;
+using Storm.DAO;
 using StormCore;
 using AT.Settings;
 using Storm.Command.Common.AutoWindow;
-using VinciAlignment;
 
-using Picasso.Model;
-using Picasso.Common;
 using AT.WaferStage.Common;
 using Vinci.Auto;
 using Picasso.General.Model;
@@ -236,7 +233,7 @@ namespace AT.Workflow.Workers.Inspect
         {
             get
             {
-                return DTime.Now.ToString("HH:mm:ss.ms");
+                return DTime.Now.ToString("HH:mm:ss.fff");
             }
         }
         public AT.Products.Recipes.IAlignmentRecipe InspectRecipe
@@ -558,6 +555,8 @@ namespace AT.Workflow.Workers.Inspect
             StartingOne = null;
             LocalMatched = null;
             UpdateUI = null;
+            BusinessDataManger.GetInstance().OnResultDataReceived -= new ResultDataReceivedEventHandler(OnDefectResultReported);
+            Storm.Die.StripInspectManagement.GetInstance().OnResultDataReceived -= new ResultDataReceivedEventHandler(OnDefectResultReported);
 
             // Once Clear has run, all three connections are closed, so no database work should
             // follow it.

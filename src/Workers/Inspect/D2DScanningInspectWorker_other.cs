@@ -7,32 +7,22 @@ using System.Threading;
 using AT.Alignment;
 using AT.Exposure.Pitchs;
 using AT.Exposure.Recipes;
-using AT.Exposure.Trigger;
 using AT.ImageBinding;
-using AT.ImageBinding.Writer;
-using AT.ImageBinding.Writer.Csv;
 using AT.Kernel;
 using AT.Logging;
 using AT.MachineVision.Common;
 using AT.Products;
 using AT.Products.Arithmetic;
-using AT.Products.Defects;
 using AT.Products.Devices;
 using AT.Products.Recipes;
-using AT.Products.Vision;
-using AT.Products.WinForm;
 using AT.Settings;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Picasso.Auto;
-using Picasso.Auto.Event;
-using Picasso.Auto.Extension;
-using Picasso.Auto.Plugin;
 using Picasso.General;
 using Picasso.UI.WPF;
 using static AT.Misc.SystemSettingsProvider;
 using AT.Misc;
-using AT.Messaging;
 using AT.Exposure;
 using Media3D = System.Windows.Media.Media3D;
 
@@ -87,7 +77,7 @@ namespace AT.Workflow.Workers.Inspect
             // Every column strictly between the leftmost and rightmost selected columns must hold
             // at least one selected die, or the run stops here before anything is sent to the
             // vision core.
-            for (int i = num2 + 1; i < num4 - 1; i++)
+            for (int i = num2 + 1; i < num4; i++)
             {
                 num5 = 0;
                 foreach (PitchField[] array3 in recipe.Pitchs)
@@ -110,7 +100,7 @@ namespace AT.Workflow.Workers.Inspect
             }
             // Rows get the same continuity check as columns, using the smallest and largest
             // selected rows found above.
-            for (int j = num + 1; j < num3 - 1; j++)
+            for (int j = num + 1; j < num3; j++)
             {
                 num5 = 0;
                 foreach (PitchField[] array5 in recipe.Pitchs)
@@ -135,6 +125,7 @@ namespace AT.Workflow.Workers.Inspect
             // and point2 is (maxRow, maxCol). The width and height below follow that layout.
             point = new Point(num, num2);
             point2 = new Point(num3, num4);
+            this._listScanField.Clear();
             this._listScanField.Add(new Point[]
             {
                     point,
@@ -163,7 +154,7 @@ namespace AT.Workflow.Workers.Inspect
                             {
                                 dictionary[pitchField4.Col] = new Media3D.Point3D((double)pitchField4.Col, (double)pitchField4.Row, dictionary[pitchField4.Col].Z);
                             }
-                            else if (pitchField4.Row > dictionary[pitchField4.Col].Y)
+                            else if (pitchField4.Row > dictionary[pitchField4.Col].Z)
                             {
                                 dictionary[pitchField4.Col] = new Media3D.Point3D((double)pitchField4.Col, dictionary[pitchField4.Col].Y, (double)pitchField4.Row);
                             }
@@ -223,8 +214,8 @@ namespace AT.Workflow.Workers.Inspect
                 // 2 and a column spanning rows 4 to 6, num11 is 2 and num12 is 3. Map rows 0 and 1
                 // get 3, rows 2 to 4 get 1, and array10 holds 5, the exclusive end row of that
                 // column.
-                int num11 = (int)(this.ListScanFieldCircle[l].Y - (double)point.X);
-                int num12 = (int)(this.ListScanFieldCircle[l].Z - this.ListScanFieldCircle[l].Y + 1.0);
+                int num11 = (int)(dictionary[num9 + l].Y - (double)point.X);
+                int num12 = (int)(dictionary[num9 + l].Z - dictionary[num9 + l].Y + 1.0);
                 array10[l] = num11 + num12;
                 for (int m = 0; m < num8; m++)
                 {

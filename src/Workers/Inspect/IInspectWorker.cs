@@ -7,8 +7,6 @@ using AT.Products.Recipes;
 using AT.Settings;
 using System;
 using System.Threading;
-using AT.Products.Inspects;
-using AT.Products.Models;
 
 namespace AT.Workflow.Workers.Inspect
 {

@@ -1,11 +1,12 @@
+using AT.Workflow.WinForms;
 namespace CALRIVAN.Workflow.Forms
 {
     partial class FormCalibrateManager
     {
-        private CALRIVAN.WaferStage.Common.UCAxisStatus ucAxisStatus1;
+        private AT.WaferStage.Common.UCAxisStatus ucAxisStatus1;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage2;
-        private CALRIVAN.WaferStage.Common.UCAxisControl ucAxisControl1;
-        private CALRIVAN.Logging.OutputViewer outputViewer;
+        private AT.WaferStage.Common.UCAxisControl ucAxisControl1;
+        private AT.Logging.OutputViewer outputViewer;
         private System.Windows.Forms.ImageList imageList1;
         private Infragistics.Win.Misc.UltraGroupBox groupBoxBackColor;
         private System.Windows.Forms.Panel panelMatch;
@@ -227,10 +228,10 @@ namespace CALRIVAN.Workflow.Forms
             Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane2 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("03719008-0ef7-4788-b24a-5e57089b2de7"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("66265b5e-582a-4d7a-a983-45393b5e8bb1"), -1);
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane3 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.Floating, new System.Guid("6e879984-93df-45dc-b993-bbc0ae335a5a"));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.ucAxisControl1 = new CALRIVAN.WaferStage.Common.UCAxisControl();
-            this.ucAxisStatus1 = new CALRIVAN.WaferStage.Common.UCAxisStatus();
+            this.ucAxisControl1 = new AT.WaferStage.Common.UCAxisControl();
+            this.ucAxisStatus1 = new AT.WaferStage.Common.UCAxisStatus();
             this.ultraTreeItem = new Infragistics.Win.UltraWinTree.UltraTree();
-            this.outputViewer = new CALRIVAN.Logging.OutputViewer();
+            this.outputViewer = new AT.Logging.OutputViewer();
             this.ultraTabSharedControlsPage2 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.groupBoxBackColor = new Infragistics.Win.Misc.UltraGroupBox();

@@ -7,38 +7,32 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Data;
 using ATX.Globalization;
-using CALRIVAN.Configuration;
-using CALRIVAN.Products;
-using CALRIVAN.Products.Arithmetic;
-using CALRIVAN.Products.Arithmetic.TopSide;
-using CALRIVAN.Products.Arithmetic.bottomside;
-using CALRIVAN.Products.Devices;
-using CALRIVAN.Products.Devices.AutoWindow;
-using CALRIVAN.Products.Recipes;
-using CALRIVAN.Products.Recipes.Global;
-using CALRIVAN.Products.Recipes.TopPad;
-using CALRIVAN.Exposure.Setting;
-using CALRIVAN.Logging;
-using CALRIVAN.Workflow.Workers;
+using AT.Products.Arithmetic;
+using AT.Products.Devices;
+using AT.Products.Devices.AutoWindow;
+using AT.Products.Recipes;
+using AT.Logging;
+using AT.Workflow.Workers;
 using CALRIVAN.Workflow.Properties;
-using CALRIVAN.Kernel;
-using CALRIVAN.Misc;
-using CALRIVAN.ImageBinding;
-using CALRIVAN.ImageBinding.Gui;
-using CALRIVAN.ImageBinding.Services;
-using CALRIVAN.ImageBinding.DrawTools;
-using CALRIVAN.MachineVision.Common;
-using CALRIVAN.Alignment;
+using AT.Kernel;
+using AT.Misc;
+using AT.ImageBinding;
+using AT.ImageBinding.Gui;
+using AT.ImageBinding.Services;
+using AT.ImageBinding.DrawTools;
+using AT.MachineVision.Common;
 using System.Diagnostics;
-using Picasso.UI.Winform;
-using CALRIVAN.Workflow.Managers;
-using CALRIVAN.Workflow.Function.Resources;
-using CALRIVAN.Camera.Common;
+using AT.Camera.Common;
 using Vinci.FileSaver;
-using CALRIVAN.Settings;
+using AT.Settings;
+using AT.Workflow.Forms;
+using AT.Workflow.WinForms;
+using AT;
+using Cache = AT.Cache;
+using FormRefinePattern = AT.Workflow.FormRefinePattern;
+using ImageProvider = AT.Products.Devices.ImageProvider;
+using Settings = AT.Settings;
 using System.Drawing.Imaging;
-using Picasso.Generel;
-using CALRIVAN.MachineVision.Halcon19;
 using System.Xml.Linq;
 using System.Diagnostics.Eventing.Reader;
 using Infragistics.Win;
@@ -349,7 +343,7 @@ namespace CALRIVAN.Workflow.Forms
             this.ultraTreeItem.ExpandAll();
 
         }
-        public void DrawPosition(object sender, CALRIVAN.Products.Devices.ImageProvider.DrawEventArgs e) 
+        public void DrawPosition(object sender, AT.Products.Devices.ImageProvider.DrawEventArgs e) 
         {
            
             Graphics g = e.Graphics;
@@ -674,6 +668,9 @@ namespace CALRIVAN.Workflow.Forms
                     break;
                 case "btnStopFocus":
                     StopAutoFocus();
+                    break;
+                case "passiveFocus":
+                    device.FocusHere(suspending);
                     break;
                 case "btnShowMatch":
                     ShowMatchWindow();
@@ -1620,15 +1617,14 @@ namespace CALRIVAN.Workflow.Forms
         {
             if (currentTestItem == CalibrateItems.lensSize)
             {
-                OrthogonalityData oData = (OrthogonalityData)propertyGrid.SelectedObject;
-                calibrationSetting.Orth_X = oData.TestResult.X;
-                calibrationSetting.Orth_Y = oData.TestResult.Y;
+                LensSizeData oData = (LensSizeData)propertyGrid.SelectedObject;
+                ApplyLensRatio(oData.TestResult.X, oData.TestResult.Y);
             }
             else if (currentTestItem == CalibrateItems.pixelSize)
             {
-                CCDoffDMDData cData = (CCDoffDMDData)propertyGrid.SelectedObject;
-                calibrationSetting.CCD2DMD_X = cData.TestResult.X;
-                calibrationSetting.CCD2DMD_Y = cData.TestResult.Y;
+                // Pixel size = camera pixel / lens ratio, so the ratio is stored back from it.
+                PixelSizeData cData = (PixelSizeData)propertyGrid.SelectedObject;
+                ApplyLensRatio(device.CCD.PixelSize.Width / cData.TestResult.X, device.CCD.PixelSize.Height / cData.TestResult.Y);
             }
             // The current grid object is cached under its item key before the settings are
             // written. GetCalibrateSettingData then returns the same object the next time this
@@ -1654,7 +1650,6 @@ namespace CALRIVAN.Workflow.Forms
             Thread threadStart = null;
             if (currentTestItem == CalibrateItems.lensSize)
             {
-               OrthogonalityData Calibdata = (OrthogonalityData)propertyGrid.SelectedObject;
                 threadStart = new Thread(Thread_LenSize) { IsBackground = true };
 
 
@@ -1688,13 +1683,13 @@ namespace CALRIVAN.Workflow.Forms
             {
                 CustomSetting sysSetting = SystemSettingsProvider.Query("System Lens");
                 SystemLensSettings syslenssettings = new SystemLensSettings(sysSetting);
-                OrthogonalityData Calibdata = (OrthogonalityData)propertyGrid.SelectedObject;
+                LensSizeData Calibdata = (LensSizeData)propertyGrid.SelectedObject;
                 Calibdata.CheckParamerter();   // 检查参数问题
                 device.VectorA(Calibdata.InitialPoint);
                 device.FocusHere(suspending);
                 device.OpenLamp();
-                outputViewer.WriteLine(RX.GetString("CALRIVAN.WorkFlow.FMCalibrate.CCDStageXAngle") + 1243.21.ToString() + "'", Color.Green);
-                outputViewer.WriteLine(RX.GetString("CALRIVAN.WorkFlow.FMCalibrate.CCDStageYAngle") + 5678.ToString() + "'", Color.Green);
+                Calibdata.TestResult = MeasureLensRatio(Calibdata, syslenssettings[SystemLensSetting.CurrentLens]);
+                outputViewer.WriteLine(RX.GetString("CALRIVAN.WorkFlow.FMCalibrate.CCDRatioResult") + Calibdata.TestResult, Color.Green);
                 // Apply becomes available only after a successful run. btnApply_Click disables it
                 // again once the result is saved.
                 EnableButton(btnApply);
@@ -1721,13 +1716,15 @@ namespace CALRIVAN.Workflow.Forms
             {
                 CustomSetting sysSetting = SystemSettingsProvider.Query("System Lens");
                 SystemLensSettings syslenssettings = new SystemLensSettings(sysSetting);  //系统设置
-                OrthogonalityData Calibdata = (OrthogonalityData)propertyGrid.SelectedObject;
+                PixelSizeData Calibdata = (PixelSizeData)propertyGrid.SelectedObject;
                 Calibdata.CheckParamerter();   // 检查参数问题
               
                 device.VectorA(Calibdata.InitialPoint);
                 device.FocusHere(suspending);
                 device.OpenLamp();
-                outputViewer.WriteLine(String.Format( "标定完成,结果为:X={0},Y={1}","100","200"), Color.Green);
+                PointD ratio = MeasureLensRatio(Calibdata, syslenssettings[SystemLensSetting.CurrentLens]);
+                Calibdata.TestResult = new PointD(Math.Round(device.CCD.PixelSize.Width / ratio.X, 8), Math.Round(device.CCD.PixelSize.Height / ratio.Y, 8));
+                outputViewer.WriteLine(String.Format( "标定完成,结果为:X={0},Y={1}",Calibdata.TestResult.X,Calibdata.TestResult.Y), Color.Green);
                
                 EnableButton(btnApply);
             }
@@ -1745,6 +1742,58 @@ namespace CALRIVAN.Workflow.Forms
                 DisEnableButton(btnHalt);
             }
         }
+        /// <summary>
+        /// Lens magnification: the stage moves the found mark by ±d in X, then in Y, and the ratio
+        /// is the mark's travel in the image (pixels × pixel size) over the stage travel 2d. d keeps
+        /// the mark 35 px inside the image at the present ratio.
+        /// </summary>
+        private PointD MeasureLensRatio(OrthogonalityData data, SystemLensSetting lens)
+        {
+            AlignmentPoint alignPoint = new AlignmentPoint(data.InitialPoint, "0", data.PatternImage);
+            alignPoint.RoughPlane = device.GetCurrentPosition("Z");
+            var result = device.SearchMatchPosition(alignPoint);
+            if (!result.Successed)
+                throw new Exception(RX.GetString("CALRIVAN.WorkFlow.FMCalibrate.NoMarkFound"));
+            double dx = device.CCD.PixelSize.Width * (device.CCD.CurrentSize.Width - data.PatternImage.Width - 70) / 2 / lens.RatioX;
+            double dy = device.CCD.PixelSize.Height * (device.CCD.CurrentSize.Height - data.PatternImage.Height - 70) / 2 / lens.RatioY;
+            double sumX = 0, sumY = 0;
+            for (int i = 0; i < data.TestCount; i++)
+            {
+                evt.CheckState();
+                device.VectorA(new PointD(result.MarkPoint.X - dx, result.MarkPoint.Y));
+                PointD one = device.PatternPosition(data.PatternImage);
+                device.VectorA(new PointD(result.MarkPoint.X + dx, result.MarkPoint.Y));
+                PointD two = device.PatternPosition(data.PatternImage);
+                sumX += Math.Abs(two.X - one.X) * device.CCD.PixelSize.Width / (2 * dx);
+                evt.CheckState();
+                device.VectorA(new PointD(result.MarkPoint.X, result.MarkPoint.Y - dy));
+                one = device.PatternPosition(data.PatternImage);
+                device.VectorA(new PointD(result.MarkPoint.X, result.MarkPoint.Y + dy));
+                two = device.PatternPosition(data.PatternImage);
+                sumY += Math.Abs(two.Y - one.Y) * device.CCD.PixelSize.Height / (2 * dy);
+            }
+            device.VectorA(result.MarkPoint);
+            return new PointD(Math.Round(sumX / data.TestCount, 8), Math.Round(sumY / data.TestCount, 8));
+        }
+
+        /// <summary>
+        /// Writes the ratio of the current lens into "System Lens".
+        /// </summary>
+        private void ApplyLensRatio(double ratioX, double ratioY)
+        {
+            CustomSetting sls = SystemSettingsProvider.Query("System Lens");
+            SystemLensSettings slss = new SystemLensSettings(sls);
+            slss[SystemLensSetting.CurrentLens].RatioX = ratioX;
+            slss[SystemLensSetting.CurrentLens].RatioY = ratioY;
+            sls.Clear();
+            foreach (string key in slss.Keys)
+            {
+                sls.Add(key, slss[key].ToDictionary());
+            }
+            SystemSettingsHelper helper = new SystemSettingsHelper(Global.Profile);
+            helper.Submit(sls.ID, sls);
+        }
+
         private void Thread_chunk_flatness()
         {
             

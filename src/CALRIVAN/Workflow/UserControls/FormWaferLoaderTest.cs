@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Picasso.General.Model;
 
-namespace CALRIVAN.Workflow.UserControls
+namespace AT.Workflow.UserControls
 {
     public  class FormWaferLoaderTest : Form
     {
@@ -89,8 +89,8 @@ namespace CALRIVAN.Workflow.UserControls
         public void btnTotalSet1_Click(object sender, EventArgs e)
         {
             LotData lotData = m_waferLoaderContorl.m_LotDataA;
-            lotData.LotStandState = (radioInpos1.Checked) ? Picasso.General.Model.enLotStandState.在位 : Picasso.General.Model.enLotStandState.不在位;
-            lotData.LotLugState = (radioLug1.Checked) ? enLugState.凸片 : Picasso.General.Model.enLugState.正常;
+            lotData.LotStandState = (radioInpos1.Checked) ? Picasso.General.Model.enLotStandState.Stand : Picasso.General.Model.enLotStandState.NotStand;
+            lotData.LotLugState = (radioLug1.Checked) ? enLugState.PreLug : Picasso.General.Model.enLugState.Normal;
             // The combo is a DropDownList filled from Enum.GetNames, so its text is always an
             // exact enum name and Enum.Parse gets no free-typed input.
             lotData.UseState = (Picasso.General.Model.enLotUseState)Enum.Parse(typeof(Picasso.General.Model.enLotUseState), cbxLotUseState1.Text);;
@@ -107,15 +107,15 @@ namespace CALRIVAN.Workflow.UserControls
             // The full set sends the current map text too, so one click applies the map and the
             // lot state together.
             m_waferLoaderContorl.UpdateMappingData(0, 1, txtLot1Map.Text);
-            m_waferLoaderContorl.UpdateCST(enLotID.Lot1);
+            m_waferLoaderContorl.UpdateCST(enLotID.A);
         }
 
         public void btnTotalSet2_Click(object sender, EventArgs e)
         {
-            // Same steps as btnTotalSet1_Click, but for m_LotDataB, map index 2 and Lot2.
+            // Same steps as btnTotalSet1_Click, but for m_LotDataB, map index 2 and lot B.
             LotData lotData = m_waferLoaderContorl.m_LotDataB;
-            lotData.LotStandState = (radioInpos2.Checked) ? Picasso.General.Model.enLotStandState.在位 : Picasso.General.Model.enLotStandState.不在位;
-            lotData.LotLugState = (radioLug2.Checked) ? enLugState.凸片 : Picasso.General.Model.enLugState.正常;
+            lotData.LotStandState = (radioInpos2.Checked) ? Picasso.General.Model.enLotStandState.Stand : Picasso.General.Model.enLotStandState.NotStand;
+            lotData.LotLugState = (radioLug2.Checked) ? enLugState.PreLug : Picasso.General.Model.enLugState.Normal;
             lotData.UseState = (Picasso.General.Model.enLotUseState)Enum.Parse(typeof(Picasso.General.Model.enLotUseState), cbxLotUseState2.Text); ;
             lotData.LotID = "B_" + DateTime.Now.ToString("HHmmss");
 
@@ -123,7 +123,7 @@ namespace CALRIVAN.Workflow.UserControls
             WaferData wafer = lotData.Wafers[pos];
             wafer.ScanState = (Picasso.General.Model.enWaferScanState)Enum.Parse(typeof(Picasso.General.Model.enWaferScanState), cbxWaferState2.Text);
             m_waferLoaderContorl.UpdateMappingData(0, 2, txtLot2Map.Text);
-            m_waferLoaderContorl.UpdateCST(enLotID.Lot2);
+            m_waferLoaderContorl.UpdateCST(enLotID.B);
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)

@@ -41,7 +41,7 @@ namespace Storm.Defect.Pad
             {
                 // The connection is created on first use and shared by every method. If it fails,
                 // nothing is loaded.
-                db_conn = CommonFactory.CreateInstance(CommonData.DBTYPE.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+                db_conn = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
                 if (db_conn == null)
                 {
                     AT.Logging.Log.Error(this, "DefectConfirmPanel::InitDefectType() :Connect to DB failed");
@@ -86,7 +86,7 @@ namespace Storm.Defect.Pad
             //防止未初始化误操作
             if (db_conn == null)
             {
-                db_conn = CommonFactory.CreateInstance(CommonData.DBTYPE.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+                db_conn = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
                 if (db_conn == null)
                 {
                     AT.Logging.Log.Error(this, "DefectConfirmPanel::InitDefectType() :Connect to DB failed");
@@ -206,7 +206,7 @@ namespace Storm.Defect.Pad
             //防止未初始化误操作
             if (db_conn == null)
             {
-                db_conn = CommonFactory.CreateInstance(CommonData.DBTYPE.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+                db_conn = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
                 if (db_conn == null)
                 {
                     AT.Logging.Log.Error(this, "DefectConfirmPanel::GetBtnInfo() :Connect to DB failed");
@@ -398,7 +398,7 @@ namespace Storm.Defect.Pad
                 //防止未初始化误操作
                 if (db_conn == null)
                 {
-                    db_conn = CommonFactory.CreateInstance(CommonData.DBTYPE.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
+                    db_conn = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationSettings.AppSettings["ConnStrLibrary"]);
                     if (db_conn == null)
                     {
                         AT.Logging.Log.Error(this, "DefectConfirmPanel::UpdateDef2DB() :Connect to DB failed");

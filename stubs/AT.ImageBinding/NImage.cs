@@ -1,0 +1,10 @@
+// Stand-in for the image type of the image binding library (AT.ImageBinding); only named by an alias in
+// FormInspectWindow.4.cs.
+using System;
+
+namespace AT.ImageBinding
+{
+    public partial class NImage
+    {
+    }
+}

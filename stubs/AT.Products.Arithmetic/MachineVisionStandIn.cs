@@ -1,0 +1,101 @@
+// Stand-in for the machine vision pattern engine (AT.Products.Arithmetic): a plain grey-level template match
+// (sum of absolute differences on images scaled down to at most 160 pixels wide) that returns match centres in
+// source pixels.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using AT.Misc;
+using AT.Products.Devices;
+
+namespace AT.Products.Arithmetic
+{
+    public partial class MachineVisionStandIn : DeviceStandIn, IMachineVision
+    {
+        private const int WorkWidth = 160;
+
+        public MachineVisionStandIn()
+            : base("MachineVision")
+        {
+        }
+
+        public event MatchingPatternEventHandler MatchingPattern;
+
+        public event MatchedPatternEventHandler MatchedPattern;
+
+        public PointD PatternPosition(string patternFile, string sourceFile)
+        {
+            using (Image pattern = Image.FromFile(patternFile))
+            using (Image source = Image.FromFile(sourceFile))
+                return PatternPosition(pattern, source);
+        }
+
+        public PointD PatternPosition(Image pattern, Image source)
+        {
+            return Match(pattern, source, 1).FirstOrDefault();
+        }
+
+        public List<PointD> MultiplePatternPosition(Image pattern, Image source)
+        {
+            return Match(pattern, source, int.MaxValue);
+        }
+
+        /// <summary>Up to count non-overlapping match centres whose score is within 10 % of the best, best first.</summary>
+        private List<PointD> Match(Image pattern, Image source, int count)
+        {
+            Command("Match", "Pattern=" + pattern.Width + "x" + pattern.Height, "Source=" + source.Width + "x" + source.Height);
+            MatchingPatternEventHandler matching = MatchingPattern;
+            if (matching != null) matching(new MatchingPatternEventArgs(pattern, source));
+            List<PointD> found = FindPattern(pattern, source, count);
+            MatchedPatternEventHandler matched = MatchedPattern;
+            if (matched != null && found.Count > 0) matched(new MatchedPatternEventArgs(found[0]));
+            return found;
+        }
+
+        internal static List<PointD> FindPattern(Image pattern, Image source, int count)
+        {
+            double scale = Math.Min(1.0, (double)WorkWidth / source.Width);
+            int[,] src = Grey(source, scale);
+            int[,] pat = Grey(pattern, scale);
+            int sw = src.GetLength(0), sh = src.GetLength(1), pw = pat.GetLength(0), ph = pat.GetLength(1);
+            List<PointD> result = new List<PointD>();
+            if (pw > sw || ph > sh) return result;
+            List<Tuple<long, int, int>> scores = new List<Tuple<long, int, int>>();
+            for (int y = 0; y <= sh - ph; y++)
+                for (int x = 0; x <= sw - pw; x++)
+                {
+                    long sad = 0;
+                    for (int j = 0; j < ph; j++)
+                        for (int i = 0; i < pw; i++)
+                            sad += Math.Abs(src[x + i, y + j] - pat[i, j]);
+                    scores.Add(Tuple.Create(sad, x, y));
+                }
+            long best = scores.Min(s => s.Item1);
+            List<Tuple<long, int, int>> taken = new List<Tuple<long, int, int>>();
+            foreach (var s in scores.Where(s => s.Item1 <= best + best / 10 + 1).OrderBy(s => s.Item1))
+            {
+                if (taken.Count >= count) break;
+                if (taken.Any(t => Math.Abs(t.Item2 - s.Item2) < pw && Math.Abs(t.Item3 - s.Item3) < ph)) continue;
+                taken.Add(s);
+                result.Add(new PointD((s.Item2 + pw / 2.0) / scale, (s.Item3 + ph / 2.0) / scale));
+            }
+            return result;
+        }
+
+        private static int[,] Grey(Image image, double scale)
+        {
+            int w = Math.Max(1, (int)(image.Width * scale)), h = Math.Max(1, (int)(image.Height * scale));
+            using (Bitmap small = new Bitmap(image, w, h))
+            {
+                int[,] grey = new int[w, h];
+                for (int y = 0; y < h; y++)
+                    for (int x = 0; x < w; x++)
+                    {
+                        Color c = small.GetPixel(x, y);
+                        grey[x, y] = (c.R * 299 + c.G * 587 + c.B * 114) / 1000;
+                    }
+                return grey;
+            }
+        }
+    }
+}

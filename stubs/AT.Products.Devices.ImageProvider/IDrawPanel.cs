@@ -1,0 +1,52 @@
+// Stand-in for the image draw panel interface (AT.Products.Devices.ImageProvider): the canvas of an image view,
+// its active draw tool, drawn objects and a custom draw hook.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using AT.ImageBinding;
+
+namespace AT.Products.Devices.ImageProvider
+{
+    public delegate void CustomDrawHandler(object sender, DrawEventArgs e);
+
+    public partial interface IDrawPanel
+    {
+        IDrawTool ActiveTool { get; set; }
+
+        bool ShowPosAndGray { get; set; }
+
+        bool ShowCenterCross { get; set; }
+
+        List<DrawObject> Selection { get; }
+
+        event CustomDrawHandler CustomDraw;
+
+        /// <summary>Raised with the new tool's Type as sender.</summary>
+        event EventHandler eventActiveToolChanged;
+
+        void RemoveAll();
+
+        void RemoveDrawObject(DrawObject obj);
+    }
+
+    public partial class DrawEventArgs : EventArgs
+    {
+        public DrawEventArgs(Graphics graphics, Rectangle visibleRectangle)
+        {
+            Graphics = graphics;
+            VisibleRectangle = visibleRectangle;
+        }
+
+        public Graphics Graphics { get; private set; }
+
+        public Rectangle VisibleRectangle { get; private set; }
+    }
+
+    /// <summary>A shape drawn on the panel by a tool.</summary>
+    public partial class DrawObject
+    {
+        public Rectangle Bounds { get; set; }
+
+        public bool Selected { get; set; }
+    }
+}

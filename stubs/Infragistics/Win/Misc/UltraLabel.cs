@@ -1,0 +1,13 @@
+// Stand-in for Infragistics.Win.Misc.UltraLabel: a standard Label; appearance settings are kept as plain values.
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public partial class UltraLabel : Label
+    {
+        public Appearance Appearance { get; set; } = new Appearance();
+        public UIElementBorderStyle BorderStyleOuter { get; set; }
+        public UIElementBorderStyle BorderStyleInner { get; set; }
+        public DefaultableBoolean UseAppStyling { get; set; }
+    }
+}

@@ -1,0 +1,67 @@
+// Stand-in for Infragistics.Win.Misc.UltraPanel / UltraSplitter / UltraPopupControlContainer: standard Panel, Splitter and a drop-down host.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public partial class UltraPanel : Panel
+    {
+        // The designer adds the children to ClientArea: here that is the panel itself.
+        public Panel ClientArea { get { return this; } }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public new UIElementBorderStyle BorderStyle { get; set; }
+        public DefaultableBoolean UseAppStyling { get; set; }
+    }
+
+    public partial class UltraSplitter : Splitter
+    {
+        public int RestoreExtent { get; set; }
+
+        // Collapsing hides the control this splitter sizes (the nearest one docked on the same side before it).
+        public bool Collapsed
+        {
+            get { Control target = Target(); return target != null && !target.Visible; }
+            set { Control target = Target(); if (target != null) target.Visible = !value; }
+        }
+
+        private Control Target()
+        {
+            if (Parent == null) return null;
+            for (int i = Parent.Controls.GetChildIndex(this) + 1; i < Parent.Controls.Count; i++)
+                if (Parent.Controls[i].Dock == Dock) return Parent.Controls[i];
+            return null;
+        }
+        public DefaultableBoolean UseAppStyling { get; set; }
+    }
+
+    // Shows PopupControl in a drop-down at a screen point.
+    public partial class UltraPopupControlContainer : Component
+    {
+        private ToolStripDropDown dropDown;
+        public UltraPopupControlContainer() { }
+        public UltraPopupControlContainer(IContainer container) { container.Add(this); }
+        public Control PopupControl { get; set; }
+        public bool IsDisplayed { get { return dropDown != null && dropDown.Visible; } }
+
+        public void Show(Point location)
+        {
+            if (PopupControl == null) return;
+            if (dropDown == null)
+            {
+                dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+                Size size = PopupControl.Size;
+                if (PopupControl.Parent != null) PopupControl.Parent.Controls.Remove(PopupControl);
+                PopupControl.Visible = true;
+                ToolStripControlHost host = new ToolStripControlHost(PopupControl) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
+                dropDown.Items.Add(host);
+            }
+            dropDown.Show(location);
+        }
+
+        public void Close()
+        {
+            if (dropDown != null) dropDown.Close();
+        }
+    }
+}

@@ -1,0 +1,139 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGridRow / UltraGridCell: wrappers over a DataGridView row and cell.
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public partial class UltraGridRow
+    {
+        private readonly UltraGrid grid;
+        private Appearance appearance;
+        internal readonly DataGridViewRow Row;
+
+        internal UltraGridRow(UltraGrid grid, DataGridViewRow row)
+        {
+            this.grid = grid;
+            Row = row;
+        }
+
+        public int Index { get { return Row.Index; } }
+        public int VisibleIndex { get { return Row.Index; } }
+        public CellsCollection Cells { get { return new CellsCollection(grid, this); } }
+        public UltraGridBand Band { get { return grid.DisplayLayout.Bands[0]; } }
+        public object ListObject { get { return Row.DataBoundItem; } }
+        public object Tag { get; set; }
+        public bool Fixed { get; set; }
+        public bool Selected { get { return Row.Selected; } set { Row.Selected = value; } }
+        public bool Hidden { get { return !Row.Visible; } set { Row.Visible = !value; } }
+        public bool IsDataRow { get { return !Row.IsNewRow; } }
+        public int Height { get { return Row.Height; } set { Row.Height = value; } }
+
+        // Activating a row makes it the grid's current row.
+        public bool Activated
+        {
+            get { return grid.View.CurrentRow == Row; }
+            set { if (value) grid.ActiveRow = this; }
+        }
+
+        public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
+        internal Appearance AppearanceIfSet { get { return appearance; } }
+
+        public object GetCellValue(string columnKey) { return Cells[columnKey].Value; }
+        public object GetCellValue(UltraGridColumn column) { return Cells[column.Key].Value; }
+
+        public bool Delete() { return Delete(false); }
+
+        public bool Delete(bool displayPrompt)
+        {
+            if (displayPrompt && MessageBox.Show("Delete this row?", "Delete Row", MessageBoxButtons.YesNo) != DialogResult.Yes) return false;
+            if (Row.DataBoundItem is DataRowView) ((DataRowView)Row.DataBoundItem).Delete();
+            else if (Row.DataGridView != null) Row.DataGridView.Rows.Remove(Row);
+            return true;
+        }
+
+        public void Refresh() { grid.View.InvalidateRow(Row.Index); }
+    }
+
+    public partial class CellsCollection : IEnumerable
+    {
+        private readonly UltraGrid grid;
+        private readonly UltraGridRow row;
+        internal CellsCollection(UltraGrid grid, UltraGridRow row) { this.grid = grid; this.row = row; }
+
+        public int Count { get { return row.Row.Cells.Count; } }
+
+        public UltraGridCell this[int index] { get { return Wrap(row.Row.Cells[index]); } }
+
+        public UltraGridCell this[string key]
+        {
+            get
+            {
+                foreach (DataGridViewCell cell in row.Row.Cells)
+                {
+                    DataGridViewColumn column = cell.OwningColumn;
+                    if (column.DataPropertyName == key || column.Name == key) return Wrap(cell);
+                }
+                throw new ArgumentException("Key not found: " + key, "key");
+            }
+        }
+
+        public UltraGridCell this[UltraGridColumn column] { get { return this[column.Key]; } }
+
+        public bool Exists(string key)
+        {
+            foreach (DataGridViewCell cell in row.Row.Cells)
+                if (cell.OwningColumn.DataPropertyName == key || cell.OwningColumn.Name == key) return true;
+            return false;
+        }
+
+        private UltraGridCell Wrap(DataGridViewCell cell)
+        {
+            UltraGridCell wrapper = cell.Tag as UltraGridCell;
+            if (wrapper == null) { wrapper = new UltraGridCell(grid, row, cell); cell.Tag = wrapper; }
+            return wrapper;
+        }
+
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
+    }
+
+    public partial class UltraGridCell
+    {
+        private readonly UltraGrid grid;
+        private readonly DataGridViewCell cell;
+        private Appearance appearance;
+
+        internal UltraGridCell(UltraGrid grid, UltraGridRow row, DataGridViewCell cell)
+        {
+            this.grid = grid;
+            this.cell = cell;
+            Row = row;
+        }
+
+        public UltraGridRow Row { get; }
+        public UltraGridColumn Column { get { return grid.ColumnFor(cell.OwningColumn); } }
+        public string Text { get { return Convert.ToString(cell.FormattedValue); } }
+        public object Tag { get; set; }
+        public Activation Activation { get; set; }
+
+        // Writing a value writes it into the bound data row.
+        public object Value
+        {
+            get { return cell.Value; }
+            set
+            {
+                DataRowView drv = Row.Row.DataBoundItem as DataRowView;
+                if (drv != null && cell.OwningColumn.DataPropertyName.Length > 0) drv.Row[cell.OwningColumn.DataPropertyName] = value ?? DBNull.Value;
+                else cell.Value = value;
+            }
+        }
+
+        public Appearance Appearance
+        {
+            get { if (appearance == null) { appearance = new Appearance(); } grid.View.InvalidateCell(cell); return appearance; }
+            set { appearance = value; grid.View.InvalidateCell(cell); }
+        }
+        internal Appearance AppearanceIfSet { get { return appearance; } }
+    }
+}

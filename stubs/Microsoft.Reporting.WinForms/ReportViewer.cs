@@ -1,0 +1,47 @@
+// Stand-in for Microsoft.Reporting.WinForms.ReportViewer: shows the report plainly, one tab with the parameters and
+// one tab per data set, each in a grid (no template is rendered).
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Microsoft.Reporting.WinForms
+{
+    public partial class ReportViewer : UserControl
+    {
+        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+
+        public ReportViewer()
+        {
+            LocalReport = new LocalReport();
+            Controls.Add(tabs);
+        }
+
+        public LocalReport LocalReport { get; private set; }
+
+        public void RefreshReport()
+        {
+            tabs.TabPages.Clear();
+            DataTable parameters = new DataTable("Parameters");
+            parameters.Columns.Add("Name");
+            parameters.Columns.Add("Value");
+            foreach (var parameter in LocalReport.Parameters) parameters.Rows.Add(parameter.Key, parameter.Value);
+            AddPage("Parameters", parameters);
+            foreach (ReportDataSource source in LocalReport.DataSources) AddPage(source.Name, source.Value);
+        }
+
+        private void AddPage(string title, object data)
+        {
+            TabPage page = new TabPage(title);
+            DataGridView grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                ReadOnly = true,
+                AllowUserToAddRows = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells,
+                DataSource = data
+            };
+            page.Controls.Add(grid);
+            tabs.TabPages.Add(page);
+        }
+    }
+}

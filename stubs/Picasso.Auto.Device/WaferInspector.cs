@@ -1,0 +1,82 @@
+// Stand-in for the maker's Picasso.Auto.Device.WaferInspector: the one inspector (loader, aligner, stage) and the
+// wafers and cassettes it holds. Keeps its state; each command it receives is written as one line.
+using System;
+using System.Collections.Generic;
+using AT.Kernel;
+using AT.Products.Devices;
+using Picasso.Auto.Device.WaferLoader;
+using Picasso.General.Model;
+
+namespace Picasso.Auto.Device
+{
+    public partial class WaferInspector
+    {
+        private static readonly WaferInspector instance = new WaferInspector();
+        private readonly List<WaferData> wafers = new List<WaferData>();
+        private readonly List<LotData> cassettes = new List<LotData>();
+        private readonly Dictionary<Fork, WaferData> wafersOnFork = new Dictionary<Fork, WaferData>();
+
+        private WaferInspector()
+        {
+            CassetteA = new LotData { LotPosID = enLotID.A };
+            CassetteB = new LotData { LotPosID = enLotID.B };
+            CleanLoader = new CleanLoader();
+            Alignment = new Alignment();
+        }
+
+        public static WaferInspector Instance
+        {
+            get { return instance; }
+        }
+
+        public enInspectMode InspectMode { get; set; }
+        public LotData CassetteA { get; private set; }
+        public LotData CassetteB { get; private set; }
+        public CleanLoader CleanLoader { get; private set; }
+        public Alignment Alignment { get; private set; }
+        public WaferData WaferOnStage { get; set; }
+        public WaferData WaferOnAlignment { get; set; }
+
+        public IWaferStage WaferStage
+        {
+            get { return PluginProvider.QueryPlugin<IWaferStage>(); }
+        }
+
+        /// <summary>Wafers and cassettes handed to the inspector for the next run.</summary>
+        public IList<WaferData> Wafers
+        {
+            get { return wafers; }
+        }
+
+        public IList<LotData> Cassettes
+        {
+            get { return cassettes; }
+        }
+
+        public WaferData GetWaferOnfork(Fork fork)
+        {
+            WaferData wafer;
+            return fork != null && wafersOnFork.TryGetValue(fork, out wafer) ? wafer : null;
+        }
+
+        public void AddAWafer(WaferData wafer)
+        {
+            if (!wafers.Contains(wafer)) wafers.Add(wafer);
+            Console.WriteLine("WaferInspector.AddAWafer Lot={0} Slot={1}", wafer.ParentLot.LotID, wafer.SlotNo);
+        }
+
+        public void AddCassette(LotData lot)
+        {
+            if (!cassettes.Contains(lot)) cassettes.Add(lot);
+            lot.BeginScan();
+            Console.WriteLine("WaferInspector.AddCassette {0} Lot={1}", lot.LotPosID, lot.LotID);
+        }
+
+        public void StopCassette(LotData lot)
+        {
+            cassettes.Remove(lot);
+            wafers.RemoveAll(w => w.ParentLot == lot);
+            Console.WriteLine("WaferInspector.StopCassette {0} Lot={1}", lot.LotPosID, lot.LotID);
+        }
+    }
+}

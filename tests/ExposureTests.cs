@@ -1,0 +1,478 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.Xml;
+using System.Xml.Serialization;
+using AT.Kernel;
+using AT.Misc;
+using AT.Products.Devices;
+using AT.Workflow.Data;
+using AT.Workflow.Forms;
+using AT.Workflow.PreAlignment;
+using AT.Workflow.ScannningWorker;
+using AT.Workflow.Workers;
+using Xunit;
+
+namespace AT.Workflow.Tests
+{
+    public class ExposureTests
+    {
+        public ExposureTests()
+        {
+            // Message boxes go to standard output, so no test waits on a dialog.
+            MessageService.Quiet = true;
+        }
+
+        static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "expo-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static object Prop(object o, string name)
+        {
+            return o.GetType().GetProperty(name).GetValue(o);
+        }
+
+        static List<string> NodeTexts(object tree)
+        {
+            var names = new List<string>();
+            foreach (object node in (System.Collections.IEnumerable)Prop(tree, "Nodes"))
+                names.Add((string)Prop(node, "Text"));
+            return names;
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        static Form CreateWindow(string name)
+        {
+            // The program's start (AT.Workflow.Program, internal) builds the named window.
+            return (Form)typeof(ExposureArgs).Assembly.GetType("AT.Workflow.Program").GetMethod("CreateWindow").Invoke(null, new object[] { name });
+        }
+
+        static string RoundTrip<T>(T value, out T back)
+        {
+            var serializer = new XmlSerializer(typeof(T));
+            var sb = new StringBuilder();
+            using (var writer = XmlWriter.Create(sb))
+                serializer.Serialize(writer, value);
+            using (var reader = XmlReader.Create(new StringReader(sb.ToString())))
+                back = (T)serializer.Deserialize(reader);
+            return sb.ToString();
+        }
+
+        /// <summary>Answers the editors' dialogs the way a user would: fills in and presses OK.</summary>
+        class EditorService : IWindowsFormsEditorService, IServiceProvider
+        {
+            public Func<Form, DialogResult> Answer;
+            public object GetService(Type serviceType) { return this; }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                dialog.Show();
+                try { return Answer(dialog); } finally { dialog.Close(); }
+            }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+        }
+
+        class Context : ITypeDescriptorContext
+        {
+            public object Instance { get; set; } = new ExposureArgs();
+            public IContainer Container { get { return null; } }
+            public PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public object GetService(Type serviceType) { return null; }
+            public void OnComponentChanged() { }
+            public bool OnComponentChanging() { return true; }
+        }
+
+        // J27
+        [Fact]
+        public void MultiDosePointPrintsAndParsesBack()
+        {
+            string image = Path.Combine(TempDir(), "dose.bmp");
+            new Bitmap(4, 4).Save(image);
+            var point = new ExposurePoint(1.5, -2, new List<ExposureDosage> { new ExposureDosage(5, 0.5, 0.1, image), new ExposureDosage(6, 0.6, 0.2, image) });
+
+            ExposurePoint back = ExposurePoint.ParsePoints(ExposurePoint.ToString(new[] { point }), 0, 0, 0, null).Single();
+
+            Assert.Equal(point.ToString(), back.ToString());
+            Assert.Equal(image, back.Dosages[1].Image);
+        }
+
+        // J27: the points editor builds N x M points through the property grid's editor.
+        [Fact]
+        public void PointsEditorBuildsGridOfPoints()
+        {
+            var service = new EditorService
+            {
+                Answer = f =>
+                {
+                    var values = new Dictionary<string, string> { { "txtStartX", "10" }, { "txtStartY", "20" }, { "txtXIncrement", "2" }, { "txtYIncrement", "3" }, { "txtXTotal", "4" }, { "txtYTotal", "3" } };
+                    foreach (var v in values)
+                        ((Control)Field(f, v.Key)).Text = v.Value;
+                    Call(f, "btnOK_Click", null, EventArgs.Empty);
+                    return f.DialogResult;
+                }
+            };
+            var points = (List<ExposurePoint>)new ExposurePointsUITypeEditor().EditValue(new Context(), service, new List<ExposurePoint>());
+
+            Assert.Equal(12, points.Count);
+            Assert.Equal(16, points[3].X);
+            Assert.Equal(26, points[11].Y);
+            using (var preview = new FormExposurePointPreview(points))
+                Assert.Equal(12, ((Control)Field(preview, "txtExposurePoints")).Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
+        }
+
+        // J27: the builder returns the points typed in the chosen format.
+        [Fact]
+        public void PointBuilderReturnsGeneratedText()
+        {
+            var service = new EditorService
+            {
+                Answer = f =>
+                {
+                    var builder = (FormExposurePointBuilder)f;
+                    ((Control)Field(builder, "textPreview")).Text = "(1,2)(3,4)";
+                    object combo = Field(builder, "comboFormatList");
+                    combo.GetType().GetProperty("Value").SetValue(combo, "format02");
+                    Call(builder, "btnGenerate_Click", null, EventArgs.Empty);
+                    Call(builder, "btnOK_Click", null, EventArgs.Empty);
+                    return builder.DialogResult;
+                }
+            };
+            object value = new ExposurePointEditor().EditValue(new Context(), service, null);
+
+            Assert.Equal("(1,2)(3,4)", value);
+        }
+
+        // J28
+        [Fact]
+        public void LogViewerListsTheLogTheWriterWrote()
+        {
+            string folder = Path.Combine(Application.StartupPath, "Exposure");
+            Directory.CreateDirectory(folder);
+            var writer = new ExposureLogWriter();
+            writer.Initialize(true, folder, "job");
+            writer.Refresh(1);
+            writer.WriteLine("exposed {0}", 7);
+            writer.Close();
+            string log = Directory.GetFiles(folder, "job.*.log").Single();
+
+            using (var form = new FormExposureLogManagement())
+            {
+                form.Show();
+                Assert.Contains(Path.GetFileName(log), NodeTexts(Field(form, "treeFiles")));
+            }
+            Assert.Contains("exposed 7", File.ReadAllText(log));
+        }
+
+        // J28: sorting by size lists the smaller file first.
+        [Fact]
+        public void LogViewerSortsFilesBySize()
+        {
+            string folder = TempDir();
+            File.WriteAllText(Path.Combine(folder, "a.txt"), new string('x', 100));
+            File.WriteAllText(Path.Combine(folder, "b.txt"), "x");
+            using (var form = new FormExposureLogManagement())
+            {
+                form.Show();
+                ((Control)Field(form, "txtFolder")).Text = folder;
+                Call(form, "SortBySize");
+                Assert.Equal(new[] { "b.txt", "a.txt" }, NodeTexts(Field(form, "treeFiles")));
+            }
+        }
+
+        // J29
+        [Fact]
+        public void ImageSetRoundTripsItsXml()
+        {
+            var images = new ExposureImages { Reference = ReferenceFrame.Field, Overlay = true };
+            images.Alignment = new ExposureAlignment { PatternImage = "mark.bmp" };
+            images.Alignment.AlignmentPoints.Add(new PointD(1, 2));
+            images.Items.Add(1, new ExposureStepper(1));
+            images.Items.Add(2, new ExposureLine(2));
+            images.Items.Add(3, new ExposureScanning(3));
+
+            string xml = RoundTrip(images, out ExposureImages back);
+
+            Assert.Equal(new[] { typeof(ExposureStepper), typeof(ExposureLine), typeof(ExposureScanning) }, back.GetExposureItems().Select(i => i.GetType()));
+            Assert.Equal(ReferenceFrame.Field, back.Reference);
+            Assert.Equal("mark.bmp", back.Alignment.PatternImage);
+            Assert.Single(back.Alignment.AlignmentPoints);
+            string again = RoundTrip(back, out back);
+            Assert.Equal(xml, again);
+        }
+
+        // J29
+        [Fact]
+        public void CreateConditionRoundTripsItsXml()
+        {
+            var rules = new CreateCondition { StartX = 1.5, ColCount = 4, RowCount = 2, DosageDirection = true, Images = new List<string> { "a.bmp", "b.bmp" } };
+            string xml = RoundTrip(rules, out CreateCondition back);
+            Assert.Equal(xml, RoundTrip(back, out back));
+            Assert.Equal(new[] { "a.bmp", "b.bmp" }, back.Images);
+        }
+
+        // J29: the alignment recipe loads the pattern beside the image set.
+        [Fact]
+        public void AlignmentGivesRecipeWithItsPoints()
+        {
+            string dir = TempDir();
+            new Bitmap(8, 8).Save(Path.Combine(dir, "mark.bmp"));
+            var alignment = new ExposureAlignment { PatternImage = "mark.bmp" };
+            alignment.AlignmentPoints.Add(new PointD(1, 2));
+            alignment.AlignmentPoints.Add(new PointD(3, 4));
+            RoundTrip(alignment, out ExposureAlignment back);
+
+            Assert.Equal(2, back.GetAlignmentRecipe(dir).GetPoints().Count);
+        }
+
+        // J30
+        [Fact]
+        public void ExposureArgsSerializeAndShowRxNames()
+        {
+            var args = new ExposureArgs { RepeatCount = 3, DosageValue = 150, ScanPointsString = "(0,0,1,1,0,5)" };
+            var stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, args);
+            stream.Position = 0;
+            var back = (ExposureArgs)new BinaryFormatter().Deserialize(stream);
+
+            Assert.Equal(3, back.RepeatCount);
+            Assert.Equal(150, back.DosageValue);
+            Assert.Single(back.ScanPoints);
+            Assert.Equal(ATX.Globalization.RX.GetString("AT.Workflow.ExposureArgs.RepeatCount.Name"), TypeDescriptor.GetProperties(args)["RepeatCount"].DisplayName);
+        }
+
+        // J31: pre-alignment (as the factory gives it) on a camera image with a dark frame finds its
+        // edges and sends the stage home.
+        [Fact]
+        public void PreAlignmentFindsEdgesAndHomesStage()
+        {
+            string image = Path.Combine(TempDir(), "frame.bmp");
+            using (var bmp = new Bitmap(640, 480))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.Black);
+                g.FillRectangle(Brushes.White, 100, 80, 440, 320);
+                bmp.Save(image);
+            }
+            Environment.SetEnvironmentVariable("AT_CAMERA_IMAGE", image);
+            var edges = new List<EdgeDirection>();
+            IPreAlignment aligner = PreAlignmentFactory.CreateInstance();
+            aligner.MaskSize = 100;
+            aligner.EdgeMatched += (dir, p) => edges.Add(dir);
+
+            Assert.Equal(PreAlignmentStatusCode.PREALIGNMENT_OK, aligner.DoPreAlignment(true));
+            Assert.Contains(EdgeDirection.Left, edges);
+            Assert.Contains(EdgeDirection.Top, edges);
+            IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
+            Assert.Equal(0, stage.GetCurrentPosition("X"), 6);
+            Assert.Equal(0, stage.GetCurrentPosition("Y"), 6);
+        }
+
+        // J32
+        [Fact]
+        public void DataClientReadsInfoAndStripsFromServer()
+        {
+            string data = Path.Combine(TempDir(), "job.dat");
+            File.WriteAllLines(data, new[] { "info,12,34,2.5,0.5,0.25", "strip,0,1.5,-2", "pass,1,2,3,4" });
+            var server = new DataServer.ImageDataServer(0);
+            server.Start();
+            try
+            {
+                var client = new DataClientHelper { IPAddress = "127.0.0.1", Port = server.Port };
+                Assert.True(client.Connect());
+                Assert.True(client.OpenFile(data));
+                int rows = 0, cols = 0;
+                double height = 0, px = 0, py = 0, x = 0, y = 0;
+                client.GetDataInfo(ref rows, ref cols, ref height, ref px, ref py);
+                client.GetStripPosition(0, ref x, ref y);
+                Assert.Equal(new object[] { 12, 34, 2.5, 1.5, -2.0 }, new object[] { rows, cols, height, x, y });
+                client.GetPassesStripPosition(1, 2, ref x, ref y);
+                Assert.Equal(3.0, x);
+                client.Disconnect();
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        // J32: a data file the server cannot open is refused.
+        [Fact]
+        public void DataClientOpenFileFailsForMissingFile()
+        {
+            var server = new DataServer.ImageDataServer(0);
+            server.Start();
+            try
+            {
+                var client = new DataClientHelper { IPAddress = "127.0.0.1", Port = server.Port };
+                client.Connect();
+                Assert.False(client.OpenFile(Path.Combine(TempDir(), "none.dat")));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        // J25: the extract tool saves the selected area as the pattern and hands its path on.
+        [Fact]
+        public void ExtractPatternSavesSelectedArea()
+        {
+            string dir = TempDir();
+            string source = Path.Combine(dir, "source.bmp");
+            new Bitmap(50, 40).Save(source);
+            string saved = null;
+            bool? enabled = null;
+            using (var form = new FormExtractPattern(source))
+            {
+                form.RefineEnd += p => saved = p;
+                form.EnableButton += e => enabled = e;
+                form.SelectArea(new Rectangle(10, 5, 20, 15));
+                form.SavePattern(Path.Combine(dir, "pattern.bmp"));
+            }
+            Assert.Equal(Path.Combine(dir, "pattern.bmp"), saved);
+            Assert.True(enabled);
+            using (var pattern = Image.FromFile(saved))
+                Assert.Equal(new Size(20, 15), pattern.Size);
+        }
+
+        // J24 / J26: the stage status service follows the stage's reports.
+        [Fact]
+        public void StageStatusServiceFollowsStage()
+        {
+            var service = StageStatusService.GetInstance();
+            service.InitializeService();
+            try
+            {
+                IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
+                stage.VectorA(new PointD(1.25, -3));
+                Assert.Equal(1.25, (double)Field(service, "currentX"));
+                Assert.Equal(-3.0, (double)Field(service, "currentY"));
+            }
+            finally
+            {
+                service.UnloadService();
+            }
+        }
+
+        // J26: a lens change moves the stage by the difference of the lens offsets.
+        [Fact]
+        public void LensSwitchServiceCompensatesStage()
+        {
+            var service = LensSwitchService.GetInstance();
+            service.InitializeService();
+            try
+            {
+                var microscope = (MicroscopeStandIn)PluginProvider.QueryPlugin<IMicroscope>();
+                IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
+                microscope.Switch(new SwitchSetting("5X", 0));
+                stage.MoveA("Z", 1);
+                stage.VectorA(new PointD(10, 10));
+
+                microscope.Switch(new SwitchSetting("10X", 1));
+
+                Assert.Equal(22.5, stage.GetCurrentPosition("X"), 6);
+                Assert.Equal(2.0, stage.GetCurrentPosition("Y"), 6);
+                Assert.Equal(4.0, stage.GetCurrentPosition("Z"), 6);
+            }
+            finally
+            {
+                service.UnloadService();
+            }
+        }
+
+        // J24: the camera view opens the live camera in an image window, which zooms and whose
+        // X/Y/Z overlay follows the stage.
+        [Fact]
+        public void CameraViewOpensCameraImageThatZoomsAndFollowsStage()
+        {
+            using (var form = (AT.Workflow.Forms.FormCameraView)CreateWindow("FormCameraView"))
+            {
+                form.Show();
+                var tool = form.tools.Tools["OpenCamera"];
+                Call(form, "tools_ToolClick", form.tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tool, null));
+
+                var view = form.MdiChildren.OfType<AT.Workflow.WinForms.FormImageView>().Single();
+                var image = (AT.ImageBinding.Gui.ImageView)view.Tag;
+                image.Zoom = 100;
+                Call(view, "tools_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("ZoomIn"), null));
+                Assert.Equal(150, image.Zoom);
+
+                PluginProvider.QueryPlugin<IWaferStage>().VectorA(new PointD(3, 4));
+                Assert.Equal(3.0, (double)Field(view, "currentX"));
+                Assert.Equal(4.0, (double)Field(view, "currentY"));
+                view.Close();
+            }
+        }
+
+        // J33
+        [Fact]
+        public void WaferLayoutOpensInPlainForm()
+        {
+            using (Form form = CreateWindow("ucWaferLayout"))
+            {
+                form.Show();
+                Assert.IsType<AT.Workflow.UserControls.ucWaferLayout>(form.Controls[0]);
+            }
+        }
+
+        // J15: Load hands the one selected wafer to the loader flow, which puts it on the stage.
+        [Fact]
+        public void WaferLoaderLoadsSelectedWafer()
+        {
+            typeof(ExposureArgs).Assembly.GetType("AT.Workflow.JobRegister").GetMethod("Regist").Invoke(null, null);
+            using (Form form = CreateWindow("ucWaferLoaderSingle"))
+            {
+                form.Show();
+                var loader = (AT.Workflow.UserControls.ucWaferLoaderSingle)form.Controls[0];
+                var lot = (Picasso.General.Model.LotData)Field(Field(loader, "ucWaferLoaderControl"), "m_LotDataA");
+                foreach (var w in lot.Wafers.Values)
+                    w.Selected = false;
+                var wafer = lot.Wafers[3];
+                wafer.Selected = true;
+
+                Call(loader, "btn_LoadWafer_Click", new Infragistics.Win.Misc.UltraButton { Tag = "Load" }, EventArgs.Empty);
+
+                var result = (Control)Field(loader, "txtCmdResult");
+                for (int i = 0; i < 100 && !result.Text.Contains("Load Wafer"); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Contains("Load Wafer success", result.Text);
+                Assert.Same(wafer, Picasso.Auto.Device.WaferInspector.Instance.WaferOnStage);
+                wafer.Selected = false;
+            }
+        }
+
+        // J15: unloading with no wafer on the stage only reports it.
+        [Fact]
+        public void WaferLoaderReportsEmptyStageOnUnload()
+        {
+            Picasso.Auto.Device.WaferInspector.Instance.WaferOnStage = null;
+            var loader = new AT.Workflow.UserControls.ucWaferLoaderSingle();
+            var button = new Infragistics.Win.Misc.UltraButton { Tag = "UnLoad" };
+            Call(loader, "btn_LoadWafer_Click", button, EventArgs.Empty);
+            Assert.Contains("Satge has no wafer", ((Control)Field(loader, "txtCmdResult")).Text);
+        }
+    }
+}

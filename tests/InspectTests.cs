@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AT.Exposure.Recipes;
+using AT.Exposure.Pitchs;
+using AT.Kernel;
+using AT.Misc;
+using AT.Products.Devices;
+using AT.Workflow.UserControls;
+using AT.Workflow.WinForms;
+using Picasso.General.Model;
+using Xunit;
+
+namespace AT.Workflow.Tests
+{
+    public class InspectTests
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static object Get(object o, string name)
+        {
+            FieldInfo f = o.GetType().GetField(name, All);
+            return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, All).GetValue(o);
+        }
+
+        static void Set(object o, string name, object value)
+        {
+            FieldInfo f = o.GetType().GetField(name, All);
+            if (f != null) f.SetValue(o, value); else o.GetType().GetProperty(name, All).SetValue(o, value);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
+        }
+
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", All).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Lot A and B of the loader back to an empty, not placed cassette.</summary>
+        static ucWaferLoaderNew NewLoader()
+        {
+            MessageService.Quiet = true;
+            var loader = new ucWaferLoaderNew();
+            foreach (LotData lot in new[] { loader.m_LotDataA, loader.m_LotDataB })
+            {
+                lot.Initialize();
+                lot.LotStandState = enLotStandState.NotStand;
+                lot.LotLugState = enLugState.Normal;
+            }
+            return loader;
+        }
+
+        static ProductSetupRecipe FinishedRecipe()
+        {
+            var ids = AT.Exposure.Data.ProductSetupRecipeDBHelper.GetRecipeIDs();
+            return ids.Select(kv => new AT.Exposure.WinForms.CAlignmentRecipeNode(kv.Value, kv.Key).AlignmentRecipe as ProductSetupRecipe)
+                .First(r => r != null && r.SetupStep == enSetup_Steps.ST8_Finished);
+        }
+
+        [Fact]
+        public void J8_SelectJob_OpensOnlyAFinishedRecipe()
+        {
+            MessageService.Quiet = true;
+            using (var frm = new FormJobSelect())
+            {
+                Call(frm, "FormJobSelect_Load", frm, EventArgs.Empty);
+                var tree = (Infragistics.Win.UltraWinTree.UltraTree)Get(frm, "uiTree");
+                var recipeNodes = new List<Infragistics.Win.UltraWinTree.UltraTreeNode>();
+                Action<Infragistics.Win.UltraWinTree.UltraTreeNodesCollection> walk = null;
+                walk = nodes =>
+                {
+                    foreach (Infragistics.Win.UltraWinTree.UltraTreeNode n in nodes)
+                    {
+                        if (n.Tag is AT.Exposure.WinForms.CAlignmentRecipeNode) recipeNodes.Add(n);
+                        walk(n.Nodes);
+                    }
+                };
+                walk(tree.Nodes);
+
+                var opened = new List<bool>();
+                foreach (var node in recipeNodes)
+                {
+                    frm.SelectedRecipe = null;
+                    tree.SelectedNodes.Clear();
+                    tree.SelectedNodes.Add(node);
+                    Call(frm, "DoOpen");
+                    var psr = ((AT.Exposure.WinForms.CAlignmentRecipeNode)node.Tag).AlignmentRecipe as ProductSetupRecipe;
+                    Assert.Equal(psr != null && psr.SetupStep == enSetup_Steps.ST8_Finished, frm.SelectedRecipe != null);
+                    opened.Add(frm.SelectedRecipe != null);
+                }
+                Assert.Contains(true, opened);
+                Assert.Contains(false, opened);
+            }
+        }
+
+        [Fact]
+        public void J9_Map_ShowsRecipe_MarksDies_AndDoubleClickMovesStage()
+        {
+            MessageService.Quiet = true;
+            Global.IsInspecting = false;
+            using (var window = new FormInspectWindow())
+            {
+                Call(window, "FormInspectWindow_Load", window, EventArgs.Empty);
+                ProductSetupRecipe recipe = FinishedRecipe();
+                Set(window, "currentRecipe", recipe);
+                Set(window, "InspectJobState", InspectJobState.InactiveSelectedRecipe);
+                var layout = (AT.Exposure.Forms.UCRecipeLayout)Get(window, "controlRecipeLayout");
+                Assert.Same(recipe, layout.RecipeLayout);
+
+                // Inspect All marks every usable die, Clean All clears them again.
+                Call(window, "btnInspectAll_Click", null, EventArgs.Empty);
+                Assert.Contains(recipe.Pitchs.Cast<AlignmentPitch>(), p => p.InspectRequired);
+                Call(window, "btnCleanAll_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain(recipe.Pitchs.Cast<AlignmentPitch>(), p => p.InspectRequired);
+
+                // The move-to box keeps its corners: a double-click on the die beside the reference die moves the stage.
+                IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
+                var combo = (Infragistics.Win.UltraWinEditors.UltraComboEditor)Get(window, "cbxMoveTo");
+                Assert.Equal("Center", combo.SelectedItem.DataValue);
+                PitchField refDie = recipe.MapLayoutSetting.RefField;
+                PitchField target = recipe.Pitchs.Cast<PitchField>().First(p => p.Row == refDie.Row && p.Col != refDie.Col);
+                double x0 = stage.GetCurrentPosition("X");
+                Call(window, "ControlRecipeLayout_event_PitchField_DClicked", target, EventArgs.Empty);
+                Assert.NotEqual(x0, stage.GetCurrentPosition("X"));
+            }
+        }
+
+        [Fact]
+        public void J11_LoaderPanel_SelectsSlots_AndReportsAFinishedLotOnce()
+        {
+            using (ucWaferLoaderNew loader = NewLoader())
+            {
+                LotData lotA = loader.m_LotDataA, lotB = loader.m_LotDataB;
+                lotA.LotStandState = enLotStandState.Stand;
+                lotB.LotStandState = enLotStandState.Stand;
+                Assert.Equal(0, loader.UpdateMappingData(0, 1, "Mgn25" + new string('1', 25)));
+                Assert.Equal(0, loader.UpdateMappingData(0, 2, "Mgn25" + new string('1', 25)));
+                Call(loader, "btnSelectAll2_Click", Get(loader, "btnSelectAll1"), EventArgs.Empty);
+                Assert.All(lotA.Wafers.Values, w => Assert.True(w.Selected));
+                Call(loader, "btnCleanAll1_Click", Get(loader, "btnCleanAll1"), EventArgs.Empty);
+                Assert.All(lotA.Wafers.Values, w => Assert.False(w.Selected));
+
+                // Lot A has finished while lot B is still being inspected: the event comes once, not every tick.
+                lotA.Wafers[1].Selected = true;
+                lotA.Wafers[1].ScanState = enWaferScanState.Inspected_OK;
+                lotA.Wafers[1].WaferPosition = enWaferPosition.Loader;
+                lotA.UseState = enLotUseState.InspectScanning;
+                lotB.Wafers[1].Selected = true;
+                lotB.UseState = enLotUseState.InspectScanning;
+                int finished = 0;
+                loader.EventLotFinished += (s, e) => finished++;
+                for (int tick = 0; tick < 3; tick++)
+                    Call(loader, "timer1_Tick", null, EventArgs.Empty);
+                Assert.Equal(1, finished);
+                Assert.Equal(enLotUseState.Scan_Finished, lotA.UseState);
+                var plc = PluginProvider.QueryPlugin<ISwitch>();
+                Assert.Equal(false, ((Dictionary<PLCCmdCode, object>)Get(plc, "written"))[PLCCmdCode.RegLot1Wafer_OFF]);
+
+                // Stopping lot B hands it back to the inspector as stopped.
+                Call(loader, "btnStopLot2_Click", Get(loader, "btnStopLot2"), EventArgs.Empty);
+                Assert.Equal(enLotUseState.Stopped, lotB.UseState);
+            }
+        }
+
+        [Fact]
+        public void J12_FilterPad_KeepsGroupsInCache_AndFormFilterChartsCheckedRanges()
+        {
+            MessageService.Quiet = true;
+            using (var filter = new FormFilter())
+            {
+                var pad = (ucDefectFilterPad)Get(filter, "ucDefectFilterPad1");
+                Call(pad, "ucWaferLoader_Load", pad, EventArgs.Empty);
+                string group = "G" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                MessageService.QuietInput = group;
+                Call(pad, "btnAddGrp_Click", null, EventArgs.Empty);
+                MessageService.QuietInput = null;
+                Call(pad, "btnAddNew_Click", null, EventArgs.Empty);
+                ((ComboBox)Get(pad, "cbxDefectValType")).SelectedIndex = 0;
+                Call(pad, "btnUpdateGrp_Click", null, EventArgs.Empty);
+
+                var groups = (Dictionary<string, DataTable>)Cache.Get("KEY_DEF_FILTER_GRP", null);
+                Assert.Equal(2, groups[group].Rows.Count);
+                Assert.Equal(2, ((Dictionary<string, List<int>>)Cache.Get("KEY_DEF_FILTER_GRP_CLR", null))[group].Count);
+
+                DataTable sent = null;
+                filter.eventFilterChanged += (s, e) => sent = s as DataTable;
+                Call(pad, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(2, sent.Rows.Count);
+                filter.UpdateResult();
+                var chart = (System.Windows.Forms.DataVisualization.Charting.Chart)Get(filter, "defectChart");
+                Assert.Equal(2, chart.Series[0].Points.Count);
+            }
+        }
+
+        [Fact]
+        public void J12_AddRangeToAnEmptyGroupTable_GivesOneRow()
+        {
+            MessageService.Quiet = true;
+            using (var pad = new ucDefectFilterPad())
+            {
+                var table = (DataTable)Get(pad, "m_tableFilterSettings");
+                table.Clear();
+                Call(pad, "btnAddNew_Click", null, EventArgs.Empty);
+                Assert.Equal(1, table.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void J13_PlcAddressTest_OpensClosesAndQueriesTheTowerLight()
+        {
+            MessageService.Quiet = true;
+            var plc = PluginProvider.QueryPlugin<ISwitch>();
+            using (var frm = new PLCAddrTest())
+            {
+                var buttons = ((Control)Get(frm, "container")).Controls.OfType<Button>().ToList();
+                Click(buttons.First(b => b.Text == "打开红灯"));
+                Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.RedLight));
+                Click(buttons.First(b => b.Text == "关闭红灯"));
+                Assert.Equal(SwitchDeviceStatus.Close, plc.Query(SwitchDevice.RedLight));
+                Click((Control)Get(frm, "btnOpenWindow"));
+                Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.KeyenceEmptyPanelCleanProtectDoor));
+                Set(frm, "killThread", true);
+            }
+        }
+
+        [Fact]
+        public void J14_WaferLoaderTest_SetsLotStateAndMap()
+        {
+            using (ucWaferLoaderNew loader = NewLoader())
+            using (var dlg = new FormWaferLoaderTest(loader))
+            {
+                ((RadioButton)Get(dlg, "radioInpos1")).Checked = true;
+                ((RadioButton)Get(dlg, "radioLug1")).Checked = false;
+                ((TextBox)Get(dlg, "txtWaferSlot1")).Text = "3";
+                ((ComboBox)Get(dlg, "cbxLotUseState1")).SelectedItem = "Registered";
+                ((ComboBox)Get(dlg, "cbxWaferState1")).SelectedItem = "Inspected_OK";
+                ((TextBox)Get(dlg, "txtLot1Map")).Text = "Mgn25" + new string('0', 22) + "100";
+
+                dlg.btnTotalSet1_Click(null, EventArgs.Empty);
+
+                LotData lotA = loader.m_LotDataA;
+                Assert.Equal(enLotStandState.Stand, lotA.LotStandState);
+                Assert.Equal(enLugState.Normal, lotA.LotLugState);
+                Assert.Equal(enLotUseState.Registered, lotA.UseState);
+                Assert.StartsWith("A_", lotA.LotID);
+                Assert.Equal(enWaferScanState.Inspected_OK, lotA.Wafers[3].ScanState);
+                Assert.True(lotA.Wafers[3].Exist);
+                Assert.False(lotA.Wafers[1].Exist);
+            }
+        }
+    }
+}
