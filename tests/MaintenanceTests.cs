@@ -225,6 +225,10 @@ namespace AT.Workflow.Tests
                 start.PerformClick();
                 closer.Stop();
                 Assert.False(Field<bool>(tracer, "bStart"));
+
+                Field<Infragistics.Win.Misc.UltraButton>(tracer, "btnHelp").PerformClick();
+                Form help = Application.OpenForms.OfType<FormExplosureLampTracerHelp>().Single();
+                help.Close();
             }
         }
 

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using BRASAREN.Globalization;
-using AT.ImageBinding.Xml;
 using AT.Misc;
 using AT.Products.Recipes;
 namespace AT.Workflow.Data

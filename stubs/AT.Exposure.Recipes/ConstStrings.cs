@@ -5,6 +5,9 @@ namespace AT.Exposure.Recipes
 {
     public static partial class ConstStrings
     {
+        /// <summary>Cache key of the last edge exclusion entered for a round wafer.</summary>
+        public const string RECIPE_BOUNDARY = "RecipeBoundary";
+
         public static partial class Devices
         {
         }

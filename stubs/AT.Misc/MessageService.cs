@@ -1,6 +1,6 @@
 // Stand-in for the maker's AT.Misc.MessageService (framework): message boxes and a one-line input box.
 // The last text shown is kept in LastMessage; with Quiet set (tests) the text goes to standard output instead
-// of a dialog, AskQuestion answers QuietAnswer and ShowInputBox returns null.
+// of a dialog, AskQuestion answers QuietAnswer and ShowInputBox returns QuietInput.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,6 +13,7 @@ namespace AT.Misc
         public static string LastMessage;
         public static bool Quiet;
         public static bool QuietAnswer = true;
+        public static string QuietInput;
 
         /// <summary>Keeps text as LastMessage; true when it must be shown in a dialog (not Quiet).</summary>
         internal static bool Show(string kind, string text)
@@ -65,7 +66,7 @@ namespace AT.Misc
         /// <summary>The text the operator typed, or null on Cancel.</summary>
         public static string ShowInputBox(string caption, string prompt, string defaultValue)
         {
-            if (!Show("Input", prompt)) return null;
+            if (!Show("Input", prompt)) return QuietInput;
             using (Form form = new Form { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent,
                 ClientSize = new Size(360, 110), MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
             {

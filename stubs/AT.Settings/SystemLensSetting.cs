@@ -23,10 +23,15 @@ namespace AT.Settings
             this.values = values == null ? new Dictionary<string, object>() : new Dictionary<string, object>(values);
         }
 
-        /// <summary>Name of the lens in use (a key of "System Lens").</summary>
+        /// <summary>Name of the lens in use (a key of "System Lens"); until one is set, the first lens of the group.</summary>
         public static string CurrentLens
         {
-            get { return currentLens; }
+            get
+            {
+                if (currentLens == null)
+                    currentLens = new SystemLensSettings(AT.Misc.SystemSettingsProvider.Query("System Lens")).KeyList.FirstOrDefault();
+                return currentLens;
+            }
             set
             {
                 if (currentLens == value) return;
@@ -78,6 +83,9 @@ namespace AT.Settings
         /// <summary>Magnification ratios of the camera image.</summary>
         public double RatioX { get { return Get("RatioX", 1.0); } set { Set("RatioX", value); } }
         public double RatioY { get { return Get("RatioY", 1.0); } set { Set("RatioY", value); } }
+        /// <summary>Projector (DMD) ratios measured with this lens.</summary>
+        public double DMDRatioX { get { return Get("DMDRatioX", 1.0); } set { Set("DMDRatioX", value); } }
+        public double DMDRatioY { get { return Get("DMDRatioY", 1.0); } set { Set("DMDRatioY", value); } }
         /// <summary>Line camera pixel size (um) and distortion.</summary>
         public double PixelX_line { get { return Get("PixelX_line", 1.0); } set { Set("PixelX_line", value); } }
         public double PixelY_line { get { return Get("PixelY_line", 1.0); } set { Set("PixelY_line", value); } }

@@ -1,7 +1,6 @@
 // Stand-in for Microsoft.Reporting.WinForms.ReportViewer: shows the report plainly, one tab with the parameters and
 // one tab per data set, each in a grid (no template is rendered).
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Microsoft.Reporting.WinForms

@@ -1,7 +1,8 @@
 // Stand-in for the maker's loader/robot work flow behind the Bach wafer jobs: it writes the request as one line and
 // completes. Mapping marks the lots' slots present; loading puts the wafer on the stage; an inspection run puts
-// each wafer on the stage in turn (ScanState Scanning) and waits until the inspection has ended it; unloading
-// clears the stage.
+// each wafer on the stage in turn (ScanState Scanning), waits until the inspection has ended it and puts it back in
+// its cassette; production (CassetteRead) does so for every cassette registered, until stopped; unloading clears
+// the stage.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,6 +42,25 @@ namespace Picasso.Auto.WorkFlow
                         foreach (WaferData wafer in wafers) Load(wafer, false, helper);
                         break;
                     case FlowActor.CassetteRead:
+                        while (!helper.StopRequested)
+                        {
+                            LotData lot = WaferInspector.Instance.Cassettes.FirstOrDefault(l => l.UseState == enLotUseState.Registered);
+                            if (lot == null)
+                            {
+                                Thread.Sleep(200);
+                                continue;
+                            }
+                            Map(lot);
+                            foreach (WaferData wafer in lot.Wafers.Values) wafer.Selected = true;
+                            lot.UseState = enLotUseState.InspectScanning;
+                            lot.BeginScan();
+                            foreach (WaferData wafer in lot.Wafers.Values.OrderBy(w => w.SlotNo))
+                            {
+                                if (helper.StopRequested) break;
+                                Load(wafer, true, helper);
+                            }
+                        }
+                        break;
                     case FlowActor.ContinuesInspect:
                         if (wafers.Count == 0)
                             foreach (LotData lot in WaferInspector.Instance.Cassettes)
@@ -88,7 +108,7 @@ namespace Picasso.Auto.WorkFlow
                 Thread.Sleep(100);
             wafer.ScanState = wafer.ScanState == enWaferScanState.ScanCompleted ? enWaferScanState.Inspected_OK : enWaferScanState.Inspected_FailInspect;
             wafer.ScanEnd1 = DateTime.Now;
-            wafer.WaferPosition = enWaferPosition.WP_DONE;
+            wafer.WaferPosition = enWaferPosition.Loader;
             WaferInspector.Instance.WaferOnStage = null;
             Console.WriteLine("WaferWorkFlow.UnloadFromStage Lot={0} Slot={1} State={2}", wafer.ParentLot.LotPosID, wafer.SlotNo, wafer.ScanState);
         }

@@ -13,7 +13,7 @@ namespace Picasso.UI.WPF.Map
         public string PassWord { get; set; }
         public string MapTypeFlag { get; set; }
         public string FileNameExtension { get; set; } = ".txt";
-        public string SNimber { get; set; }
+        public int SNimber { get; set; }
         public bool IsAddRecipeNameFolder { get; set; }
 
         public override string ToString()

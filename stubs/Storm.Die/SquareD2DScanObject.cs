@@ -134,41 +134,4 @@ namespace Storm.Die
             Scanning = false;
         }
     }
-
-    /// <summary>Scan object of the front craft.</summary>
-    public partial class SquareD2DScanObjectS : SquareD2DScanObject
-    {
-        public SquareD2DScanObjectS(object recipe, object recipeId, int inspectRow, int inspectCol, int stripCount4DieStep, int inspectDieRow,
-            int inspectDieCol, double dieWidth, double dieHeight, double scribeWidth, double scribeHeight, int imageWidth, int imageHeight,
-            int overlayX, int overlayY, double defectThreshold, string defectImagePath, double filterKernel, int picCountInBatch,
-            List<Point[]> scanFields, int inspectMode, double defectResolution, int stripCount4Die, int lampMode)
-            : base(inspectRow, inspectCol, stripCount4DieStep, inspectDieRow, dieWidth, dieHeight, scribeWidth, scribeHeight)
-        {
-        }
-    }
-
-    /// <summary>Scan object of round (UM) wafers, front craft; scanFieldsCircle holds (column, first row, last row) per column.</summary>
-    public partial class SquareD2DScanObjectCircle : SquareD2DScanObject
-    {
-        public SquareD2DScanObjectCircle(object recipe, object recipeId, int inspectRow, int inspectCol, int stripCount4DieStep, int inspectDieRow,
-            int inspectDieCol, double dieWidth, double dieHeight, double scribeWidth, double scribeHeight, int imageWidth, int imageHeight,
-            int overlayX, int overlayY, double defectThreshold, string defectImagePath, double filterKernel, int picCountInBatch,
-            object scanFieldsCircle, int inspectMode, double defectResolution, int stripCount4Die, int lampMode)
-            : base(inspectRow, inspectCol, stripCount4DieStep, inspectDieRow, dieWidth, dieHeight, scribeWidth, scribeHeight)
-        {
-        }
-    }
-
-    /// <summary>Scan object of round (UM) wafers; is3D and yBin select the 3D camera mode.</summary>
-    public partial class SquareD2DScanObjectCircleS : SquareD2DScanObject
-    {
-        public SquareD2DScanObjectCircleS(object recipe, List<Point[]> scanFields, object recipeId, ref int inspectRow, int inspectCol,
-            int stripCount4DieStep, int inspectDieRow, int inspectDieCol, double dieWidth, double dieHeight, double scribeWidth, double scribeHeight,
-            int imageWidth, int imageHeight, int overlayX, int overlayY, double defectThreshold, string defectImagePath, double filterKernel,
-            int picCountInBatch, object scanFieldsCircle, int inspectMode, double defectResolution, int stripCount4Die, int lampMode, bool is3D, int yBin)
-            : base(inspectRow, inspectCol, stripCount4DieStep, inspectDieRow, dieWidth, dieHeight, scribeWidth, scribeHeight)
-        {
-            Set3DMode(is3D, yBin);
-        }
-    }
 }

@@ -1,10 +1,10 @@
-// Stand-in for the maker's Storm.WaferStage.Common.UCMainControlPanel.
-using System;
-using System.Collections.Generic;
+// Stand-in for the maker's stage control panel (Storm.WaferStage.Common.UCMainControlPanel): an empty panel the
+// camera view docks (no member of it is called).
+using System.Windows.Forms;
 
 namespace Storm.WaferStage.Common
 {
-    public partial class UCMainControlPanel : System.Windows.Forms.UserControl
+    public partial class UCMainControlPanel : UserControl
     {
     }
 }

@@ -24,6 +24,11 @@ namespace CALRIVAN.Workflow.Properties
             set { resourceCulture = value; }
         }
 
+        internal static System.Drawing.Bitmap 平台2
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("平台2", resourceCulture); }
+        }
+
         internal static System.Drawing.Bitmap Design_32x32
         {
             get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Design_32x32", resourceCulture); }
