@@ -1,13 +1,14 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using AT.Workflow.Workers;
 
 namespace AT.Workflow
 {
     public static class Program
     {
         /// <summary>
-        /// Registers the jobs, then opens the top-level window named on the command line
+        /// Registers the jobs and starts the services, then opens the top-level window named on the command line
         /// (default: the inspection window). A control made for a host is shown in a plain Form.
         /// </summary>
         [STAThread]
@@ -16,13 +17,28 @@ namespace AT.Workflow
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             JobRegister.Regist();
+            // The services a host starts with the program, unloaded again on exit.
+            IService[] services = { LensSwitchService.GetInstance(), StageStatusService.GetInstance(), SystemService.GetInstance() };
+            foreach (IService service in services)
+                service.InitializeService();
+            Application.ApplicationExit += (s, e) => { foreach (IService service in services) service.UnloadService(); };
             string name = args.Length > 0 ? args[0] : "FormInspectWindow";
             Application.Run(CreateWindow(name));
         }
 
         public static Form CreateWindow(string name)
         {
-            Type type = typeof(Program).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Control).IsAssignableFrom(t));
+            Type[] types;
+            try
+            {
+                types = typeof(Program).Assembly.GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException ex)
+            {
+                // Types that need WPF (the inspection worker) do not load under Mono.
+                types = ex.Types.Where(t => t != null).ToArray();
+            }
+            Type type = types.FirstOrDefault(t => t.Name == name && typeof(Control).IsAssignableFrom(t));
             if (type == null)
                 throw new ArgumentException("No window named " + name);
             Control control = (Control)Activator.CreateInstance(type);

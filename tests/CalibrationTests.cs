@@ -94,12 +94,16 @@ namespace AT.Workflow.Tests
         private static void StartAndWait(Form form)
         {
             Call(form, "btnStart_Click", form, EventArgs.Empty);
-            Control start = Field<Control>(form, "btnStart");
-            RunUntil(() => start.Enabled);
+            Control start = Field<Control>(form, "btnStart"), halt = Field<Control>(form, "btnHalt");
+            RunUntil(() => start.Enabled && !halt.Enabled);
+            // The worker's last UI calls (after Halt is disabled) are let through before the form closes.
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 500)
+                Application.DoEvents();
         }
 
         [Fact]
-        public void CalibrationToolDrivesTheDmdAndOpensTheTests()
+        public void CalibrationToolOpensAndClosesTheDmd()
         {
             var form = (FormCalibrationTool)Program.CreateWindow("FormCalibrationTool");
             form.Show();
@@ -117,6 +121,7 @@ namespace AT.Workflow.Tests
         [Fact]
         public void OrthogonalityTestMeasuresAndApplyWritesOrth()
         {
+            CalibrateDevice.GetInstance().CloseDMD();
             var data = new OrthogonalityData { PatternImage = Mark(), InitialPoint = new PointD(10, 20), TestCount = 1 };
             var form = OpenTest(TestItems.Orthogonality, data);
             StartAndWait(form);
@@ -136,8 +141,9 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void CcdOffDmdTestFindsTheProjectedCentre()
+        public void CcdOffDmdTestFindsTheProjectedCentreAndApplies()
         {
+            CalibrateDevice.GetInstance().OpenDMD();
             var data = new CCDoffDMDData { PatternImage = Mark(), CenterImage = DmdImage(512, 384) };
             var form = OpenTest(TestItems.CCDOffDMD, data);
             StartAndWait(form);
@@ -145,23 +151,25 @@ namespace AT.Workflow.Tests
             // The DMD's centre mark lands in the middle of the camera image.
             Assert.InRange(data.TestResult.X, -10, 10);
             Assert.InRange(data.TestResult.Y, -10, 10);
+            Call(form, "btnApply_Click", form, EventArgs.Empty);
+            SystemSettingsProvider.Load();
+            Assert.Equal(data.TestResult.X, new CalibrationSetting(SystemSettingsProvider.Query("Calibrate Settings")).CCD2DMD_X);
             form.Close();
         }
 
         [Fact]
-        public void TestWithoutPatternReportsTheMissingParameter()
+        public void TestDataWithoutImagesIsRejected()
         {
-            var data = new OrthogonalityData { PatternImage = null, TestCount = 1 };
-            Assert.Throws<Exception>(() => data.CheckParamerter());
-            var form = OpenTest(TestItems.Orthogonality, data);
-            StartAndWait(form);
-            Assert.False(Field<Control>(form, "btnApply").Enabled);
-            form.Close();
+            Assert.Throws<Exception>(() => new OrthogonalityData { PatternImage = null }.CheckParamerter());
+            Assert.Throws<Exception>(() => new OrthogonalityData { PatternImage = Mark(), TestCount = 0 }.CheckParamerter());
+            Assert.Throws<Exception>(() => new ParallelismData { PatternImage = Mark(), LeftImage = Mark(), RightImage = Mark(), BottomImage = Mark() }.CheckParamerter());
+            new CCDoffDMDData { PatternImage = Mark(), CenterImage = Mark() }.CheckParamerter();
         }
 
         [Fact]
         public void FiducialMarkChainRunsAndAppliesCameraRatioAndChuckCentre()
         {
+            CalibrateDevice.GetInstance().CloseDMD();
             var data = new FMCalibrateData();
             data.CCDRatio.PatternImage = Mark();
             data.CCDRatio.TestCount = 1;

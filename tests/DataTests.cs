@@ -149,6 +149,7 @@ namespace AT.Workflow.Tests
             manager.Show();
             try
             {
+                Call(manager, "OnBrowseTask"); // 选择任务 (ribbon tool "OpenResultList")
                 ucSelectTask ts = Descendants(Field<Form>(manager, "_formTaskBrowse")).OfType<ucSelectTask>().First();
                 ts.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<TextBox>().First().Text = lot;
                 ts.RefreshTaskList();
@@ -230,12 +231,12 @@ namespace AT.Workflow.Tests
             string task = InsertFullTask("L18", "W18");
             FormDefectView view = ConfirmedView(task, "PA");
             UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
+            Assert.Equal("PA", grid.Rows[0].Cells["defect_user_type"].Value.ToString());
             view.Close();
 
             DataTable dt = Defects(task);
             Assert.Equal((int)DefectState.KillConfirmation, Convert.ToInt32(dt.Rows[0]["defect_status"]));
             Assert.Equal("PA", dt.Rows[0]["defect_user_type"].ToString());
-            Assert.Equal("PA", grid.Rows[0].Cells["defect_user_type"].Value.ToString());
         }
 
         // J18: the confirm panel builds its buttons from tbl_defectType and writes an edited type back.

@@ -43,17 +43,9 @@ namespace AT.Workflow.Tests
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        static object Prop(object o, string name)
-        {
-            return o.GetType().GetProperty(name).GetValue(o);
-        }
-
         static List<string> NodeTexts(object tree)
         {
-            var names = new List<string>();
-            foreach (object node in (System.Collections.IEnumerable)Prop(tree, "Nodes"))
-                names.Add((string)Prop(node, "Text"));
-            return names;
+            return ((TreeView)tree).Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
         }
 
         static object Call(object o, string name, params object[] args)
@@ -168,12 +160,13 @@ namespace AT.Workflow.Tests
         {
             string folder = Path.Combine(Application.StartupPath, "Exposure");
             Directory.CreateDirectory(folder);
+            string name = "job" + Guid.NewGuid().ToString("N");
             var writer = new ExposureLogWriter();
-            writer.Initialize(true, folder, "job");
+            writer.Initialize(true, folder, name);
             writer.Refresh(1);
             writer.WriteLine("exposed {0}", 7);
             writer.Close();
-            string log = Directory.GetFiles(folder, "job.*.log").Single();
+            string log = Directory.GetFiles(folder, name + ".*.log").Single();
 
             using (var form = new FormExposureLogManagement())
             {
@@ -181,6 +174,7 @@ namespace AT.Workflow.Tests
                 Assert.Contains(Path.GetFileName(log), NodeTexts(Field(form, "treeFiles")));
             }
             Assert.Contains("exposed 7", File.ReadAllText(log));
+            File.Delete(log);
         }
 
         // J28: sorting by size lists the smaller file first.
@@ -241,7 +235,7 @@ namespace AT.Workflow.Tests
             alignment.AlignmentPoints.Add(new PointD(3, 4));
             RoundTrip(alignment, out ExposureAlignment back);
 
-            Assert.Equal(2, back.GetAlignmentRecipe(dir).GetPoints().Count);
+            Assert.Equal(2, ((RuntimeAlignmentRecipe)back.GetAlignmentRecipe(dir)).GetPoints().Count);
         }
 
         // J30
@@ -285,6 +279,18 @@ namespace AT.Workflow.Tests
             IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
             Assert.Equal(0, stage.GetCurrentPosition("X"), 6);
             Assert.Equal(0, stage.GetCurrentPosition("Y"), 6);
+        }
+
+        // J31: the focus-sensor aligner scans the four edges around the home point it is given, so
+        // the middle it finds is that home point.
+        [Fact]
+        public void HardFocusPreAlignmentScansAroundHomePoint()
+        {
+            IPreAlignment aligner = new PreAlignmentHardFocus { MaskSize = 100 };
+
+            Assert.Equal(PreAlignmentStatusCode.PREALIGNMENT_OK, aligner.DoPreAlignment(true, new PointD(5, -3)));
+            Assert.Equal(5.0, aligner.MiddlePoint.X, 6);
+            Assert.Equal(-3.0, aligner.MiddlePoint.Y, 6);
         }
 
         // J32
@@ -424,15 +430,55 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J33
+        // J33: the set-up step shows the recipe being edited; a die marked as reference die and a
+        // column of inspect dies are saved with the recipe by OK.
         [Fact]
-        public void WaferLayoutOpensInPlainForm()
+        public void WaferLayoutMarksDiesAndSavesRecipe()
         {
+            var recipe = new AT.Exposure.Recipes.ProductSetupRecipe(3, 4, 200) { RecipeName = "layout" + Guid.NewGuid().ToString("N") };
+            Picasso.Svcs.DataSvcs.Write("OldRecipe", recipe);
             using (Form form = CreateWindow("ucWaferLayout"))
             {
                 form.Show();
-                Assert.IsType<AT.Workflow.UserControls.ucWaferLayout>(form.Controls[0]);
+                var layout = (AT.Workflow.UserControls.ucWaferLayout)form.Controls[0];
+                layout.UpdateUI();
+
+                recipe.Pitchs[1][2].Selected = true;
+                layout.ucWaferMapping.OnSelectedChanged();
+                Call(layout, "OnDefineDieAttr", Field(layout, "btnDie_Ref"), EventArgs.Empty);
+                layout.ucWaferMapping.ClearAllSelection();
+                for (int row = 0; row < 3; row++)
+                    recipe.Pitchs[row][1].Selected = true;
+                layout.ucWaferMapping.OnSelectedChanged();
+                Call(layout, "OnDefineDieAttr", Field(layout, "ultraBtnInspectDie"), EventArgs.Empty);
+                Call(layout, "btnOK_Click", null, EventArgs.Empty);
             }
+
+            var saved = AT.Exposure.Data.ProductSetupRecipeDBHelper.GetRecipe(recipe.RecipeName);
+            Assert.NotNull(saved);
+            Assert.Equal(2, saved.MapLayoutSetting.RefField.Col);
+            Assert.Equal(3, saved.Pitchs.SelectMany(r => r).OfType<AT.Exposure.Pitchs.AlignmentPitch>().Count(p => p.InspectRequired));
+        }
+
+        // J33: OK refuses inspect dies that leave an empty column between the first and the last.
+        [Fact]
+        public void WaferLayoutRefusesGapInInspectColumns()
+        {
+            var recipe = new AT.Exposure.Recipes.ProductSetupRecipe(2, 4, 200) { RecipeName = "layout" + Guid.NewGuid().ToString("N") };
+            ((AT.Exposure.Pitchs.AlignmentPitch)recipe.Pitchs[0][0]).InspectRequired = true;
+            ((AT.Exposure.Pitchs.AlignmentPitch)recipe.Pitchs[0][2]).InspectRequired = true;
+            ((AT.Exposure.Pitchs.AlignmentPitch)recipe.Pitchs[0][3]).InspectRequired = true;
+            Picasso.Svcs.DataSvcs.Write("OldRecipe", recipe);
+            using (Form form = CreateWindow("ucWaferLayout"))
+            {
+                form.Show();
+                var layout = (AT.Workflow.UserControls.ucWaferLayout)form.Controls[0];
+                layout.UpdateUI();
+                Call(layout, "btnOK_Click", null, EventArgs.Empty);
+            }
+
+            Assert.Null(AT.Exposure.Data.ProductSetupRecipeDBHelper.GetRecipe(recipe.RecipeName));
+            Assert.Equal("选择检测 DIE 错误", MessageService.LastMessage);
         }
 
         // J15: Load hands the one selected wafer to the loader flow, which puts it on the stage.

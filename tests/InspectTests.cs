@@ -115,16 +115,16 @@ namespace AT.Workflow.Tests
 
                 // Inspect All marks every usable die, Clean All clears them again.
                 Call(window, "btnInspectAll_Click", null, EventArgs.Empty);
-                Assert.Contains(recipe.Pitchs.Cast<AlignmentPitch>(), p => p.InspectRequired);
+                Assert.Contains(recipe.Pitchs.SelectMany(row => row).Cast<AlignmentPitch>(), p => p.InspectRequired);
                 Call(window, "btnCleanAll_Click", null, EventArgs.Empty);
-                Assert.DoesNotContain(recipe.Pitchs.Cast<AlignmentPitch>(), p => p.InspectRequired);
+                Assert.DoesNotContain(recipe.Pitchs.SelectMany(row => row).Cast<AlignmentPitch>(), p => p.InspectRequired);
 
                 // The move-to box keeps its corners: a double-click on the die beside the reference die moves the stage.
                 IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
                 var combo = (Infragistics.Win.UltraWinEditors.UltraComboEditor)Get(window, "cbxMoveTo");
                 Assert.Equal("Center", combo.SelectedItem.DataValue);
                 PitchField refDie = recipe.MapLayoutSetting.RefField;
-                PitchField target = recipe.Pitchs.Cast<PitchField>().First(p => p.Row == refDie.Row && p.Col != refDie.Col);
+                PitchField target = recipe.Pitchs.SelectMany(row => row).First(p => p.Row == refDie.Row && p.Col != refDie.Col);
                 double x0 = stage.GetCurrentPosition("X");
                 Call(window, "ControlRecipeLayout_event_PitchField_DClicked", target, EventArgs.Empty);
                 Assert.NotEqual(x0, stage.GetCurrentPosition("X"));

@@ -59,15 +59,14 @@ namespace AT.Workflow.Data
         }
 
         /// <summary>
-        /// Joins the folder and the pattern name with a backslash, so for reference path C:\sets
-        /// and pattern mark.bmp the recipe uses C:\sets\mark.bmp.
+        /// Joins the folder and the pattern name with the path separator, so for reference path
+        /// C:\sets and pattern mark.bmp the recipe uses C:\sets\mark.bmp.
         /// </summary>
         public IAlignmentRecipe GetAlignmentRecipe(String referencePath)
         {
-             // Hands over the live point list, so later changes to AlignmentPoints can reach the
-             // recipe.
+             // The recipe copies each point, so later changes to AlignmentPoints do not reach it.
              return new RuntimeAlignmentRecipe(
-                 referencePath + "\\" + patternImage, alignmentPoints);
+                 System.IO.Path.Combine(referencePath, patternImage), alignmentPoints);
         }
         #endregion
 

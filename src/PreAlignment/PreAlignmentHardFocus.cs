@@ -202,13 +202,12 @@ namespace AT.Workflow.PreAlignment
         private PointD FindEdge(EdgeDirection dir)
         {
             PointD p0 = new PointD();
-            // This offset is overwritten only on the axis that GetScanPosition sets, and both
-            // points are offset again below, so the result depends on how Offset changes the
-            // point.
+            // GetScanPosition sets both axes of both points, and Offset returns the moved point,
+            // so each point is moved by the home point once, below.
             PointD p1 = new PointD().Offset(homePoint);
             GetScanPosition(dir, ref p0, ref p1);
-            p0.Offset(homePoint);
-            p1.Offset(homePoint);
+            p0 = p0.Offset(homePoint);
+            p1 = p1.Offset(homePoint);
 
             stage.VectorA(p0);
             Debug.WriteLine(string.Format("MOVE A X {0:F4} Y {1:F4}", p0.X, p0.Y));

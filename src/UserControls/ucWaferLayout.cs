@@ -226,7 +226,7 @@ namespace AT.Workflow.UserControls
             {
                 (cbxLayoutMode as ComboBox).Items.AddRange(namearr);
             }
-            cbxLayoutMode.SelectedItem = recipe.MapLayoutSetting.LayoutForm;
+            cbxLayoutMode.SelectedItem = recipe.MapLayoutSetting.LayoutForm.ToString();
         }
 
         private void NumExclusion_KeyPress(object sender, KeyPressEventArgs e)

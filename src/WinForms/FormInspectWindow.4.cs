@@ -10,6 +10,7 @@ using Picasso.General.Model;
 using Picasso.General.Setup;
 using AT.Workflow.Workers;
 using AT.Products.Devices;
+using AT.Products.Devices.AutoWindow;
 using AT.Products.Recipes;
 using AT.Kernel;
 using AT.Misc;

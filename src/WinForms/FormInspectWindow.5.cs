@@ -16,6 +16,8 @@ using AT.Settings;
 using Storm.Die;
 using AT.Kernel;
 using AT.MachineVision;
+using AT.Alignment;
+using HalconDotNet;
 using AT.Misc;
 using AT.Workflow.Workers.Inspect;
 

@@ -173,7 +173,7 @@ namespace AT.Workflow.Workers
                         // parent then still holds them, so its Directory.Delete throws and this
                         // call returns false.
                         if (item.ToString().Contains("$") == false && item.ToString().Contains("Boot") == false)
-                            DeleteFiles(fileInfo.ToString() + "\\" + item.ToString());
+                            DeleteFiles(Path.Combine(fileInfo.ToString(), item.ToString()));
                     }
                 }
                 // Directory.Delete without recursion needs the folder to be empty, which the steps

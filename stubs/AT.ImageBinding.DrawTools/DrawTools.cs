@@ -1,6 +1,7 @@
 // Stand-in for the draw tools of the image view (AT.ImageBinding.DrawTools): pointer, move image, manual stage
 // and the shape tools the image view service hands out.
 using System;
+using AT.Products.Devices;
 
 namespace AT.ImageBinding.DrawTools
 {

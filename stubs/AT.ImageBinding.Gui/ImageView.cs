@@ -79,7 +79,11 @@ namespace AT.ImageBinding.Gui
         public ImagePanel()
         {
             DoubleBuffered = true;
+            Settings = new AT.ImageBinding.ProviderSettings();
         }
+
+        /// <summary>The panel's plugin settings (its Name).</summary>
+        public AT.ImageBinding.ProviderSettings Settings { get; private set; }
 
         internal ImageView View { get; set; }
 

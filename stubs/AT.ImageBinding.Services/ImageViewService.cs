@@ -1,5 +1,6 @@
 // Stand-in for the image view service (AT.ImageBinding.Services): the shared draw tools.
 using System;
+using AT.Products.Devices;
 using AT.ImageBinding.DrawTools;
 
 namespace AT.ImageBinding.Services

@@ -7,15 +7,6 @@ using AT.Products.Devices;
 
 namespace AT.ImageBinding
 {
-    public partial interface IDrawTool
-    {
-        object Tag { get; set; }
-    }
-
-    public partial interface ICameraProvider
-    {
-    }
-
     public partial class ProviderSettings
     {
         public string Name { get; set; }

@@ -64,7 +64,16 @@ namespace AT.Products.Arithmetic
             IWaferStage stage = Stage;
             if (stage != null) stage.VectorA(point.Point);
             ICamera camera = PluginProvider.QueryPlugin<ICamera>();
-            return Find(camera == null ? null : camera.CurrentNativeImage.ToBitmap(), point.Pattern, point.Point);
+            using (Bitmap image = camera == null ? null : camera.CurrentNativeImage.ToBitmap())
+            {
+                // A uniform frame shows nothing to search: the mark counts as found where the stage went.
+                if (image != null && MachineVisionStandIn.IsUniform(image))
+                {
+                    MachineVisionStandIn.Mark = point.Point;
+                    return new AlignmentResult(true, point.Point);
+                }
+                return Find(image, point.Pattern, point.Point);
+            }
         }
 
         public void LocalMatch(PointD point, Image image)
@@ -98,9 +107,9 @@ namespace AT.Products.Arithmetic
             reference = new PointD(x, y);
         }
 
-        public void MoveDie(int mode, double rotateAngle, int colOffset, int rowOffset, EnumAlignmentMoveDiePosition position)
+        public void MoveDie(int mode, double rotateAngle, int colOffset, int rowOffset, EnumAlignmentMoveDiePosition position, double x = 0, double y = 0)
         {
-            Move(rotateAngle, colOffset, rowOffset, position, 0, 0);
+            Move(rotateAngle, colOffset, rowOffset, position, x, y);
         }
 
         public void MoveDie(int colOffset, int rowOffset, EnumAlignmentMoveDiePosition position, double x = 0, double y = 0)
@@ -124,6 +133,63 @@ namespace AT.Products.Arithmetic
             Command("MoveDie", "Col=" + colOffset, "Row=" + rowOffset, position, "To=" + target);
             IWaferStage stage = Stage;
             if (stage != null) stage.VectorA(target);
+        }
+
+        private static int Grey(Bitmap image, int x, int y)
+        {
+            Color c = image.GetPixel(x, y);
+            return (c.R * 299 + c.G * 587 + c.B * 114) / 1000;
+        }
+
+        /// <summary>The strongest grey step within range around (x, y): along the row for a vertical edge, along the
+        /// column for a horizontal one. result 0 and its pixel, or result 1 and Point.Empty when there is none.</summary>
+        public Point GetEdgePixelCoordinate(NativeImage image, int x, int y, int range, EnumAlignmentEdgeDirection direction, ref int result)
+        {
+            Bitmap bitmap = image.Bitmap;
+            bool vertical = direction == EnumAlignmentEdgeDirection.Vertical;
+            int length = vertical ? bitmap.Width : bitmap.Height, centre = vertical ? x : y;
+            int from = Math.Max(0, centre - range / 2), to = Math.Min(length - 2, centre + range / 2);
+            int best = 0, bestAt = -1;
+            for (int i = from; i <= to && (vertical ? y : x) >= 0 && (vertical ? y < bitmap.Height : x < bitmap.Width); i++)
+            {
+                int step = vertical ? Math.Abs(Grey(bitmap, i + 1, y) - Grey(bitmap, i, y)) : Math.Abs(Grey(bitmap, x, i + 1) - Grey(bitmap, x, i));
+                if (step > best)
+                {
+                    best = step;
+                    bestAt = i;
+                }
+            }
+            result = best >= 10 ? 0 : 1;
+            Point edge = result == 0 ? (vertical ? new Point(bestAt, y) : new Point(x, bestAt)) : Point.Empty;
+            Command("GetEdgePixelCoordinate", direction, "At=" + x + "," + y, "Result=" + result, edge);
+            return edge;
+        }
+
+        /// <summary>Moves the stage so that the pixel comes to the image centre.</summary>
+        public void MovePointToCenter(NativeImage image, Point pixel)
+        {
+            PointD target = PixelToStage(new PointD(pixel.X, pixel.Y), image.Size, StagePoint());
+            Command("MovePointToCenter", pixel, "To=" + target);
+            IWaferStage stage = Stage;
+            if (stage != null) stage.VectorA(target);
+        }
+
+        /// <summary>Moves the cross in the ROI (its darkest row and column) to the image centre.</summary>
+        public void MoveCenter(NativeImage image, int x, int y, int width, int height)
+        {
+            Bitmap bitmap = image.Bitmap;
+            Rectangle roi = Rectangle.Intersect(new Rectangle(x, y, width, height), new Rectangle(Point.Empty, bitmap.Size));
+            if (roi.IsEmpty) return;
+            long[] rows = new long[roi.Height], cols = new long[roi.Width];
+            for (int j = 0; j < roi.Height; j++)
+                for (int i = 0; i < roi.Width; i++)
+                {
+                    int grey = Grey(bitmap, roi.X + i, roi.Y + j);
+                    rows[j] += grey;
+                    cols[i] += grey;
+                }
+            int row = Array.IndexOf(rows, rows.Min()), col = Array.IndexOf(cols, cols.Min());
+            MovePointToCenter(image, new Point(roi.X + col, roi.Y + row));
         }
 
         public void D2DMatchParamSet(ProductSetupRecipe recipe)

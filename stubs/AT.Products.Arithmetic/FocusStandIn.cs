@@ -9,10 +9,11 @@ using AT.Products.Devices;
 
 namespace AT.Products.Arithmetic
 {
-    public partial class FocusStandIn : DeviceStandIn, IActiveFocus, IPassiveFocus, IHardwareFocus
+    public partial class FocusStandIn : DeviceStandIn, IActiveFocus, IPassiveFocus, IHardwareFocus, IExposureTime
     {
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
         private bool focused;
+        private DateTime focusEnd;
 
         public FocusStandIn()
             : base("Focus")
@@ -37,17 +38,24 @@ namespace AT.Products.Arithmetic
         public void StartFocus()
         {
             Command("StartFocus");
-            focused = true;
+            focusEnd = DateTime.Now.AddMilliseconds(200);
         }
 
         public void Stop()
         {
             Command("Stop");
+            focusEnd = DateTime.MinValue;
         }
 
+        /// <summary>True while a focus run is going (it ends by itself 200 ms after StartFocus).</summary>
         public bool IsFocus()
         {
-            return focused;
+            return DateTime.Now < focusEnd;
+        }
+
+        public void SetExposureTime(int lensPosition, int exposureTime)
+        {
+            Command("SetExposureTime", "Lens=" + lensPosition, "Time=" + exposureTime);
         }
 
         public void SwitchLens(string lensName)

@@ -5,6 +5,7 @@ using System.Drawing;
 using AT.Exposure.Recipes;
 using AT.Kernel;
 using AT.Misc;
+using AT.Products.Devices;
 using AT.Products.Recipes;
 
 namespace AT.Products.Arithmetic
@@ -33,6 +34,23 @@ namespace AT.Products.Arithmetic
         }
     }
 
+    /// <summary>An alignment step failed; Code tells which.</summary>
+    public partial class AutoAlignmentException : Exception
+    {
+        public AutoAlignmentException(string message, int code)
+            : base(message)
+        {
+            Code = code;
+        }
+
+        public int Code { get; private set; }
+    }
+
+    /// <summary>The calibration plugin (queried, not called).</summary>
+    public partial interface ICalibrate
+    {
+    }
+
     public partial interface IAutoAlignment : IPlugin
     {
         bool Initialized { get; }
@@ -53,7 +71,14 @@ namespace AT.Products.Arithmetic
         void SetRef(double x, double y);
 
         /// <summary>Moves the stage to the die colOffset/rowOffset dies from the reference die, rotated by rotateAngle.</summary>
-        void MoveDie(int mode, double rotateAngle, int colOffset, int rowOffset, EnumAlignmentMoveDiePosition position);
+        void MoveDie(int mode, double rotateAngle, int colOffset, int rowOffset, EnumAlignmentMoveDiePosition position, double x = 0, double y = 0);
+
+        /// <summary>The strongest grey step near (x, y) in the edge's direction; result 0 when found, else 1.</summary>
+        Point GetEdgePixelCoordinate(NativeImage image, int x, int y, int range, EnumAlignmentEdgeDirection direction, ref int result);
+
+        void MovePointToCenter(NativeImage image, Point pixel);
+
+        void MoveCenter(NativeImage image, int x, int y, int width, int height);
 
         void MoveDie(int colOffset, int rowOffset, EnumAlignmentMoveDiePosition position, double x = 0, double y = 0);
 

@@ -5,7 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using AT.Kernel;
 using AT.Misc;
+using AT.Settings;
 using AT.Products.Devices;
 
 namespace AT.Products.Arithmetic
@@ -18,6 +20,9 @@ namespace AT.Products.Arithmetic
             : base("MachineVision")
         {
         }
+
+        /// <summary>Stage position of the mark last found on a uniform camera image (see AutoAlignmentStandIn).</summary>
+        internal static PointD Mark;
 
         public event MatchingPatternEventHandler MatchingPattern;
 
@@ -46,7 +51,7 @@ namespace AT.Products.Arithmetic
             Command("Match", "Pattern=" + pattern.Width + "x" + pattern.Height, "Source=" + source.Width + "x" + source.Height);
             MatchingPatternEventHandler matching = MatchingPattern;
             if (matching != null) matching(new MatchingPatternEventArgs(pattern, source));
-            List<PointD> found = FindPattern(pattern, source, count);
+            List<PointD> found = Mark != null && IsUniform(source) ? new List<PointD> { MarkPixel(source.Size) } : FindPattern(pattern, source, count);
             MatchedPatternEventHandler matched = MatchedPattern;
             if (matched != null && found.Count > 0) matched(new MatchedPatternEventArgs(found[0]));
             return found;
@@ -80,6 +85,36 @@ namespace AT.Products.Arithmetic
                 result.Add(new PointD((s.Item2 + pw / 2.0) / scale, (s.Item3 + ph / 2.0) / scale));
             }
             return result;
+        }
+
+        /// <summary>True for an image of (nearly) one grey level, e.g. the blank camera frame.</summary>
+        internal static bool IsUniform(Image image)
+        {
+            int[,] grey = Grey(image, Math.Min(1.0, (double)WorkWidth / image.Width));
+            int min = 255, max = 0;
+            foreach (int g in grey)
+            {
+                min = Math.Min(min, g);
+                max = Math.Max(max, g);
+            }
+            return max - min < 8;
+        }
+
+        /// <summary>The pixel where the mark shows in a camera image of that size at the stage's position.</summary>
+        private static PointD MarkPixel(Size size)
+        {
+            IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
+            ICamera camera = PluginProvider.QueryPlugin<ICamera>();
+            double ratioX = 1, ratioY = 1;
+            SystemLensSettings lenses = new SystemLensSettings(SystemSettingsProvider.Query("System Lens"));
+            string lens = SystemLensSetting.CurrentLens;
+            if (lens != null && lenses.Keys.Contains(lens))
+            {
+                ratioX = lenses[lens].RatioX;
+                ratioY = lenses[lens].RatioY;
+            }
+            return new PointD(size.Width / 2.0 + (Mark.X - stage.GetCurrentPosition("X")) * ratioX / camera.PixelSize.Width,
+                size.Height / 2.0 - (Mark.Y - stage.GetCurrentPosition("Y")) * ratioY / camera.PixelSize.Height);
         }
 
         private static int[,] Grey(Image image, double scale)

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using AT.ImageBinding;
+using AT.Products.Devices;
 
 namespace AT.Products.Devices.ImageProvider
 {
@@ -11,6 +12,10 @@ namespace AT.Products.Devices.ImageProvider
 
     public partial interface IDrawPanel
     {
+        string Name { get; set; }
+
+        ProviderSettings Settings { get; }
+
         IDrawTool ActiveTool { get; set; }
 
         bool ShowPosAndGray { get; set; }
@@ -40,13 +45,5 @@ namespace AT.Products.Devices.ImageProvider
         public Graphics Graphics { get; private set; }
 
         public Rectangle VisibleRectangle { get; private set; }
-    }
-
-    /// <summary>A shape drawn on the panel by a tool.</summary>
-    public partial class DrawObject
-    {
-        public Rectangle Bounds { get; set; }
-
-        public bool Selected { get; set; }
     }
 }

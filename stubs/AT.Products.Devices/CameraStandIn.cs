@@ -1,8 +1,10 @@
 // Stand-in for the area camera (AT.Products.Devices): yields a blank image of its size, or the image file set in
-// ImageFile (at start the environment variable AT_CAMERA_IMAGE); keeps exposure time and snapping state.
+// ImageFile (the environment variable AT_CAMERA_IMAGE, read again when it changes), or while the DMD projects an
+// image that image; keeps exposure time and snapping state.
 using System;
 using System.Drawing;
 using System.IO;
+using AT.Kernel;
 using AT.Misc;
 
 namespace AT.Products.Devices
@@ -11,7 +13,8 @@ namespace AT.Products.Devices
     {
         private double exposureTime = 10;
         private NativeImage image;
-        private string imageFile = Environment.GetEnvironmentVariable("AT_CAMERA_IMAGE");
+        private static string environmentImage = Environment.GetEnvironmentVariable("AT_CAMERA_IMAGE");
+        private string imageFile = environmentImage;
 
         public CameraStandIn()
             : base("Camera")
@@ -51,9 +54,19 @@ namespace AT.Products.Devices
         {
             get
             {
+                string file = Environment.GetEnvironmentVariable("AT_CAMERA_IMAGE");
+                if (file != environmentImage)
+                {
+                    environmentImage = file;
+                    ImageFile = file;
+                }
+                // While the DMD projects an image, the camera sees it.
+                DMDStandIn dmd = PluginProvider.QueryPlugin<IDMD>() as DMDStandIn;
+                if (dmd != null && dmd.Projecting && dmd.CurrentImage != null)
+                    return new NativeImage(new Bitmap(dmd.CurrentImage, CurrentSize));
                 if (image == null)
                 {
-                    string file = imageFile;
+                    file = imageFile;
                     if (!string.IsNullOrEmpty(file) && File.Exists(file))
                     {
                         using (Image loaded = Image.FromFile(file))

@@ -1,4 +1,5 @@
-// Stand-in for the DMD (AT.Products.Devices): keeps the mirrors open/closed and the shown image.
+// Stand-in for the DMD (AT.Products.Devices): keeps the mirrors open/closed and the shown image; a displayed image
+// is projected (seen by the camera stand-in) until the next Open or Close.
 using System;
 using System.Drawing;
 using AT.Kernel;
@@ -16,16 +17,21 @@ namespace AT.Products.Devices
 
         public Image CurrentImage { get; private set; }
 
+        /// <summary>True from Display until the next Open or Close: the camera then sees the displayed image.</summary>
+        public bool Projecting { get; private set; }
+
         public void Open()
         {
             Command("Open");
             IsOpen = true;
+            Projecting = false;
         }
 
         public void Close()
         {
             Command("Close");
             IsOpen = false;
+            Projecting = false;
         }
 
         public void Shutter()
@@ -38,6 +44,7 @@ namespace AT.Products.Devices
         {
             Command("Display", fileName);
             CurrentImage = Image.FromFile(fileName);
+            Projecting = true;
             return Done();
         }
 
@@ -45,6 +52,7 @@ namespace AT.Products.Devices
         {
             Command("Display", image.Width + "x" + image.Height);
             CurrentImage = image;
+            Projecting = true;
             return Done();
         }
     }

@@ -3,6 +3,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using AT.Misc;
 
@@ -69,9 +70,10 @@ namespace AT
             get { return FileVersionInfo.GetVersionInfo(EntryAssembly.Location); }
         }
 
+        /// <summary>The loaded assemblies that come from a file (no generated in-memory ones).</summary>
         public static Assembly[] Assemblies
         {
-            get { return AppDomain.CurrentDomain.GetAssemblies(); }
+            get { return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && a.Location != "").ToArray(); }
         }
 
         public static string GetFileVersion()

@@ -24,10 +24,5 @@ namespace Microsoft.Reporting.WinForms
             foreach (ReportParameter parameter in parameters)
                 Parameters[parameter.Name] = parameter.Values.Count > 0 ? parameter.Values[0] : null;
         }
-
-        public void SetParameters(ReportParameter parameter)
-        {
-            SetParameters(new[] { parameter });
-        }
     }
 }

@@ -3,10 +3,6 @@ namespace Microsoft.Reporting.WinForms
 {
     public partial class ReportDataSource
     {
-        public ReportDataSource()
-        {
-        }
-
         public ReportDataSource(string name, object dataSourceValue)
         {
             Name = name;

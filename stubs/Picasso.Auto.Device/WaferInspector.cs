@@ -42,12 +42,7 @@ namespace Picasso.Auto.Device
             get { return PluginProvider.QueryPlugin<IWaferStage>(); }
         }
 
-        /// <summary>Wafers and cassettes handed to the inspector for the next run.</summary>
-        public IList<WaferData> Wafers
-        {
-            get { return wafers; }
-        }
-
+        /// <summary>Cassettes handed to the inspector (AddCassette) for the production run.</summary>
         public IList<LotData> Cassettes
         {
             get { return cassettes; }

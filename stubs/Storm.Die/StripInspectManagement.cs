@@ -103,12 +103,5 @@ namespace Storm.Die
         {
             return 1;
         }
-
-        /// <summary>Hands a result list to the subscribers.</summary>
-        public void ReportResults(object results)
-        {
-            ResultDataReceivedEventHandler handler = OnResultDataReceived;
-            if (handler != null) handler(results);
-        }
     }
 }

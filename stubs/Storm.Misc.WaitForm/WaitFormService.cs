@@ -27,7 +27,11 @@ namespace Storm.Misc.WaitForm
                     ShowInTaskbar = false
                 };
                 waitForm.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
-                waitForm.Shown += (s, e) => shown.Set();
+                waitForm.Shown += (s, e) =>
+                {
+                    shown.Set();
+                    if (form != waitForm) waitForm.Close();
+                };
                 form = waitForm;
                 Application.Run(waitForm);
             });

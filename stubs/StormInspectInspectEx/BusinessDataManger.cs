@@ -1,5 +1,5 @@
 // Stand-in for the maker's StormInspectInspectEx.BusinessDataManger: the result source of the AA inspection craft.
-// A plain stand-in: it hands on the result lists given to it.
+// A plain stand-in: no results reach it.
 using Storm.Net;
 
 namespace StormInspectInspectEx
@@ -14,11 +14,5 @@ namespace StormInspectInspectEx
         }
 
         public event ResultDataReceivedEventHandler OnResultDataReceived;
-
-        public void ReportResults(object results)
-        {
-            ResultDataReceivedEventHandler handler = OnResultDataReceived;
-            if (handler != null) handler(results);
-        }
     }
 }

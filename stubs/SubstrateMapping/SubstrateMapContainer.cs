@@ -8,15 +8,6 @@ namespace SubstrateMapping
     {
         private static readonly List<SubstrateMap> maps = new List<SubstrateMap> { new SubstrateMap("C001", "Text map") };
 
-        public static void Register(SubstrateMap map)
-        {
-            lock (maps)
-            {
-                maps.RemoveAll(m => m.Flag == map.Flag);
-                maps.Add(map);
-            }
-        }
-
         public static IEnumerable<SubstrateMap> List()
         {
             lock (maps)

@@ -273,7 +273,7 @@ namespace Storm.Defect
 
             SizeD scanSize = new SizeD(((ProductSetupRecipe)_recipe).InspectSetupPara.SizeScanPixel.Width,
                 ((ProductSetupRecipe)_recipe).InspectSetupPara.SizeScanPixel.Height);
-            SizeD pitchSize = new SizeD(_recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Width, _recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Height);
+            SizeD pitchSize = new SizeD(recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Width, recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Height);
 
             foreach (AT.Exposure.Pitchs.PitchField[] pitchFields in recipe.Pitchs)
             {
@@ -473,7 +473,7 @@ namespace Storm.Defect
                 return;
 
             SizeD scanSize = ((ProductSetupRecipe)_recipe).InspectSetupPara.SizeScanPixel;
-            SizeD pitchSize = new SizeD(_recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Width, _recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Height);
+            SizeD pitchSize = new SizeD(recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Width, recipe.SetupParamSetting.MapDieData.MapDieDataParam.PitchSize.Height);
 
             foreach (AT.Exposure.Pitchs.PitchField[] pitchFields in recipe.Pitchs)
             {

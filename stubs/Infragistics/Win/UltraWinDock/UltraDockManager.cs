@@ -253,7 +253,17 @@ namespace Infragistics.Win.UltraWinDock
                 else if (!show && form.Visible) form.Hide();
                 if (open.Count == 1) form.Text = open[0].Text;
             }
-            else view.Visible = show;
+            else
+            {
+                // An edge area opens no wider (taller) than a quarter of the host, so the filling content stays in view.
+                Control host = Manager.HostControl;
+                if (show && !view.Visible && host != null && host.ClientSize.Width > 0)
+                {
+                    if (view.Dock == DockStyle.Left || view.Dock == DockStyle.Right) view.Width = Math.Min(Size.IsEmpty ? 200 : Size.Width, Math.Max(150, host.ClientSize.Width / 4));
+                    else view.Height = Math.Min(Size.IsEmpty ? 200 : Size.Height, Math.Max(100, host.ClientSize.Height / 4));
+                }
+                view.Visible = show;
+            }
         }
 
         private Control PaneView(DockableControlPane pane)
@@ -271,8 +281,7 @@ namespace Infragistics.Win.UltraWinDock
                 bar.Controls.Add(title);
                 if (pane.Settings.AllowClose != DefaultableBoolean.False && Manager.DefaultPaneSettings.AllowClose != DefaultableBoolean.False)
                 {
-                    Button close = new Button { Text = "×", Dock = DockStyle.Right, Width = 22, FlatStyle = FlatStyle.Flat };
-                    close.FlatAppearance.BorderSize = 0;
+                    Label close = new Label { Text = "X", Dock = DockStyle.Right, Width = 20, ForeColor = SystemColors.ActiveCaptionText, TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
                     close.Click += (s, e) => Manager.OnPaneClosedByUser(pane);
                     bar.Controls.Add(close);
                     title.BringToFront();

@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
         private object dataSource;
         private bool layoutPending;
         private bool firingRows;
+        private readonly System.Collections.Generic.Dictionary<DataRow, UltraGridRow> rowsByItem = new System.Collections.Generic.Dictionary<DataRow, UltraGridRow>();
 
         public UltraGrid()
         {
@@ -88,6 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (value is UltraWinDataSource.UltraDataSource) ((UltraWinDataSource.UltraDataSource)value).SchemaChanged += DataBind;
                 dataSource = value;
                 layoutPending = true;
+                rowsByItem.Clear();
                 object list = value;
                 if (value is UltraWinDataSource.UltraDataSource) list = ((UltraWinDataSource.UltraDataSource)value).Table;
                 else if (value is DataSet)
@@ -146,10 +148,19 @@ namespace Infragistics.Win.UltraWinGrid
         public void BeginInit() { }
         public void EndInit() { }
 
+        // A bound row keeps its wrapper (Fixed, Tag, appearances) while rows are inserted or removed around it.
         internal UltraGridRow GetRow(DataGridViewRow row)
         {
-            UltraGridRow wrapper = row.Tag as UltraGridRow;
-            if (wrapper == null) { wrapper = new UltraGridRow(this, row); row.Tag = wrapper; }
+            DataRowView item = row.DataBoundItem as DataRowView;
+            UltraGridRow wrapper;
+            if (item == null)
+            {
+                wrapper = row.Tag as UltraGridRow;
+                if (wrapper == null) { wrapper = new UltraGridRow(this, row); row.Tag = wrapper; }
+                return wrapper;
+            }
+            if (!rowsByItem.TryGetValue(item.Row, out wrapper)) rowsByItem[item.Row] = wrapper = new UltraGridRow(this, row);
+            wrapper.Row = row;
             return wrapper;
         }
 
@@ -218,12 +229,10 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            DataGridViewRow row = View.Rows[e.RowIndex];
-            UltraGridRow wrapper = row.Tag as UltraGridRow;
-            if (wrapper == null) return;
+            UltraGridRow wrapper = GetRow(View.Rows[e.RowIndex]);
             Apply(wrapper.AppearanceIfSet, e.CellStyle);
-            UltraGridCell cell = row.Cells[e.ColumnIndex].Tag as UltraGridCell;
-            if (cell != null) Apply(cell.AppearanceIfSet, e.CellStyle);
+            UltraGridCell cell;
+            if (wrapper.CellWrappers.TryGetValue(View.Columns[e.ColumnIndex], out cell)) Apply(cell.AppearanceIfSet, e.CellStyle);
         }
 
         private static void Apply(Appearance a, DataGridViewCellStyle style)

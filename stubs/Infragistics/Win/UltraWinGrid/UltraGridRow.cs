@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinGrid.UltraGridRow / UltraGridCell: wrappers over a DataGridView row and cell.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -10,7 +11,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly UltraGrid grid;
         private Appearance appearance;
-        internal readonly DataGridViewRow Row;
+        internal DataGridViewRow Row;
+        internal readonly Dictionary<DataGridViewColumn, UltraGridCell> CellWrappers = new Dictionary<DataGridViewColumn, UltraGridCell>();
 
         internal UltraGridRow(UltraGrid grid, DataGridViewRow row)
         {
@@ -90,8 +92,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         private UltraGridCell Wrap(DataGridViewCell cell)
         {
-            UltraGridCell wrapper = cell.Tag as UltraGridCell;
-            if (wrapper == null) { wrapper = new UltraGridCell(grid, row, cell); cell.Tag = wrapper; }
+            UltraGridCell wrapper;
+            if (!row.CellWrappers.TryGetValue(cell.OwningColumn, out wrapper)) row.CellWrappers[cell.OwningColumn] = wrapper = new UltraGridCell(grid, row, cell.OwningColumn);
             return wrapper;
         }
 
@@ -101,15 +103,17 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class UltraGridCell
     {
         private readonly UltraGrid grid;
-        private readonly DataGridViewCell cell;
+        private readonly DataGridViewColumn column;
         private Appearance appearance;
 
-        internal UltraGridCell(UltraGrid grid, UltraGridRow row, DataGridViewCell cell)
+        internal UltraGridCell(UltraGrid grid, UltraGridRow row, DataGridViewColumn column)
         {
             this.grid = grid;
-            this.cell = cell;
+            this.column = column;
             Row = row;
         }
+
+        private DataGridViewCell cell { get { return Row.Row.Cells[column.Index]; } }
 
         public UltraGridRow Row { get; }
         public UltraGridColumn Column { get { return grid.ColumnFor(cell.OwningColumn); } }

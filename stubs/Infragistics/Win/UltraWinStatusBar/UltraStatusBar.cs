@@ -2,17 +2,20 @@
 // (a label, a progress bar for ProgressBar panels; date / time panels show the current time).
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-    public partial class UltraStatusBar : StatusStrip
+    public partial class UltraStatusBar : StatusStrip, ISupportInitialize
     {
         private Timer clock;
 
         public UltraStatusBar() { Panels = new UltraStatusPanelsCollection(this); }
 
         public UltraStatusPanelsCollection Panels { get; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public ViewStyle ViewStyle { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance PanelAppearance { get; set; } = new Appearance();

@@ -3,14 +3,18 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-    public partial class UltraTree : TreeView
+    public partial class UltraTree : TreeView, ISupportInitialize
     {
         public UltraTree() { HideSelection = false; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public new event AfterNodeSelectEventHandler AfterSelect;
         public new event AfterNodeChangedEventHandler AfterExpand;
