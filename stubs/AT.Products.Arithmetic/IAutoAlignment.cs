@@ -47,8 +47,17 @@ namespace AT.Products.Arithmetic
     }
 
     /// <summary>The calibration plugin (queried, not called).</summary>
-    public partial interface ICalibrate
+    public partial interface ICalibrate : IPlugin
     {
+    }
+
+    /// <summary>Served for ICalibrate; receives no commands.</summary>
+    public partial class CalibrateStandIn : DeviceStandIn, ICalibrate
+    {
+        public CalibrateStandIn()
+            : base("Calibrate")
+        {
+        }
     }
 
     public partial interface IAutoAlignment : IPlugin

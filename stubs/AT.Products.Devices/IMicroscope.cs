@@ -75,7 +75,7 @@ namespace AT.Products.Devices
             current = setting;
             LensChangedHandler handler = LensChanged;
             if (handler != null && (old == null || old.LensName != setting.LensName))
-                handler(this, new LensChangeArgs(old ?? new SwitchSetting("", 0), setting));
+                handler(this, new LensChangeArgs(old, setting));
             return true;
         }
     }
