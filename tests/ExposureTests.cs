@@ -406,6 +406,32 @@ namespace AT.Workflow.Tests
             }
         }
 
+        // J26: the system service's clean-up removes the inspection tasks older than the days it is
+        // handed, with their defect tables and their image folder (sub-folders too).
+        [Fact]
+        public void SystemServiceCleanUpRemovesOldTasks()
+        {
+            var db = Storm.DAO.CommonFactory.CreateInstance(Storm.DAO.CommonData.MYSQL, System.Configuration.ConfigurationManager.AppSettings["ConnStrLibrary"]);
+            string name = "T_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            db.Execute("INSERT INTO tbl_inspection_task (task_guid, name, task_desc, lotid, waferid, total_dice, scanned_dice, good_dice, bad_dice, yield, begintime, endtime, state, operator_id, lot_guid) VALUES (@p0, @p1, '', '', '', 0, 0, 0, 0, 0, '2000-01-01 08:00:00', '2000-01-01 09:00:00', 1, '', '')",
+                new Dictionary<string, object> { { "@p0", Guid.NewGuid().ToString() }, { "@p1", name } });
+            db.Execute("CREATE TABLE `tbl_defect_image_" + name + "` (id INT)");
+            db.Execute("CREATE TABLE `tbl_defect_item_" + name + "` (id INT)");
+            string folder = Path.Combine(AT.Global.DataPath, "Inspect_image", name);
+            Directory.CreateDirectory(Path.Combine(folder, "die_1"));
+            File.WriteAllText(Path.Combine(folder, "die_1", "a.bmp"), "x");
+
+            // Everything begun after 2000-06-01 is kept, so only this task is old enough.
+            int days = (DateTime.Now - new DateTime(2000, 6, 1)).Days;
+            Call(SystemService.GetInstance(), "OnCleanHandle", (object)new object[] { days });
+
+            var left = new Dictionary<string, object> { { "@p0", name }, { "@p1", "tbl_defect_image_" + name }, { "@p2", "tbl_defect_item_" + name } };
+            Assert.Equal(0, db.ExeForDtl("select name from tbl_inspection_task where name = @p0", left).Rows.Count);
+            Assert.Equal(0, db.ExeForDtl("select table_name from information_schema.tables where table_schema = database() and table_name in (@p1, @p2)", left).Rows.Count);
+            Assert.False(Directory.Exists(folder));
+            db.Close();
+        }
+
         // J24: the camera view opens the live camera in an image window, which zooms and whose
         // X/Y/Z overlay follows the stage.
         [Fact]
