@@ -128,6 +128,17 @@ namespace AT.Workflow.Tests
                 double x0 = stage.GetCurrentPosition("X");
                 Call(window, "ControlRecipeLayout_event_PitchField_DClicked", target, EventArgs.Empty);
                 Assert.NotEqual(x0, stage.GetCurrentPosition("X"));
+
+                // Yield colours: a wafer below the recipe's yield threshold shows its yield in red.
+                recipe.InspectSetupPara.YieldThreshold = 90;
+                var summary = (DataTable)Get(window, "tbl_WafersSummaryResult");
+                summary.Rows.Add("L1", "W1", 60, 60, 48, 12, 80f);
+                summary.Rows.Add("L1", "W2", 60, 60, 57, 3, 95f);
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Get(window, "gridView_WafersResult");
+                grid.DataSource = null;
+                grid.DataSource = summary;
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].Cells["yield"].Appearance.ForeColor);
+                Assert.NotEqual(System.Drawing.Color.Red, grid.Rows[1].Cells["yield"].Appearance.ForeColor);
             }
         }
 

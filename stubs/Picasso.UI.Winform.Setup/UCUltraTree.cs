@@ -8,7 +8,7 @@ namespace Picasso.UI.Winform.Setup
     {
         public UCUltraTree()
         {
-            uiTree = new UltraTree { Dock = DockStyle.Fill };
+            uiTree = new UltraTree { Name = "uiTree", Dock = DockStyle.Fill };
             Controls.Add(uiTree);
         }
 

@@ -38,7 +38,8 @@ namespace WP.inssl.Source
             StopRequested = true;
             Console.WriteLine("ModelingHelper.Stop Timeout={0} Force={1}", timeout, force);
             Task task = TaskForCheck;
-            return task == null || task.Wait(timeout);
+            try { return task == null || task.Wait(timeout); }
+            catch (AggregateException) { return true; }   // the task has ended, with an error
         }
     }
 }

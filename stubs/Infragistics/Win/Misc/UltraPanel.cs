@@ -53,6 +53,7 @@ namespace Infragistics.Win.Misc
                 Size size = PopupControl.Size;
                 if (PopupControl.Parent != null) PopupControl.Parent.Controls.Remove(PopupControl);
                 PopupControl.Visible = true;
+                PopupControl.Location = Point.Empty;
                 ToolStripControlHost host = new ToolStripControlHost(PopupControl) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
                 dropDown.Items.Add(host);
             }
