@@ -123,6 +123,7 @@ namespace AT.Workflow.Tests
         }
 
         // J10: the inspection window's wafer summary SQL (FormInspectWindow.2.cs:588) runs against the schema.
+        // (UpdateWafersSummary itself names D2DScanningInspectWorker, whose WPF Point3D field does not load under Mono.)
         [Fact]
         public void J10_WindowWaferSummarySql_ListsFinishedTasksOfTheLot()
         {

@@ -346,6 +346,9 @@ namespace AT.Workflow.UserControls.Report
             ucConfirmPanel.DefectConfirmed_Handle -= new EventHandler(OnDefectConfirmHandle);
             ucConfirmPanel.DefectConfirmed_Handle += new EventHandler(OnDefectConfirmHandle);
 
+            m_formFilter = new FormFilter();
+            m_formFilter.eventFilterChanged += OnDefectFilterPad1_eventFilterChanged;
+
             UpdateWaferLayout();
             // The list is filled with both filters null, so the first view shows every die and
             // defect except those removed by FilterThis or the hide-ignored option.

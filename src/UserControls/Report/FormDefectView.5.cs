@@ -77,11 +77,6 @@ namespace AT.Workflow.UserControls.Report {
             }
         }
         private void btnFilter_Click(object sender, EventArgs e) {
-            // Created when first opened: its chart (DataVisualization) does not load under Mono.
-            if (m_formFilter == null) {
-                m_formFilter = new FormFilter();
-                m_formFilter.eventFilterChanged += OnDefectFilterPad1_eventFilterChanged;
-            }
             Point LoacationPoint = new Point(btnFilter.Location.X, btnFilter.Location.Y);
             // An offset of 30 places the filter dialog just below the button. PointToScreen then
             // turns the point into desktop coordinates.

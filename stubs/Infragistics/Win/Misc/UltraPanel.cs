@@ -49,7 +49,7 @@ namespace Infragistics.Win.Misc
             if (PopupControl == null) return;
             if (dropDown == null)
             {
-                dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+                dropDown = new ToolStripDropDown { Padding = Padding.Empty, Font = PopupControl.Font };
                 Size size = PopupControl.Size;
                 if (PopupControl.Parent != null) PopupControl.Parent.Controls.Remove(PopupControl);
                 PopupControl.Visible = true;
