@@ -17,13 +17,14 @@ namespace AT.Workflow
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             JobRegister.Regist();
-            // The services a host starts with the program, unloaded again on exit.
+            // The services a host starts with the program, unloaded again when its window closes.
             IService[] services = { LensSwitchService.GetInstance(), StageStatusService.GetInstance(), SystemService.GetInstance() };
             foreach (IService service in services)
                 service.InitializeService();
-            Application.ApplicationExit += (s, e) => { foreach (IService service in services) service.UnloadService(); };
             string name = args.Length > 0 ? args[0] : "FormInspectWindow";
             Application.Run(CreateWindow(name));
+            foreach (IService service in services)
+                service.UnloadService();
         }
 
         public static Form CreateWindow(string name)
