@@ -15,9 +15,9 @@ using AT.Logging;
 using AT.Settings;
 using Storm.Die;
 using AT.Kernel;
+using HalconDotNet;
 using AT.MachineVision;
 using AT.Alignment;
-using HalconDotNet;
 using AT.Misc;
 using AT.Workflow.Workers.Inspect;
 

@@ -365,8 +365,9 @@ namespace AT.Workflow.UserControls.Report
                 controlRecipeLayout.RecipeLayout.FilterSettings = st1;
                 controlRecipeLayout.Invalidate();
             }
-            // A sender that is not a DataTable clears the filter.
-            m_DefectFilterSetting = st1 != null ? st1.Copy() : null;
+            // The sender is copied after the if block, so a sender that is not a DataTable throws
+            // here.
+            m_DefectFilterSetting = st1.Copy();
             btn_Query_Click(null, EventArgs.Empty);
             m_formFilter.UpdateResult();
         }
@@ -388,9 +389,9 @@ namespace AT.Workflow.UserControls.Report
 
         private static string EscapeSqlLiteral(string value)
         {
-            // Backslashes and single quotes are doubled so the value can sit inside a quoted SQL
-            // literal, for example O'Neil becomes O''Neil. A null value stays null.
-            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
+            // Each single quote is doubled so the value can sit inside a quoted SQL literal, for
+            // example O'Neil becomes O''Neil. A null value stays null.
+            return value == null ? null : value.Replace("'", "''");
         }
 
         private void OnDefectConfirmHandle(object sender, EventArgs e)

@@ -360,8 +360,8 @@ namespace AT.Workflow.UserControls.Report
             if (string.IsNullOrEmpty(m_strTaskName))
                 return -1;
 
-            // The 4 is cast to CommonData and picks which database backend the factory builds; a
-            // null result returns -1 before any query.
+            // CommonData.MYSQL picks which database backend the factory builds; a null result
+            // returns -1 before any query.
             CommonInterface dao = Storm.DAO.CommonFactory.CreateInstance(CommonData.MYSQL, System.Configuration.ConfigurationSettings.AppSettings["ConnStrLibrary"]);
             if (dao == null)
             {
@@ -435,9 +435,10 @@ namespace AT.Workflow.UserControls.Report
                     m_recipe = (ProductSetupRecipe)ObjectSerializer.Deserialize(destPath);
 
                     string operId = dt.Rows[0]["operator_id"].ToString();
-                    // GetAccount returns null when no user matches; the account is then null and
-                    // m_operator keeps its previous value.
-                    AT.Misc.Account account = GetAccount(operId)?[0];
+                    // Indexing [0] throws when GetAccount returns an empty list, and the null
+                    // check below then never runs; the catch swallows that, so m_operator keeps
+                    // its previous value.
+                    AT.Misc.Account account = GetAccount(operId)[0];
                     if (account != null)
                     {
                         m_operator = account.Name;

@@ -1617,7 +1617,7 @@ namespace CALRIVAN.Workflow.Forms
         {
             if (currentTestItem == CalibrateItems.lensSize)
             {
-                LensSizeData oData = (LensSizeData)propertyGrid.SelectedObject;
+                OrthogonalityData oData = (OrthogonalityData)propertyGrid.SelectedObject;
                 ApplyLensRatio(oData.TestResult.X, oData.TestResult.Y);
             }
             else if (currentTestItem == CalibrateItems.pixelSize)
@@ -1650,6 +1650,7 @@ namespace CALRIVAN.Workflow.Forms
             Thread threadStart = null;
             if (currentTestItem == CalibrateItems.lensSize)
             {
+               OrthogonalityData Calibdata = (OrthogonalityData)propertyGrid.SelectedObject;
                 threadStart = new Thread(Thread_LenSize) { IsBackground = true };
 
 
@@ -1683,7 +1684,7 @@ namespace CALRIVAN.Workflow.Forms
             {
                 CustomSetting sysSetting = SystemSettingsProvider.Query("System Lens");
                 SystemLensSettings syslenssettings = new SystemLensSettings(sysSetting);
-                LensSizeData Calibdata = (LensSizeData)propertyGrid.SelectedObject;
+                OrthogonalityData Calibdata = (OrthogonalityData)propertyGrid.SelectedObject;
                 Calibdata.CheckParamerter();   // 检查参数问题
                 device.VectorA(Calibdata.InitialPoint);
                 device.FocusHere(suspending);
@@ -1716,7 +1717,7 @@ namespace CALRIVAN.Workflow.Forms
             {
                 CustomSetting sysSetting = SystemSettingsProvider.Query("System Lens");
                 SystemLensSettings syslenssettings = new SystemLensSettings(sysSetting);  //系统设置
-                PixelSizeData Calibdata = (PixelSizeData)propertyGrid.SelectedObject;
+                OrthogonalityData Calibdata = (OrthogonalityData)propertyGrid.SelectedObject;
                 Calibdata.CheckParamerter();   // 检查参数问题
               
                 device.VectorA(Calibdata.InitialPoint);

@@ -31,7 +31,7 @@ namespace Infragistics.Win.UltraWinToolbars
             foreach (RibbonTab tab in Tabs)
             {
                 if (!tab.Visible) continue;
-                TabPage page = new TabPage(tab.Caption ?? tab.Key);
+                TabPage page = new TabPage(tab.Caption ?? tab.Key) { Name = tab.Key };
                 ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
                 foreach (RibbonGroup group in tab.Groups)
                 {

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
@@ -17,6 +18,10 @@ namespace Infragistics.Win.UltraWinToolbars
         private readonly HashSet<string> removedKeys = new HashSet<string>();
         private readonly List<Control> shown = new List<Control>();
         private bool built;
+        // Managers by container, so an MDI parent's manager finds the one of its active child.
+        private static readonly List<UltraToolbarsManager> managers = new List<UltraToolbarsManager>();
+        private UltraToolbarsManager mergedChild, mergedInto;
+        private Form mdiParent;
 
         public UltraToolbarsManager()
         {
@@ -91,6 +96,32 @@ namespace Infragistics.Win.UltraWinToolbars
         public void EndInit()
         {
             built = true;
+            lock (managers) managers.Add(this);
+            Rebuild();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            lock (managers) managers.Remove(this);
+            base.Dispose(disposing);
+        }
+
+        // MDI merge: the tools of the active MDI child's hidden manager show in this (the parent's) ribbon and toolbars,
+        // and clicking them raises the child manager's events.
+        private void OnMdiChildActivate(object sender, EventArgs e)
+        {
+            Form child = mdiParent.ActiveMdiChild;
+            UltraToolbarsManager found = null;
+            if (child != null && !child.IsDisposed)
+                lock (managers) found = managers.Find(m => m != this && m.DockWithinContainer == child && !m.visible);
+            if (found == mergedChild) return;
+            if (mergedChild != null) mergedChild.mergedInto = null;
+            mergedChild = found;
+            if (found != null)
+            {
+                found.mergedInto = this;
+                child.FormClosed += (s, a) => { if (mergedChild == found) { found.mergedInto = null; mergedChild = null; Rebuild(); } };
+            }
             Rebuild();
         }
 
@@ -122,25 +153,58 @@ namespace Infragistics.Win.UltraWinToolbars
         internal void Rebuild()
         {
             if (!built || DockWithinContainer == null) return;
+            if (mdiParent == null && DockWithinContainer is Form)
+            {
+                mdiParent = (Form)DockWithinContainer;
+                mdiParent.MdiChildActivate += OnMdiChildActivate;
+            }
             foreach (ToolBase tool in Tools) tool.Views.Clear();
             foreach (Control c in shown) { if (c.Parent != null) c.Parent.Controls.Remove(c); c.Dispose(); }
             shown.Clear();
 
-            if (!visible) { foreach (UltraToolbarsDockArea area in dockAreas) area.FitContent(); return; }
-            // The ribbon goes on top, above the top toolbars.
-            if (Ribbon.Visible && Ribbon.Tabs.Count > 0)
-                Place(Ribbon.CreateView(), DockedPosition.Top);
-            foreach (UltraToolbar toolbar in Toolbars)
+            if (!visible)
             {
-                if (!toolbar.Visible) continue;
-                ToolStrip strip = toolbar.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
-                strip.Text = toolbar.Text;
-                strip.GripStyle = ToolStripGripStyle.Hidden;
-                if (toolbar.DockedPosition == DockedPosition.Left || toolbar.DockedPosition == DockedPosition.Right)
-                    strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
-                AddToolViews(strip.Items, toolbar.Tools, toolbar.IsMainMenuBar, false);
-                Place(strip, toolbar.DockedPosition == DockedPosition.Floating ? DockedPosition.Top : toolbar.DockedPosition);
+                foreach (UltraToolbarsDockArea area in dockAreas) area.FitContent();
+                if (mergedInto != null) mergedInto.Rebuild();
+                return;
             }
+            UltraToolbarsManager child = mergedChild;
+            if (child != null) foreach (ToolBase tool in child.Tools) tool.Views.Clear();
+            // The ribbon goes on top, above the top toolbars; a merged child's ribbon tabs follow this one's.
+            TabControl ribbon = Ribbon.Visible && Ribbon.Tabs.Count > 0 ? (TabControl)Ribbon.CreateView() : null;
+            if (child != null && child.Ribbon.Visible && child.Ribbon.Tabs.Count > 0)
+            {
+                TabControl childRibbon = (TabControl)child.Ribbon.CreateView();
+                if (ribbon == null) ribbon = childRibbon;
+                else
+                {
+                    // A child tab with the key of one of the parent's adds its groups to that tab.
+                    foreach (TabPage page in childRibbon.TabPages.Cast<TabPage>().ToArray())
+                    {
+                        TabPage same = ribbon.TabPages.Cast<TabPage>().FirstOrDefault(t => t.Name == page.Name);
+                        childRibbon.TabPages.Remove(page);
+                        if (same == null) { ribbon.TabPages.Add(page); continue; }
+                        ToolStrip from = page.Controls.OfType<ToolStrip>().First(), into = same.Controls.OfType<ToolStrip>().First();
+                        into.Items.Add(new ToolStripSeparator());
+                        foreach (ToolStripItem item in from.Items.Cast<ToolStripItem>().ToArray()) { from.Items.Remove(item); into.Items.Add(item); }
+                        page.Dispose();
+                    }
+                    childRibbon.Dispose();
+                }
+            }
+            if (ribbon != null) Place(ribbon, DockedPosition.Top);
+            foreach (UltraToolbarsManager manager in child == null ? new[] { this } : new[] { this, child })
+                foreach (UltraToolbar toolbar in manager.Toolbars)
+                {
+                    if (!toolbar.Visible) continue;
+                    ToolStrip strip = toolbar.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
+                    strip.Text = toolbar.Text;
+                    strip.GripStyle = ToolStripGripStyle.Hidden;
+                    if (toolbar.DockedPosition == DockedPosition.Left || toolbar.DockedPosition == DockedPosition.Right)
+                        strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+                    manager.AddToolViews(strip.Items, toolbar.Tools, toolbar.IsMainMenuBar, false);
+                    Place(strip, toolbar.DockedPosition == DockedPosition.Floating ? DockedPosition.Top : toolbar.DockedPosition);
+                }
             foreach (UltraToolbarsDockArea area in dockAreas) area.FitContent();
         }
 
