@@ -517,7 +517,8 @@ namespace AT.Workflow.Tests
                 form.Show();
                 var loader = (AT.Workflow.UserControls.ucWaferLoaderSingle)form.Controls[0];
                 var lot = (Picasso.General.Model.LotData)Field(Field(loader, "ucWaferLoaderControl"), "m_LotDataA");
-                foreach (var w in lot.Wafers.Values)
+                var lotB = (Picasso.General.Model.LotData)Field(Field(loader, "ucWaferLoaderControl"), "m_LotDataB");
+                foreach (var w in lot.Wafers.Values.Concat(lotB.Wafers.Values))
                     w.Selected = false;
                 var wafer = lot.Wafers[3];
                 wafer.Selected = true;

@@ -4,6 +4,8 @@
 set -o pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -nologo -v q || exit 1
+# Each run starts from the shipped settings (the calibration tests write theirs back to the file).
+cp src/SystemSettings.xml tests/bin/Debug/net48/SystemSettings.xml
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
 MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/AT.Workflow.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
