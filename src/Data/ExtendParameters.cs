@@ -1,6 +1,7 @@
 using System.Xml;
 using System.Xml.Serialization;
 using AT.Products.Recipes;
+using Vinci.Data;
 
 namespace AT.Workflow.Data
 {

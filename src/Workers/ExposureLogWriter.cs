@@ -137,9 +137,9 @@ namespace AT.Workflow.Workers
 		/// </summary>
 		public void Refresh(int currentRepeat)
 		{
-			lock (this.syncObject)
+			if (this.logWriter != null)
 			{
-				if (this.logWriter != null)
+				lock (this.syncObject)
 				{
 					if (this.logWriter.BaseStream.Length > MAX_LOG_LENGTH)
 					{

@@ -249,7 +249,7 @@ namespace AT.Workflow.Workers
                     {
                         // Lamp 2 chooses its transmitted value from lamp 1's current field, so it
                         // follows the reflected lamp's bright or dark field setting.
-                        if ((Lamp1 ?? Lamp2).QueryCurField() == Reflection_FieldType.BF)
+                        if (Lamp1.QueryCurField() == Reflection_FieldType.BF)
                         {
                             Lamp2.SetBrightness(lenses[args.NewItem.LensName].Brightness_Trans_BF);
                         }
