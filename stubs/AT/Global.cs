@@ -63,7 +63,7 @@ namespace AT
 
         public static bool IsColor4LineCamera { get; set; }
 
-        public static Account CurrentAccount { get; set; } = new Account { LoginID = Environment.UserName, Name = Environment.UserName };
+        public static Account CurrentAccount { get; set; } = new Account { ID = Environment.UserName, LoginID = Environment.UserName, Name = Environment.UserName };
 
         public static FileVersionInfo ProductInfo
         {
