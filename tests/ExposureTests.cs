@@ -273,7 +273,15 @@ namespace AT.Workflow.Tests
             aligner.MaskSize = 100;
             aligner.EdgeMatched += (dir, p) => edges.Add(dir);
 
-            Assert.Equal(PreAlignmentStatusCode.PREALIGNMENT_OK, aligner.DoPreAlignment(true));
+            try
+            {
+                Assert.Equal(PreAlignmentStatusCode.PREALIGNMENT_OK, aligner.DoPreAlignment(true));
+            }
+            finally
+            {
+                // The other tests see the camera's blank frame again.
+                Environment.SetEnvironmentVariable("AT_CAMERA_IMAGE", null);
+            }
             Assert.Contains(EdgeDirection.Left, edges);
             Assert.Contains(EdgeDirection.Top, edges);
             IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();

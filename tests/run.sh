@@ -8,7 +8,7 @@ dotnet build tests/Tests.csproj -nologo -v q || exit 1
 cp src/SystemSettings.xml tests/bin/Debug/net48/SystemSettings.xml
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/AT.Workflow.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
+MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled xvfb-run -a mono "$runner" tests/bin/Debug/net48/AT.Workflow.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 total=$(grep -oE 'Total: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
 failed=$(grep -oE 'Failed: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
 errors=$(grep -oE 'Errors: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')

@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
         private object dataSource;
         private bool layoutPending;
         private bool firingRows;
+        private IBindingList boundList;
         private readonly System.Collections.Generic.Dictionary<DataRow, UltraGridRow> rowsByItem = new System.Collections.Generic.Dictionary<DataRow, UltraGridRow>();
 
         public UltraGrid()
@@ -100,6 +101,9 @@ namespace Infragistics.Win.UltraWinGrid
                 View.DataMember = "";
                 View.DataSource = null;
                 View.DataSource = list;
+                if (boundList != null) boundList.ListChanged -= OnListChanged;
+                boundList = list == null ? null : (View.BindingContext[list] as CurrencyManager)?.List as IBindingList;
+                if (boundList != null) boundList.ListChanged += OnListChanged;
                 if (View.Columns.Count > 0 && layoutPending) OnBound();
             }
         }
@@ -194,9 +198,31 @@ namespace Infragistics.Win.UltraWinGrid
             firingRows = true;
             try
             {
-                foreach (DataGridViewRow row in View.Rows) if (!row.IsNewRow) FireInitializeRow(row, false);
+                // Once per row and binding: the DataGridView may bind again when its handle is made.
+                foreach (DataGridViewRow row in View.Rows)
+                {
+                    if (row.IsNewRow) continue;
+                    UltraGridRow wrapper = GetRow(row);
+                    if (wrapper.Initialized) continue;
+                    wrapper.Initialized = true;
+                    FireInitializeRow(row, false);
+                }
             }
             finally { firingRows = false; }
+        }
+
+        // A row added to the bound data after binding is initialized as it comes (the grid has taken it in by now).
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || layoutPending || firingRows) return;
+            foreach (DataGridViewRow row in View.Rows)
+            {
+                if (row.IsNewRow) continue;
+                UltraGridRow wrapper = GetRow(row);
+                if (wrapper.Initialized) continue;
+                wrapper.Initialized = true;
+                FireInitializeRow(row, false);
+            }
         }
 
         private void FireInitializeRow(DataGridViewRow row, bool reInitialize)

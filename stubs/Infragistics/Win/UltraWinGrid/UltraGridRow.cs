@@ -12,6 +12,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGrid grid;
         private Appearance appearance;
         internal DataGridViewRow Row;
+        internal bool Initialized;
         internal readonly Dictionary<DataGridViewColumn, UltraGridCell> CellWrappers = new Dictionary<DataGridViewColumn, UltraGridCell>();
 
         internal UltraGridRow(UltraGrid grid, DataGridViewRow row)
