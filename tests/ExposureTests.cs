@@ -369,6 +369,50 @@ namespace AT.Workflow.Tests
                 Assert.Equal(new Size(20, 15), pattern.Size);
         }
 
+        // J25: "Pattern Position" asks for a source image and a pattern, and shows where the pattern lies.
+        [Fact]
+        public void PatternPositionShowsWhereThePatternLies()
+        {
+            string dir = TempDir();
+            string source = Path.Combine(dir, "source.bmp"), pattern = Path.Combine(dir, "pattern.bmp");
+            using (var image = new Bitmap(160, 120))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.Black);
+                    g.FillRectangle(Brushes.White, 100, 40, 20, 20);
+                }
+                image.Save(source, System.Drawing.Imaging.ImageFormat.Bmp);
+                image.Clone(new Rectangle(90, 30, 40, 40), image.PixelFormat).Save(pattern, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            using (Form form = CreateWindow("FormMachineVision"))
+            {
+                form.Show();
+                var answers = new Queue<string>(new[] { source, pattern });
+                var timer = new Timer { Interval = 1500 };
+                timer.Tick += (s, e) => AnswerFileDialog(answers);
+                timer.Start();
+                Call(form, "PatternPosition");
+                timer.Stop();
+                var tools = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)Field(form, "tools");
+                string shown = ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPosition"]).Text;
+                Assert.Equal(PluginProvider.QueryPlugin<AT.Products.Arithmetic.IMachineVision>().PatternPosition(pattern, source).ToString(), shown);
+                Assert.Equal(pattern, ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPattern"]).Text);
+            }
+        }
+
+        /// <summary>Types the next file name into Mono's open file dialog, when one is showing, and presses Open.</summary>
+        static void AnswerFileDialog(Queue<string> answers)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
+            if (dialog == null || answers.Count == 0)
+                return;
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
+            all(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+        }
+
         // J24 / J26: the stage status service follows the stage's reports.
         [Fact]
         public void StageStatusServiceFollowsStage()
