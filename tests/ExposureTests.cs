@@ -401,8 +401,8 @@ namespace AT.Workflow.Tests
             }
         }
 
-        /// <summary>Types the next file name into Mono's open file dialog, when one is showing, and presses Open.</summary>
-        static void AnswerFileDialog(Queue<string> answers)
+        /// <summary>Types the next file name into Mono's file dialog, when one is showing, and presses its button.</summary>
+        static void AnswerFileDialog(Queue<string> answers, string button = "Open")
         {
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
             if (dialog == null || answers.Count == 0)
@@ -410,7 +410,7 @@ namespace AT.Workflow.Tests
             Func<Control, IEnumerable<Control>> all = null;
             all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
             all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
-            all(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            all(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
         }
 
         // J24 / J26: the stage status service follows the stage's reports.
@@ -504,6 +504,15 @@ namespace AT.Workflow.Tests
                 PluginProvider.QueryPlugin<IWaferStage>().VectorA(new PointD(3, 4));
                 Assert.Equal(3.0, (double)Field(view, "currentX"));
                 Assert.Equal(4.0, (double)Field(view, "currentY"));
+
+                string saved = Path.Combine(TempDir(), "frame.bmp");
+                var timer = new Timer { Interval = 1500 };
+                timer.Tick += (s, e) => AnswerFileDialog(new Queue<string>(new[] { saved }), "Save");
+                timer.Start();
+                Call(view, "tools_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("Save"), null));
+                timer.Stop();
+                using (var frame = Image.FromFile(saved))
+                    Assert.Equal(PluginProvider.QueryPlugin<ICamera>().CurrentSize, frame.Size);
                 view.Close();
             }
         }
