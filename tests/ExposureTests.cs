@@ -398,10 +398,27 @@ namespace AT.Workflow.Tests
                 string shown = ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPosition"]).Text;
                 Assert.Equal(PluginProvider.QueryPlugin<AT.Products.Arithmetic.IMachineVision>().PatternPosition(pattern, source).ToString(), shown);
                 Assert.Equal(pattern, ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPattern"]).Text);
+
+                // "Pattern Positions": the pattern, then a folder; one "name:position" line a .bmp goes to the .txt chosen.
+                string list = Path.Combine(TempDir(), "positions.txt");
+                var steps = new Queue<string>(new[] { pattern, dir, list });
+                timer = new Timer { Interval = 1500 };
+                timer.Tick += (s, e) => AnswerFileDialog(steps, steps.Count == 1 ? "Save" : "Open");
+                timer.Start();
+                Call(form, "PatternPositions");
+                for (int i = 0; i < 300 && ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPosition"]).Text != list; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                timer.Stop();
+                string[] lines = File.ReadAllLines(list);
+                Assert.Equal(dir, lines[0]);
+                Assert.Contains("source.bmp:" + shown, lines);
             }
         }
 
-        /// <summary>Types the next file name into Mono's file dialog, when one is showing, and presses its button.</summary>
+        /// <summary>Types the next file name into Mono's file dialog (or picks the next folder in its folder dialog), when one is showing, and presses its button.</summary>
         static void AnswerFileDialog(Queue<string> answers, string button = "Open")
         {
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
@@ -409,7 +426,13 @@ namespace AT.Workflow.Tests
                 return;
             Func<Control, IEnumerable<Control>> all = null;
             all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-            all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
+            if (dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog) is FolderBrowserDialog folders)
+            {
+                folders.SelectedPath = answers.Dequeue();
+                button = "OK";
+            }
+            else
+                all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
             all(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
         }
 
