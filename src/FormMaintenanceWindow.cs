@@ -349,7 +349,7 @@ namespace AT.Workflow
         private const int DmdHeight = 1080;
 
         /// <summary>
-        /// Draws white on black at the DMD's size, saves it as a bmp beside the program and waits
+        /// Draws white on black at the DMD's size, saves it as a bmp in the temp folder and waits
         /// until the DMD shows it.
         /// </summary>
         private void DisplayPattern(string name, Action<Graphics> draw)

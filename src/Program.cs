@@ -9,7 +9,8 @@ namespace AT.Workflow
     {
         /// <summary>
         /// Registers the jobs and starts the services, then opens the top-level window named on the command line
-        /// (default: the inspection window). A control made for a host is shown in a plain Form.
+        /// (default: the inspection window). A control made for a host is shown in a plain Form; a set-up step
+        /// (ucWaferLayout) edits the stored recipe named by the second argument.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -22,6 +23,9 @@ namespace AT.Workflow
             foreach (IService service in services)
                 service.InitializeService();
             string name = args.Length > 0 ? args[0] : "FormInspectWindow";
+            // A set-up step edits the recipe its wizard hands on as "OldRecipe": here the stored recipe named second.
+            if (args.Length > 1)
+                Picasso.Svcs.DataSvcs.Write("OldRecipe", AT.Exposure.Data.ProductSetupRecipeDBHelper.GetRecipe(args[1]));
             Application.Run(CreateWindow(name));
             foreach (IService service in services)
                 service.UnloadService();
@@ -48,6 +52,9 @@ namespace AT.Workflow
             Form host = new Form { Text = name, Width = 1024, Height = 768 };
             control.Dock = DockStyle.Fill;
             host.Controls.Add(control);
+            // The host shows a panel's data once it is on screen, as the set-up wizard does for its steps.
+            if (control is UserControls.ControlBase panel)
+                host.Shown += (s, e) => panel.UpdateUI();
             return host;
         }
     }

@@ -203,25 +203,47 @@ namespace AT.Workflow.Tests
             Assert.Equal(2, new FormDefectView(task).LoadDefectFromDB());
         }
 
-        // J17 "导出Map": the view's loaded map goes through the export the button uses (PitchConverter into
-        // Storage.Local, ExportMap .5.cs:134) to a .txt file; the save dialog is left out.
+        // J17 "导出Map", "保存MAP" and the ribbon's 选择所有 / 导出Excel: ExportMap (.5.cs:114, PitchConverter into
+        // Storage.Local) writes the loaded map to the .txt chosen, the map image is saved before any filter was set,
+        // and the selected list goes to the .xlsx chosen.
         [Fact]
         public void J17_ExportMap_WritesTheLoadedMapAsTxt()
         {
             string task = InsertFullTask("L17E", "W17E");
             FormDefectView view = new FormDefectView(task);
             Assert.Equal(0, view.LoadDefectFromDB());
-            ProductSetupRecipe recipe = Field<ProductSetupRecipe>(view, "m_recipe");
-            WaferDefectData data = Field<WaferDefectData>(view, "m_defectData");
-            string dir = Path.Combine(Path.GetTempPath(), task);
-            new PitchConverter().Export(recipe.Pitchs, data.DieArray, stream =>
-            {
-                Vinci.FileSaver.Storage.Local.SaveFile(stream, "txt", new DirectoryInfo(dir), task);
-            }, recipe.RecipeName, SubstrateMapping.SubstrateMapContainer.List().FirstOrDefault().Flag);
+            view.Show();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), task)).FullName;
+            string file = Path.Combine(dir, task + ".txt"), map = Path.Combine(dir, task + "_Map.jpg"), xlsx = Path.Combine(dir, task + ".xlsx");
+            var answers = new Queue<string>(new[] { file, map, xlsx });
+            var timer = new Timer { Interval = 1500 };
+            timer.Tick += (s, e) => AnswerDialogs(answers);
+            timer.Start();
+            Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("ExportMap"), null));
+            Call(view, "btnSaveMap_Click", view, EventArgs.Empty);
+            Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("selectAll"), null));
+            Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("export"), null));
+            timer.Stop();
+            UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
+            Assert.Equal(grid.Rows.Count, grid.Selected.Rows.Count);
+            view.Close();
 
-            string file = Path.Combine(dir, task + ".txt");
-            Assert.True(File.Exists(file));
             Assert.Contains("R3x3", File.ReadAllText(file));
+            Assert.True(File.Exists(map));
+            Assert.True(File.Exists(xlsx));
+        }
+
+        /// <summary>Types the next file name into Mono's save dialog and presses Save (as ExposureTests.AnswerFileDialog); closes a message box.</summary>
+        private static void AnswerDialogs(Queue<string> answers)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog") || f.GetType().FullName.Contains("MessageBox"));
+            if (dialog == null || !dialog.GetType().FullName.Contains("CommonDialog"))
+            {
+                dialog?.Close();
+                return;
+            }
+            Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
+            Descendants(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
         }
 
         // J18: confirming the selected defect with a defect-type button writes its state and type into the

@@ -507,35 +507,49 @@ namespace AT.Workflow.Tests
             db.Close();
         }
 
-        // J24: the camera view opens the live camera in an image window, which zooms and whose
-        // X/Y/Z overlay follows the stage.
+        // J24: the camera view opens an image file in an image window, which zooms, measures a line drawn with
+        // the line tool, saves the image and whose X/Y/Z overlay follows the stage.
         [Fact]
         public void CameraViewOpensCameraImageThatZoomsAndFollowsStage()
         {
+            string file = Path.Combine(TempDir(), "wafer.bmp");
+            using (var bmp = new Bitmap(200, 150))
+                bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
             using (var form = (AT.Workflow.Forms.FormCameraView)CreateWindow("FormCameraView"))
             {
                 form.Show();
-                var tool = form.tools.Tools["OpenCamera"];
-                Call(form, "tools_ToolClick", form.tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tool, null));
+                var timer = new Timer { Interval = 1500 };
+                timer.Tick += (s, e) => AnswerFileDialog(new Queue<string>(new[] { file }));
+                timer.Start();
+                Call(form, "tools_ToolClick", form.tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(form.tools.Tools["OpenFile"], null));
+                timer.Stop();
 
                 var view = form.MdiChildren.OfType<AT.Workflow.WinForms.FormImageView>().Single();
                 var image = (AT.ImageBinding.Gui.ImageView)view.Tag;
-                image.Zoom = 100;
-                Call(view, "tools_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("ZoomIn"), null));
+                Action<string> click = key => Call(view, "tools_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool(key), null));
+                click("ActualSize");
+                click("ZoomIn");
                 Assert.Equal(150, image.Zoom);
+
+                // At 150 % a drag from (30,30) to (120,150) on the panel is (20,20)-(80,100) in the image: 100 px.
+                click("toolLine_Any");
+                Call(image.ImagePanel, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0));
+                Call(image.ImagePanel, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 120, 150, 0));
+                Call(image.ImagePanel, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 120, 150, 0));
+                Assert.Equal(100, ((AT.ImageBinding.DrawTools.DrawLine)image.ImagePanel.Selection.Single()).Length, 3);
 
                 PluginProvider.QueryPlugin<IWaferStage>().VectorA(new PointD(3, 4));
                 Assert.Equal(3.0, (double)Field(view, "currentX"));
                 Assert.Equal(4.0, (double)Field(view, "currentY"));
 
                 string saved = Path.Combine(TempDir(), "frame.bmp");
-                var timer = new Timer { Interval = 1500 };
+                timer = new Timer { Interval = 1500 };
                 timer.Tick += (s, e) => AnswerFileDialog(new Queue<string>(new[] { saved }), "Save");
                 timer.Start();
-                Call(view, "tools_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("Save"), null));
+                click("Save");
                 timer.Stop();
                 using (var frame = Image.FromFile(saved))
-                    Assert.Equal(PluginProvider.QueryPlugin<ICamera>().CurrentSize, frame.Size);
+                    Assert.Equal(new Size(200, 150), frame.Size);
                 view.Close();
             }
         }
@@ -550,8 +564,8 @@ namespace AT.Workflow.Tests
             using (Form form = CreateWindow("ucWaferLayout"))
             {
                 form.Show();
+                Application.DoEvents();
                 var layout = (AT.Workflow.UserControls.ucWaferLayout)form.Controls[0];
-                layout.UpdateUI();
 
                 recipe.Pitchs[1][2].Selected = true;
                 layout.ucWaferMapping.OnSelectedChanged();

@@ -183,8 +183,8 @@ namespace AT.Workflow.Forms
                 AddFolderToNode(dir.Value.FullName, dirNode);
             }
 
-            // Folders are listed before files, and .txt files before .log files, in the order
-            // ExtractAllFiles adds them.
+            // Folders are listed before files; the files in the order ExtractAllFiles gives them
+            // (.txt before .log, or the sort chosen).
             foreach (KeyValuePair<string, FileInfo> kvOneFile in fileList)
             {
                 string fileName = Path.GetFileName(kvOneFile.Key);
@@ -273,7 +273,7 @@ namespace AT.Workflow.Forms
                 txtFolder.Text = value ?? Application.StartupPath;
             }
             else
-                this.txtFolder.Text = Path.Combine(Application.StartupPath, "Exposure");
+                this.txtFolder.Text = Application.StartupPath + "\\Exposure";
 
             RefreshTree(this.txtFolder.Text);
             txtContent.Appearance.ForeColor = System.Drawing.Color.Green;

@@ -228,8 +228,8 @@ namespace AT.Workflow.Tools
 			dataSet.WriteXml( xmlFile, XmlWriteMode.WriteSchema );
 			// Posted after the row, so the UI thread adds the row before it resets the button.
 			ShowProgress( tracerInput.Repeat );
-			// Invoke waits for the UI thread, which by then has run the queued AddMainRow and
-			// ShowProgress calls, so the grid rebinds with the new row.
+			// Invoke waits for the UI thread, which by then has run the queued ShowProgress call;
+			// the grid rebinds with the new row.
 			UpdateDataSource();
 		}//end of TraceThread()
 

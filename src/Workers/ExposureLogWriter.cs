@@ -57,7 +57,7 @@ namespace AT.Workflow.Workers
 				this.shortFileName = shortName;
                 // The file name joins the cleaned short name, the time and a three-digit counter,
                 // e.g. "job.14_03_22.000.log", so rotations within the same second still differ.
-                this.logWriter = new StreamWriter(string.Format(@"{0}.{1}.{2}.log", Path.Combine(path, shortName), DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
+                this.logWriter = new StreamWriter(string.Format(@"{0}\{1}.{2}.{3}.log", path, shortName, DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
 				this.logWriter.AutoFlush = true;
 			}
 			else
@@ -144,7 +144,7 @@ namespace AT.Workflow.Workers
 					if (this.logWriter.BaseStream.Length > MAX_LOG_LENGTH)
 					{
 						this.logWriter.Close();
-                        this.logWriter = new StreamWriter(string.Format(@"{0}.{1}.{2}.log", Path.Combine(this.workPath, this.shortFileName), DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
+                        this.logWriter = new StreamWriter(string.Format(@"{0}\{1}.{2}.{3}.log", this.workPath, this.shortFileName, DateTime.Now.ToString("HH_mm_ss"), (this.logWriterIndex++).ToString("000")), false, Encoding.Default);
 						this.logWriter.AutoFlush = true;
 					}
 					// Every repeat starts with a timestamped marker line, also in a newly rotated

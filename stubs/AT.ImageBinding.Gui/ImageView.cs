@@ -1,11 +1,13 @@
 // Stand-in for the image view control (AT.ImageBinding.Gui): shows its provider's current image in a panel;
-// Zoom 0 fits the image, otherwise it is a percentage (1 = actual size).
+// Zoom 0 fits the image, otherwise it is a percentage (1 = actual size). The panel hands its mouse events to the
+// active draw tool and draws the shapes the tools add.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using AT.Products.Devices;
 using AT.Products.Devices.ImageProvider;
+using AT.ImageBinding.DrawTools;
 
 namespace AT.ImageBinding.Gui
 {
@@ -123,15 +125,111 @@ namespace AT.ImageBinding.Gui
             Invalidate();
         }
 
+        private Point offset;
+
+        internal List<DrawObject> Objects
+        {
+            get { return objects; }
+        }
+
+        /// <summary>The size of the shown image in image pixels (empty without an image).</summary>
+        internal SizeF ImageSize
+        {
+            get
+            {
+                NativeImage image = View == null || View.ImageProvider == null ? null : View.ImageProvider.GetCurrentImage();
+                return image == null ? SizeF.Empty : (SizeF)image.Size;
+            }
+        }
+
+        /// <summary>Where the image lies on the panel: fitted for Zoom 0, else scaled by Zoom %, moved by the pan.</summary>
+        private RectangleF ImageRectangle
+        {
+            get
+            {
+                SizeF size = ImageSize;
+                if (size.IsEmpty) return new RectangleF(offset, Size.Empty);
+                int zoom = View.Zoom;
+                float scale = zoom == 1 ? 1 : zoom / 100f;
+                return zoom == 0 ? new RectangleF(offset, ClientSize) : new RectangleF(offset, new SizeF(size.Width * scale, size.Height * scale));
+            }
+        }
+
+        /// <summary>A panel point in image pixels.</summary>
+        internal PointF ToImage(Point p)
+        {
+            RectangleF r = ImageRectangle;
+            SizeF size = ImageSize;
+            if (size.IsEmpty || r.Width == 0 || r.Height == 0) return new PointF(p.X - r.X, p.Y - r.Y);
+            return new PointF((p.X - r.X) * size.Width / r.Width, (p.Y - r.Y) * size.Height / r.Height);
+        }
+
+        private PointF ToPanel(PointF p)
+        {
+            RectangleF r = ImageRectangle;
+            SizeF size = ImageSize;
+            if (size.IsEmpty) return new PointF(p.X + r.X, p.Y + r.Y);
+            return new PointF(r.X + p.X * r.Width / size.Width, r.Y + p.Y * r.Height / size.Height);
+        }
+
+        /// <summary>Adds a drawn shape; it becomes the only selected one.</summary>
+        internal void Add(DrawObject obj)
+        {
+            objects.ForEach(o => o.Selected = false);
+            obj.Selected = true;
+            objects.Add(obj);
+            Invalidate();
+        }
+
+        internal void Pan(int dx, int dy)
+        {
+            offset.Offset(dx, dy);
+            Invalidate();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            DrawTool tool = activeTool as DrawTool;
+            if (tool != null && e.Button == MouseButtons.Left) tool.MouseDown(this, e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            DrawTool tool = activeTool as DrawTool;
+            if (tool != null && e.Button == MouseButtons.Left) tool.MouseMove(this, e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            DrawTool tool = activeTool as DrawTool;
+            if (tool != null && e.Button == MouseButtons.Left) tool.MouseUp(this, e);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             NativeImage image = View == null || View.ImageProvider == null ? null : View.ImageProvider.GetCurrentImage();
             if (image != null)
+                e.Graphics.DrawImage(image.Bitmap, ImageRectangle);
+            foreach (DrawObject o in objects)
             {
-                Rectangle target = View.Zoom == 0 ? ClientRectangle
-                    : new Rectangle(0, 0, image.Size.Width * Math.Max(1, View.Zoom) / (View.Zoom == 1 ? 1 : 100), image.Size.Height * Math.Max(1, View.Zoom) / (View.Zoom == 1 ? 1 : 100));
-                e.Graphics.DrawImage(image.Bitmap, target);
+                Pen pen = o.Selected ? Pens.Yellow : Pens.Lime;
+                Brush brush = o.Selected ? Brushes.Yellow : Brushes.Lime;
+                PointF a = ToPanel(o.Bounds.Location), b = ToPanel(new PointF(o.Bounds.Right, o.Bounds.Bottom));
+                DrawLine line = o as DrawLine;
+                if (line != null)
+                {
+                    PointF s = ToPanel(line.Start), t = ToPanel(line.End);
+                    e.Graphics.DrawLine(pen, s, t);
+                    e.Graphics.DrawString(line.Label, Font, brush, (s.X + t.X) / 2 + 4, (s.Y + t.Y) / 2 + 4);
+                }
+                else if (o is DrawRoi && ((DrawRoi)o).Ellipse)
+                    e.Graphics.DrawEllipse(pen, a.X, a.Y, b.X - a.X, b.Y - a.Y);
+                else
+                    e.Graphics.DrawRectangle(pen, a.X, a.Y, b.X - a.X, b.Y - a.Y);
             }
             if (ShowCenterCross)
             {

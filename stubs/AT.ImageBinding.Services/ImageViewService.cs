@@ -1,4 +1,5 @@
-// Stand-in for the image view service (AT.ImageBinding.Services): the shared draw tools.
+// Stand-in for the image view service (AT.ImageBinding.Services): the shared draw tools (the polygon and
+// rotated-rectangle ROI tools draw a plain rectangle).
 using System;
 using AT.Products.Devices;
 using AT.ImageBinding.DrawTools;
@@ -8,13 +9,13 @@ namespace AT.ImageBinding.Services
     public static partial class ImageViewService
     {
         public static readonly IDrawTool DefaultTool = new ToolPointer();
-        public static readonly IDrawTool DefaultRoiTool = new DrawTool("RectangleRoi");
-        public static readonly IDrawTool DefaultCircleRoiTool = new DrawTool("CircleRoi");
-        public static readonly IDrawTool DefaultPolygonRoiTool = new DrawTool("PolygonRoi");
-        public static readonly IDrawTool DefaultRotateRectRoiTool = new DrawTool("RotateRectRoi");
-        public static readonly IDrawTool LineTool = new DrawTool("Line");
-        public static readonly IDrawTool Line_HorizonLine = new DrawTool("HorizonLine");
-        public static readonly IDrawTool Line_VerticalTool = new DrawTool("VerticalLine");
-        public static readonly IDrawTool ToolAngleTool = new DrawTool("Angle");
+        public static readonly IDrawTool DefaultRoiTool = new RoiTool("RectangleRoi");
+        public static readonly IDrawTool DefaultCircleRoiTool = new RoiTool("CircleRoi", ellipse: true);
+        public static readonly IDrawTool DefaultPolygonRoiTool = new RoiTool("PolygonRoi");
+        public static readonly IDrawTool DefaultRotateRectRoiTool = new RoiTool("RotateRectRoi");
+        public static readonly IDrawTool LineTool = new LineTool("Line");
+        public static readonly IDrawTool Line_HorizonLine = new LineTool("HorizonLine", horizontal: true);
+        public static readonly IDrawTool Line_VerticalTool = new LineTool("VerticalLine", vertical: true);
+        public static readonly IDrawTool ToolAngleTool = new LineTool("Angle", angle: true);
     }
 }

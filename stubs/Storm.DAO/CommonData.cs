@@ -3,8 +3,6 @@ namespace Storm.DAO
 {
     public enum CommonData
     {
-        /// <summary>The Access store of the original; here handed on to MySQL like MYSQL.</summary>
-        Access = 0,
         MYSQL = 4
     }
 }

@@ -13,11 +13,6 @@ namespace Vinci.Control.Page
 
         public ReportDataSource[] dataSource;
 
-        public ReportDataSource[] DataSource
-        {
-            get { return dataSource; }
-        }
-
         public readonly Dictionary<string, object> ExtraParmeters = new Dictionary<string, object>();
     }
 }

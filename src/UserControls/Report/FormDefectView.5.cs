@@ -67,7 +67,7 @@ namespace AT.Workflow.UserControls.Report {
                 }
                 ucRecipe.RecipeLayout.MapLayoutSetting.ShowFieldName = false;
                 ucRecipe.RecipeLayout.BackColor = Color.Transparent;
-                ucRecipe.RecipeLayout.FilterSettings = controlRecipeLayout.RecipeLayout.FilterSettings.Copy();
+                ucRecipe.RecipeLayout.FilterSettings = controlRecipeLayout.RecipeLayout.FilterSettings?.Copy();
                 ucRecipe.Repaint();
                 // Draw before closing the host form, because the control is drawn from that
                 // window.

@@ -65,7 +65,7 @@ namespace AT.Workflow.UserControls.Report
             {
                 chkUserType.Items.Add(type);
             }
-            foreach (string state in Enum.GetNames(typeof(DefectState)))
+            foreach (string state in Enum.GetValues(typeof(DefectState)).Cast<DefectState>().Distinct().Select(s => s.ToString()))
             {
                 cbxConfirmType.Items.Add(state);
             }
@@ -282,8 +282,12 @@ namespace AT.Workflow.UserControls.Report
 
         private void btnLocate2Map_Click(object sender, EventArgs e)
         {
-            lblSelectedDies.Text = string.Format("[{0},{1}]", m_iCurSelImage_Row, m_iCurSelImage_Col);
-            controlRecipeLayout.Invalidate();
+            // As SelectThisDies in FormInspectWindow: the flag keeps the map's SelectedChanged from moving the grid row.
+            m_bIgnoreDieSelectEvt = true;
+            controlRecipeLayout.ClearAllSelection();
+            controlRecipeLayout.RecipeLayout.Pitchs[m_iCurSelImage_Row, m_iCurSelImage_Col].Selected = true;
+            controlRecipeLayout.OnSelectedChanged();
+            m_bIgnoreDieSelectEvt = false;
         }
 
         private void btnOpenInExplorer_Click(object sender, EventArgs e)
@@ -321,7 +325,8 @@ namespace AT.Workflow.UserControls.Report
 
         private void ultraComboEditorZoom_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            double zoom;
+            if (e.KeyCode == Keys.Enter && double.TryParse(ultraComboEditorZoom.Text.Replace("%", ""), out zoom))
             {
                 Zoom();
             }
@@ -387,17 +392,34 @@ namespace AT.Workflow.UserControls.Report
         }
 
         /// <summary>
-        /// The ribbon (hidden by the designer) hands its tools on to the same actions as the buttons.
+        /// The ribbon (shown by the designer, merged into the report center's) hands its tools on to the same actions as the buttons.
+        /// "OpenPDF_RPT" is left out: nothing writes a PDF report to open.
         /// </summary>
         private void OnToolBarClick(object sender, ToolClickEventArgs e)
         {
             switch (e.Tool.Key)
             {
                 case "refreash": LoadDefectFromDB(); break;
+                case "expandAll": ultraGridDefect.Rows.ExpandAll(true); break;
+                case "selectAll": foreach (UltraGridRow row in ultraGridDefect.Rows) ultraGridDefect.Selected.Rows.Add(row); break;
+                case "autolocation": bAutoLocate = ((StateButtonTool)e.Tool).Checked; break;
+                case "export": ExportExcel(); break;
                 case "defect_locate": btnLocate2Map_Click(sender, e); break;
                 case "opencamera": InitCameraControl(); break;
                 case "generate_report": ultraGen_Click(sender, e); break;
                 case "ExportMap": ExportMap(); break;
+            }
+        }
+
+        private void ExportExcel()
+        {
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.DefaultExt = "xlsx";
+            dlg.Filter = "Excel |*.xlsx";
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                ultraGridExcelExporter1.Export(ultraGridDefect, dlg.FileName);
+                AT.Misc.MessageService.ShowMessage("导出成功!");
             }
         }
 

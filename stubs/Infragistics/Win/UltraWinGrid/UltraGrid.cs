@@ -284,6 +284,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int Count { get { return grid.View.Rows.Count - (grid.View.AllowUserToAddRows ? 1 : 0); } }
         public UltraGridRow this[int index] { get { return grid.GetRow(grid.View.Rows[index]); } }
         public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
+        // The grid is flat: every row is already shown.
+        public void ExpandAll(bool recursive) { }
     }
 
     // The selected rows, in row order.
