@@ -245,6 +245,15 @@ namespace AT.Workflow.Tests
             using (var writer = new StreamWriter(file))
                 new XmlSerializer(typeof(DMDCalibration)).Serialize(writer, cali);
 
+            // The property grid's editor replaces the value with the calibration read from the file chosen.
+            var editor = (System.Drawing.Design.UITypeEditor)Activator.CreateInstance(typeof(DMDCalibration).Assembly.GetType("AT.Workflow.Tools.Calibration.CalibrationEditor"));
+            var timer = new Timer { Interval = 1500 };
+            timer.Tick += (s, e) => ExposureTests.AnswerFileDialog(new System.Collections.Generic.Queue<string>(new[] { file }));
+            timer.Start();
+            var edited = (DMDCalibration)editor.EditValue(null, new ExposureTests.EditorService(), null);
+            timer.Stop();
+            Assert.Equal(2, edited.Items.Count);
+
             DMDCalibration read = DMDCalibration.FromFile(file);
             Assert.Equal("5X", read.Lens);
             Assert.Equal(64, read.IntervalWidth);

@@ -71,7 +71,7 @@ namespace AT.Workflow.Tests
         }
 
         /// <summary>Answers the editors' dialogs the way a user would: fills in and presses OK.</summary>
-        class EditorService : IWindowsFormsEditorService, IServiceProvider
+        internal class EditorService : IWindowsFormsEditorService, IServiceProvider
         {
             public Func<Form, DialogResult> Answer;
             public object GetService(Type serviceType) { return this; }
@@ -419,7 +419,7 @@ namespace AT.Workflow.Tests
         }
 
         /// <summary>Types the next file name into Mono's file dialog (or picks the next folder in its folder dialog), when one is showing, and presses its button.</summary>
-        static void AnswerFileDialog(Queue<string> answers, string button = "Open")
+        internal static void AnswerFileDialog(Queue<string> answers, string button = "Open")
         {
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
             if (dialog == null || answers.Count == 0)

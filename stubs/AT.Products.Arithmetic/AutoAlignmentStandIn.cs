@@ -1,6 +1,7 @@
 // Stand-in for the auto alignment engine (AT.Products.Arithmetic): keeps the die layout (reference die, angle,
 // pitch, field) and moves the stage die by die; finds patterns in the camera image with the machine vision
-// stand-in and turns their pixel offset from the image centre into a stage position.
+// stand-in and turns their pixel offset from the image centre into a stage position. On a blank (uniform) camera
+// frame the mark of a taught point counts as found where the stage went, and is kept there for the vision stand-in.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,7 @@
 // Stand-in for the machine vision pattern engine (AT.Products.Arithmetic): a plain grey-level template match
 // (sum of absolute differences on images scaled down to at most 160 pixels wide) that returns match centres in
-// source pixels.
+// source pixels. A blank (uniform) camera frame has nothing to match: there the mark is shown where it would lie in
+// the frame, from its stage position (set by the auto alignment stand-in), the stage's position and the lens ratio.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -670,7 +670,7 @@ namespace CALRIVAN.Workflow.Forms
                     StopAutoFocus();
                     break;
                 case "passiveFocus":
-                    device.FocusHere(suspending);
+                    PluginProvider.QueryPlugin<IPassiveFocus>().Focus();
                     break;
                 case "btnShowMatch":
                     ShowMatchWindow();
