@@ -56,68 +56,69 @@ namespace AT.Workflow.Tests
             return loader;
         }
 
-        static ProductSetupRecipe FinishedRecipe()
+        static IEnumerable<Infragistics.Win.UltraWinTree.UltraTreeNode> Nodes(Infragistics.Win.UltraWinTree.UltraTreeNodesCollection nodes)
         {
-            var ids = AT.Exposure.Data.ProductSetupRecipeDBHelper.GetRecipeIDs();
-            return ids.Select(kv => new AT.Exposure.WinForms.CAlignmentRecipeNode(kv.Value, kv.Key).AlignmentRecipe as ProductSetupRecipe)
-                .First(r => r != null && r.SetupStep == enSetup_Steps.ST8_Finished);
+            return nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        /// <summary>Selects the named job in the open job dialog and opens it, when the dialog is showing.</summary>
+        static void OpenJob(Timer timer, string name)
+        {
+            var frm = Application.OpenForms.OfType<FormJobSelect>().FirstOrDefault();
+            if (frm == null)
+                return;
+            timer.Stop();
+            var tree = (Infragistics.Win.UltraWinTree.UltraTree)Get(frm, "uiTree");
+            tree.SelectedNodes.Add(Nodes(tree.Nodes).First(n => n.Text == name));
+            Call(frm, "btnOK_Click", null, EventArgs.Empty);
         }
 
         [Fact]
-        public void J8_SelectJob_OpensOnlyAFinishedRecipe()
+        public void J8_SelectJob_RefusesAnUnfinishedRecipe()
         {
             MessageService.Quiet = true;
             using (var frm = new FormJobSelect())
             {
                 Call(frm, "FormJobSelect_Load", frm, EventArgs.Empty);
                 var tree = (Infragistics.Win.UltraWinTree.UltraTree)Get(frm, "uiTree");
-                var recipeNodes = new List<Infragistics.Win.UltraWinTree.UltraTreeNode>();
-                Action<Infragistics.Win.UltraWinTree.UltraTreeNodesCollection> walk = null;
-                walk = nodes =>
-                {
-                    foreach (Infragistics.Win.UltraWinTree.UltraTreeNode n in nodes)
-                    {
-                        if (n.Tag is AT.Exposure.WinForms.CAlignmentRecipeNode) recipeNodes.Add(n);
-                        walk(n.Nodes);
-                    }
-                };
-                walk(tree.Nodes);
-
-                var opened = new List<bool>();
-                foreach (var node in recipeNodes)
-                {
-                    frm.SelectedRecipe = null;
-                    tree.SelectedNodes.Clear();
-                    tree.SelectedNodes.Add(node);
-                    Call(frm, "DoOpen");
-                    var psr = ((AT.Exposure.WinForms.CAlignmentRecipeNode)node.Tag).AlignmentRecipe as ProductSetupRecipe;
-                    Assert.Equal(psr != null && psr.SetupStep == enSetup_Steps.ST8_Finished, frm.SelectedRecipe != null);
-                    opened.Add(frm.SelectedRecipe != null);
-                }
-                Assert.Contains(true, opened);
-                Assert.Contains(false, opened);
+                tree.SelectedNodes.Add(Nodes(tree.Nodes).First(n => n.Text == "Demo8x8_Setup"));
+                Call(frm, "DoOpen");
+                Assert.Null(frm.SelectedRecipe);
             }
         }
 
         [Fact]
-        public void J9_Map_ShowsRecipe_MarksDies_AndDoubleClickMovesStage()
+        public void J9_Map_ShowsSelectedJob_MarksDies_SavesImage_AndDoubleClickMovesStage()
         {
             MessageService.Quiet = true;
             Global.IsInspecting = false;
             using (var window = new FormInspectWindow())
             {
                 Call(window, "FormInspectWindow_Load", window, EventArgs.Empty);
-                ProductSetupRecipe recipe = FinishedRecipe();
-                Set(window, "currentRecipe", recipe);
-                Set(window, "InspectJobState", InspectJobState.InactiveSelectedRecipe);
+                var timer = new Timer { Interval = 1200 };
+                timer.Tick += (s, e) => OpenJob(timer, "Demo8x8");
+                timer.Start();
+                Call(window, "btnSelectJob_Click", null, EventArgs.Empty);
+                timer.Stop();
                 var layout = (AT.Exposure.Forms.UCRecipeLayout)Get(window, "controlRecipeLayout");
-                Assert.Same(recipe, layout.RecipeLayout);
+                var recipe = (ProductSetupRecipe)layout.RecipeLayout;
+                Assert.Equal("Demo8x8", recipe.RecipeName);
+                Assert.Equal(enSetup_Steps.ST8_Finished, recipe.SetupStep);
 
                 // Inspect All marks every usable die, Clean All clears them again.
                 Call(window, "btnInspectAll_Click", null, EventArgs.Empty);
                 Assert.Contains(recipe.Pitchs.SelectMany(row => row).Cast<AlignmentPitch>(), p => p.InspectRequired);
                 Call(window, "btnCleanAll_Click", null, EventArgs.Empty);
                 Assert.DoesNotContain(recipe.Pitchs.SelectMany(row => row).Cast<AlignmentPitch>(), p => p.InspectRequired);
+
+                // Save MAP writes the map as a picture.
+                string map = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + "_Map.jpg");
+                timer = new Timer { Interval = 1200 };
+                timer.Tick += (s, e) => ExposureTests.AnswerFileDialog(new Queue<string>(new[] { map }), "Save");
+                timer.Start();
+                Call(window, "btnSaveMap_Click", null, EventArgs.Empty);
+                timer.Stop();
+                Assert.True(System.IO.File.Exists(map));
 
                 // The move-to box keeps its corners: a double-click on the die beside the reference die moves the stage.
                 IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
@@ -206,6 +207,15 @@ namespace AT.Workflow.Tests
                 filter.UpdateResult();
                 var chart = (System.Windows.Forms.DataVisualization.Charting.Chart)Get(filter, "defectChart");
                 Assert.Equal(2, chart.Series[0].Points.Count);
+
+                // Export writes the result grid to the .xlsx chosen.
+                string xlsx = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+                var timer = new Timer { Interval = 1200 };
+                timer.Tick += (s, e) => ExposureTests.AnswerFileDialog(new Queue<string>(new[] { xlsx }), "Save");
+                timer.Start();
+                Call(filter, "btnExport_Click", null, EventArgs.Empty);
+                timer.Stop();
+                Assert.True(System.IO.File.Exists(xlsx));
             }
         }
 
