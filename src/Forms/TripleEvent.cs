@@ -1,6 +1,4 @@
-using System.Drawing;
 using System.Threading;
-using ATX.Globalization;
 
 namespace AT.Workflow.Forms
 {
@@ -31,7 +29,6 @@ namespace AT.Workflow.Forms
         {
             state = EventState.Suspend;
             running.Reset();
-            if (notify) SendMessage(RX.GetString("AT.Workflow.TripleEvent.Suspend"), Color.Blue);
         }
 
         public void Resume()
@@ -44,18 +41,11 @@ namespace AT.Workflow.Forms
         {
             state = EventState.Abort;
             running.Set();
-            if (notify) SendMessage(RX.GetString("AT.Workflow.TripleEvent.Abort"), Color.Red);
         }
 
         public void Reset()
         {
             Resume();
-        }
-
-        private void SendMessage(string message, Color color)
-        {
-            if (CalibrateMsg != null)
-                CalibrateMsg(message, color);
         }
     }
 }

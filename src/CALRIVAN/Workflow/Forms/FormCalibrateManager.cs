@@ -1689,7 +1689,7 @@ namespace CALRIVAN.Workflow.Forms
                 device.VectorA(Calibdata.InitialPoint);
                 device.FocusHere(suspending);
                 device.OpenLamp();
-                Calibdata.TestResult = MeasureLensRatio(Calibdata, syslenssettings[SystemLensSetting.CurrentLens]);
+                Calibdata.TestResult = MeasureLensRatio(Calibdata);
                 outputViewer.WriteLine(RX.GetString("CALRIVAN.WorkFlow.FMCalibrate.CCDRatioResult") + Calibdata.TestResult, Color.Green);
                 // Apply becomes available only after a successful run. btnApply_Click disables it
                 // again once the result is saved.
@@ -1723,7 +1723,7 @@ namespace CALRIVAN.Workflow.Forms
                 device.VectorA(Calibdata.InitialPoint);
                 device.FocusHere(suspending);
                 device.OpenLamp();
-                PointD ratio = MeasureLensRatio(Calibdata, syslenssettings[SystemLensSetting.CurrentLens]);
+                PointD ratio = MeasureLensRatio(Calibdata);
                 Calibdata.TestResult = new PointD(Math.Round(device.CCD.PixelSize.Width / ratio.X, 8), Math.Round(device.CCD.PixelSize.Height / ratio.Y, 8));
                 outputViewer.WriteLine(String.Format( "标定完成,结果为:X={0},Y={1}",Calibdata.TestResult.X,Calibdata.TestResult.Y), Color.Green);
                
@@ -1744,55 +1744,27 @@ namespace CALRIVAN.Workflow.Forms
             }
         }
         /// <summary>
-        /// Lens magnification: the stage moves the found mark by ±d in X, then in Y, and the ratio
-        /// is the mark's travel in the image (pixels × pixel size) over the stage travel 2d. d keeps
-        /// the mark 35 px inside the image at the present ratio.
+        /// Lens magnification, measured as the fiducial-mark chain's camera-ratio step measures it.
         /// </summary>
-        private PointD MeasureLensRatio(OrthogonalityData data, SystemLensSetting lens)
+        private PointD MeasureLensRatio(OrthogonalityData data)
         {
-            AlignmentPoint alignPoint = new AlignmentPoint(data.InitialPoint, "0", data.PatternImage);
-            alignPoint.RoughPlane = device.GetCurrentPosition("Z");
-            var result = device.SearchMatchPosition(alignPoint);
-            if (!result.Successed)
-                throw new Exception(RX.GetString("CALRIVAN.WorkFlow.FMCalibrate.NoMarkFound"));
-            double dx = device.CCD.PixelSize.Width * (device.CCD.CurrentSize.Width - data.PatternImage.Width - 70) / 2 / lens.RatioX;
-            double dy = device.CCD.PixelSize.Height * (device.CCD.CurrentSize.Height - data.PatternImage.Height - 70) / 2 / lens.RatioY;
-            double sumX = 0, sumY = 0;
-            for (int i = 0; i < data.TestCount; i++)
-            {
-                evt.CheckState();
-                device.VectorA(new PointD(result.MarkPoint.X - dx, result.MarkPoint.Y));
-                PointD one = device.PatternPosition(data.PatternImage);
-                device.VectorA(new PointD(result.MarkPoint.X + dx, result.MarkPoint.Y));
-                PointD two = device.PatternPosition(data.PatternImage);
-                sumX += Math.Abs(two.X - one.X) * device.CCD.PixelSize.Width / (2 * dx);
-                evt.CheckState();
-                device.VectorA(new PointD(result.MarkPoint.X, result.MarkPoint.Y - dy));
-                one = device.PatternPosition(data.PatternImage);
-                device.VectorA(new PointD(result.MarkPoint.X, result.MarkPoint.Y + dy));
-                two = device.PatternPosition(data.PatternImage);
-                sumY += Math.Abs(two.Y - one.Y) * device.CCD.PixelSize.Height / (2 * dy);
-            }
-            device.VectorA(result.MarkPoint);
-            return new PointD(Math.Round(sumX / data.TestCount, 8), Math.Round(sumY / data.TestCount, 8));
+            FMCalibrate.Initialize();
+            FMCalibrate.SyncEvent = evt;
+            FMCalibrate.FM_Parameter = new FMCalibrateData();
+            FMCalibrate.FM_Parameter.CCDRatio = new FMStepData { InitialPoint = data.InitialPoint, PatternImage = data.PatternImage, TestCount = data.TestCount };
+            new CCDRatioFMC().Calibrate();
+            return FMCalibrate.FM_Parameter.CCDRatio.Result;
         }
 
         /// <summary>
-        /// Writes the ratio of the current lens into "System Lens".
+        /// Writes the ratio of the current lens into "System Lens", as the camera-ratio step applies it.
         /// </summary>
         private void ApplyLensRatio(double ratioX, double ratioY)
         {
-            CustomSetting sls = SystemSettingsProvider.Query("System Lens");
-            SystemLensSettings slss = new SystemLensSettings(sls);
-            slss[SystemLensSetting.CurrentLens].RatioX = ratioX;
-            slss[SystemLensSetting.CurrentLens].RatioY = ratioY;
-            sls.Clear();
-            foreach (string key in slss.Keys)
-            {
-                sls.Add(key, slss[key].ToDictionary());
-            }
-            SystemSettingsHelper helper = new SystemSettingsHelper(Global.Profile);
-            helper.Submit(sls.ID, sls);
+            FMCalibrate.Initialize();
+            FMCalibrate.FM_Parameter = new FMCalibrateData();
+            FMCalibrate.FM_Parameter.CCDRatio.Result = new PointD(ratioX, ratioY);
+            new CCDRatioFMC().Apply();
         }
 
         private void Thread_chunk_flatness()
