@@ -1176,7 +1176,7 @@ iActWater);
 
             lot.Mapped = false;
 
-            var mainJob = Vinci.Auto.Job.GetMainJob(Bach.Job.WaferWithoutPrealignment.WaferWithoutPrealignmentJobKeys.WaferWithoutPrealignment.ToString()) as IWaferWorkFlow;
+            var mainJob = Vinci.Auto.Job.GetMainJob(JobRegister.WaferJobKey) as IWaferWorkFlow;
             var opt = new ModelRunOptionBuilder().
                 WithData((List<WaferData>)null, new List<LotData> { lot }).
                 WithWaferSize(lot.WaferSize).ErrorHandler(new Action<Exception>((ex) =>

@@ -187,7 +187,7 @@ namespace AT.Workflow.UserControls
                             // The lot is marked as in use before the flow starts, and nothing here
                             // resets it on failure.
                             _WaferData.ParentLot.UseState = enLotUseState.Using;
-                            var xjob = Vinci.Auto.Job.GetMainJob(Bach.Job.WaferWithoutPrealignment.WaferWithoutPrealignmentJobKeys.WaferWithoutPrealignment.ToString());
+                            var xjob = Vinci.Auto.Job.GetMainJob(JobRegister.WaferJobKey);
                             var option = new ModelRunOptionBuilder().NeedsInspect();
                             if (ckbWaferId.Checked)
                                 option.NeedsScanID(ActionWhileWaferIDScanFailed.AutoConfirmed);
@@ -253,7 +253,7 @@ namespace AT.Workflow.UserControls
                         if (this.currentWaferData != null)
                         {
                             WaferInspector.Instance.InspectMode = enInspectMode.Real;
-                            var xjob = Vinci.Auto.Job.GetMainJob(Bach.Job.WaferWithoutPrealignment.WaferWithoutPrealignmentJobKeys.WaferWithoutPrealignment.ToString());
+                            var xjob = Vinci.Auto.Job.GetMainJob(JobRegister.WaferJobKey);
                             var option = new ModelRunOptionBuilder();
                             // The size is read from WaferOnStage again rather than from
                             // currentWaferData. Both come from the same property read just above.
@@ -308,7 +308,7 @@ namespace AT.Workflow.UserControls
                         // The restore runs only when the settings dialog returns OK.
                         if (win.ShowDialog() == DialogResult.OK)
                         {
-                            var xjob = Vinci.Auto.Job.GetMainJob(Bach.Job.WaferWithoutPrealignment.WaferWithoutPrealignmentJobKeys.WaferWithoutPrealignment.ToString());
+                            var xjob = Vinci.Auto.Job.GetMainJob(JobRegister.WaferJobKey);
                             var option = new ModelRunOptionBuilder().ErrorHandler(ex =>
                             {
                                 ex = ExceptionHelper.GetRealException(ex);

@@ -907,7 +907,7 @@ namespace AT.Workflow.WinForms
                         {
                             currentWorker.IsManualLoad = false;
                             // The wafer workflow registered by JobRegister runs the loader.
-                            IWaferWorkFlow wf = Vinci.Auto.Job.GetMainJob(Bach.Job.WaferWithoutPrealignment.WaferWithoutPrealignmentJobKeys.WaferWithoutPrealignment.ToString()) as IWaferWorkFlow;
+                            IWaferWorkFlow wf = Vinci.Auto.Job.GetMainJob(JobRegister.WaferJobKey) as IWaferWorkFlow;
                             jobTask = null;
 
                             switch (WaferInspector.Instance.InspectMode)

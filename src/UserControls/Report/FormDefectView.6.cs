@@ -248,11 +248,7 @@ namespace AT.Workflow.UserControls.Report
                 control_defect_image.Picture = null;
                 return;
             }
-            Bitmap bmp;
-            using (Image src = Image.FromFile(m_strCurSelImage_path))
-            {
-                bmp = new Bitmap(src);
-            }
+            Bitmap bmp = LoadBitmap(m_strCurSelImage_path);
             if (chkEhnImage.Checked)
             {
                 float gain = 1f + ultraBar_enh_percent.Value / 100f;
@@ -267,6 +263,15 @@ namespace AT.Workflow.UserControls.Report
                 }
             }
             control_defect_image.Picture = bmp;
+        }
+
+        /// <summary>
+        /// A copy of the image file, so the file is not kept open.
+        /// </summary>
+        private static Bitmap LoadBitmap(string path)
+        {
+            using (Image src = Image.FromFile(path))
+                return new Bitmap(src);
         }
 
         private void chkEhnImage_CheckedChanged(object sender, EventArgs e)
@@ -338,11 +343,7 @@ namespace AT.Workflow.UserControls.Report
         private void GenDefectImageWithMark(DefectImageInfo image)
         {
             if (image == null || !File.Exists(image.DefectImage_path)) return;
-            Bitmap bmp;
-            using (Image src = Image.FromFile(image.DefectImage_path))
-            {
-                bmp = new Bitmap(src);
-            }
+            Bitmap bmp = LoadBitmap(image.DefectImage_path);
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 foreach (DefectItem item in image.ListDefects)

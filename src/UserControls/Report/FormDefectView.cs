@@ -223,7 +223,7 @@ namespace AT.Workflow.UserControls.Report
         private FormFilter m_formFilter;
         private string m_lastError = "";            // 历史消息
 
-        private Dictionary<string, Image> m_dictImges = new Dictionary<string, Image>();
+        private Dictionary<string, Image> m_dictImges;
         private Pen m_penSolid;
         private Pen m_penSolidArrow;
         private int m_iCurDefectID;

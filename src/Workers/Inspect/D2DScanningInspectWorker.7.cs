@@ -262,7 +262,7 @@ namespace AT.Workflow.Workers.Inspect
                 {
                     m_DBConResultThd = CommonFactory.CreateInstance(CommonData.MYSQL, System.Configuration.ConfigurationManager.AppSettings["ConnStrLibrary"]);
                 }
-                m_DBConResultThd.Execute("INSERT INTO `" + m_CurWaferDefectTblName + "` (" + DefectColumns + ") VALUES " + m_strInsertSqls, new Dictionary<string, object>(m_InsertParams));
+                m_DBConResultThd.Execute("INSERT INTO `" + m_CurWaferDefectTblName + "` (" + DefectColumns + ") VALUES " + m_strInsertSqls, m_InsertParams);
             }
             catch (Exception ex)
             {
