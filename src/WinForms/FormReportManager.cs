@@ -98,7 +98,6 @@ namespace AT.Workflow.WinForms
             int[] resultValue = new int[taskNum];
             for (int i = 0; i < taskNum; i++)
             {
-                string strWaferId = strWaferID[i];
                 string strTask = strTaskName[i];
                 bool bWafer = false;
                 foreach (Form frm in this.MdiChildren)
