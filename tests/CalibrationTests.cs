@@ -16,6 +16,7 @@ using AT.Workflow.Forms;
 using CALRIVAN.Workflow.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static AT.Workflow.Tests.TestHelpers;
 
 namespace AT.Workflow.Tests
 {
@@ -30,18 +31,6 @@ namespace AT.Workflow.Tests
         static CalibrationTests()
         {
             MessageService.Quiet = true;
-        }
-
-        private static object Call(object owner, string method, params object[] args)
-        {
-            Type type = owner as Type ?? owner.GetType();
-            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(owner is Type ? null : owner, args);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>Lets the window's worker run (it Invokes the UI) until done() or 60 s.</summary>
@@ -222,7 +211,7 @@ namespace AT.Workflow.Tests
             var form = (FormCalibrateManager)Program.CreateWindow("FormCalibrateManager");
             form.Show();
             Application.DoEvents();
-            form.GetType().GetField("currentTestItem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, CalibrateItems.chunk_flatness);
+            Set(form, "currentTestItem", CalibrateItems.chunk_flatness);
             var data = new Chunk_flatnessData { StepOfTest = new Size(3, 2), Sleep = 0, WaferSize = 8 };
             Field<PropertyGrid>(form, "propertyGrid").SelectedObject = data;
             StartAndWait(form);
@@ -247,11 +236,8 @@ namespace AT.Workflow.Tests
 
             // The property grid's editor replaces the value with the calibration read from the file chosen.
             var editor = (System.Drawing.Design.UITypeEditor)Activator.CreateInstance(typeof(DMDCalibration).Assembly.GetType("AT.Workflow.Tools.Calibration.CalibrationEditor"));
-            var timer = new Timer { Interval = 1500 };
-            timer.Tick += (s, e) => ExposureTests.AnswerFileDialog(new System.Collections.Generic.Queue<string>(new[] { file }));
-            timer.Start();
-            var edited = (DMDCalibration)editor.EditValue(null, new ExposureTests.EditorService(), null);
-            timer.Stop();
+            DMDCalibration edited = null;
+            AnsweringDialogs(() => edited = (DMDCalibration)editor.EditValue(null, new ExposureTests.EditorService(), null), file);
             Assert.Equal(2, edited.Items.Count);
 
             DMDCalibration read = DMDCalibration.FromFile(file);

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AT;
 using AT.Exposure.Pitchs;
@@ -19,6 +18,7 @@ using Storm.DAO;
 using Storm.Defect;
 using Storm.Defect.Pad;
 using Xunit;
+using static AT.Workflow.Tests.TestHelpers;
 
 namespace AT.Workflow.Tests
 {
@@ -33,18 +33,19 @@ namespace AT.Workflow.Tests
             MessageService.Quiet = true;
         }
 
-        private static CommonInterface Db()
+        internal static CommonInterface Db()
         {
             CommonInterface db = CommonFactory.CreateInstance(CommonData.MYSQL, ConfigurationManager.AppSettings["ConnStrLibrary"]);
             Assert.NotNull(db);
             return db;
         }
 
-        private static string InsertTask(CommonInterface db, string lot, string wafer, int state)
+        /// <summary>A task row begun (and ended) at begin, or now.</summary>
+        internal static string InsertTask(CommonInterface db, string lot, string wafer, int state, DateTime? begin = null)
         {
             string name = "T_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             db.Execute("INSERT INTO tbl_inspection_task (task_guid, name, task_desc, lotid, waferid, total_dice, scanned_dice, good_dice, bad_dice, yield, begintime, endtime, state, operator_id, lot_guid) VALUES (@p0, @p1, 'r', @p2, @p3, 4, 4, 3, 1, 0.75, @p4, @p4, @p5, '', '')",
-                new Dictionary<string, object> { { "@p0", Guid.NewGuid().ToString() }, { "@p1", name }, { "@p2", lot }, { "@p3", wafer }, { "@p4", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }, { "@p5", state } });
+                new Dictionary<string, object> { { "@p0", Guid.NewGuid().ToString() }, { "@p1", name }, { "@p2", lot }, { "@p3", wafer }, { "@p4", (begin ?? DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss") }, { "@p5", state } });
             return name;
         }
 
@@ -79,16 +80,6 @@ namespace AT.Workflow.Tests
             return task;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         private static DataTable Defects(string task)
         {
             CommonInterface db = Db();
@@ -111,15 +102,6 @@ namespace AT.Workflow.Tests
             Button button = Descendants(panel).OfType<Button>().First(b => b.Text == identity);
             button.PerformClick();
             return view;
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in Descendants(c)) yield return d;
-            }
         }
 
         // J10: the inspection window's wafer summary SQL (FormInspectWindow.2.cs:588) runs against the schema.
@@ -215,15 +197,13 @@ namespace AT.Workflow.Tests
             view.Show();
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), task)).FullName;
             string file = Path.Combine(dir, task + ".txt"), map = Path.Combine(dir, task + "_Map.jpg"), xlsx = Path.Combine(dir, task + ".xlsx");
-            var answers = new Queue<string>(new[] { file, map, xlsx });
-            var timer = new Timer { Interval = 1500 };
-            timer.Tick += (s, e) => AnswerDialogs(answers);
-            timer.Start();
-            Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("ExportMap"), null));
-            Call(view, "btnSaveMap_Click", view, EventArgs.Empty);
-            Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("selectAll"), null));
-            Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("export"), null));
-            timer.Stop();
+            AnsweringDialogs(() =>
+            {
+                Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("ExportMap"), null));
+                Call(view, "btnSaveMap_Click", view, EventArgs.Empty);
+                Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("selectAll"), null));
+                Call(view, "OnToolBarClick", view, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool("export"), null));
+            }, file, map, xlsx);
             UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
             Assert.Equal(grid.Rows.Count, grid.Selected.Rows.Count);
             view.Close();
@@ -231,35 +211,6 @@ namespace AT.Workflow.Tests
             Assert.Contains("R3x3", File.ReadAllText(file));
             Assert.True(File.Exists(map));
             Assert.True(File.Exists(xlsx));
-        }
-
-        /// <summary>Types the next file name into Mono's save dialog and presses Save (as ExposureTests.AnswerFileDialog); closes a message box.</summary>
-        private static void AnswerDialogs(Queue<string> answers)
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog") || f.GetType().FullName.Contains("MessageBox"));
-            if (dialog == null || !dialog.GetType().FullName.Contains("CommonDialog"))
-            {
-                dialog?.Close();
-                return;
-            }
-            Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
-            Descendants(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-        }
-
-        // J18: confirming the selected defect with a defect-type button writes its state and type into the
-        // day's defect table and the list.
-        [Fact]
-        public void J18_ConfirmDefect_UpdatesItsRow()
-        {
-            string task = InsertFullTask("L18", "W18");
-            FormDefectView view = ConfirmedView(task, "PA");
-            UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
-            Assert.Equal("PA", grid.Rows[0].Cells["defect_user_type"].Value.ToString());
-            view.Close();
-
-            DataTable dt = Defects(task);
-            Assert.Equal((int)DefectState.KillConfirmation, Convert.ToInt32(dt.Rows[0]["defect_status"]));
-            Assert.Equal("PA", dt.Rows[0]["defect_user_type"].ToString());
         }
 
         // J18: the confirm panel builds its buttons from tbl_defectType and writes an edited type back.
@@ -281,13 +232,20 @@ namespace AT.Workflow.Tests
             Assert.Equal("0", dt.Rows[0]["state"].ToString());
         }
 
-        // J19: after confirmation "生成报告" hands the template's five data sets (the confirmed defect in
-        // table_Defect_Item) to the report viewer, and the marked image of the defect image is written.
+        // J18: confirming the selected defect with a defect-type button writes its state and type into the
+        // day's defect table and the list. J19: after confirmation "生成报告" hands the template's five data sets
+        // (the confirmed defect in table_Defect_Item) to the report viewer, and the marked image of the defect image is written.
         [Fact]
-        public void J19_Report_ViewerReceivesDataSetsAndMarkedImage()
+        public void J18_J19_ConfirmDefect_UpdatesItsRow_AndReportViewerReceivesDataSetsAndMarkedImage()
         {
             string task = InsertFullTask("L19", "W19");
             FormDefectView view = ConfirmedView(task, "PA");
+            UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
+            Assert.Equal("PA", grid.Rows[0].Cells["defect_user_type"].Value.ToString());
+            DataTable dt = Defects(task);
+            Assert.Equal((int)DefectState.KillConfirmation, Convert.ToInt32(dt.Rows[0]["defect_status"]));
+            Assert.Equal("PA", dt.Rows[0]["defect_user_type"].ToString());
+
             Call(view, "ultraGen_Click", view, EventArgs.Empty);
 
             Form report = Application.OpenForms.Cast<Form>().First(f => f.Text == "RPT_" + task);

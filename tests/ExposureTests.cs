@@ -4,13 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using System.Xml;
-using System.Xml.Serialization;
 using AT.Kernel;
 using AT.Misc;
 using AT.Products.Devices;
@@ -19,7 +15,9 @@ using AT.Workflow.Forms;
 using AT.Workflow.PreAlignment;
 using AT.Workflow.ScannningWorker;
 using AT.Workflow.Workers;
+using Vinci.Data;
 using Xunit;
+using static AT.Workflow.Tests.TestHelpers;
 
 namespace AT.Workflow.Tests
 {
@@ -38,36 +36,16 @@ namespace AT.Workflow.Tests
             return dir;
         }
 
-        static object Field(object o, string name)
+        static List<string> NodeTexts(TreeView tree)
         {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static List<string> NodeTexts(object tree)
-        {
-            return ((TreeView)tree).Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
-        }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        static Form CreateWindow(string name)
-        {
-            // The program's start (AT.Workflow.Program, internal) builds the named window.
-            return (Form)typeof(ExposureArgs).Assembly.GetType("AT.Workflow.Program").GetMethod("CreateWindow").Invoke(null, new object[] { name });
+            return tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
         }
 
         static string RoundTrip<T>(T value, out T back)
         {
-            var serializer = new XmlSerializer(typeof(T));
-            var sb = new StringBuilder();
-            using (var writer = XmlWriter.Create(sb))
-                serializer.Serialize(writer, value);
-            using (var reader = XmlReader.Create(new StringReader(sb.ToString())))
-                back = (T)serializer.Deserialize(reader);
-            return sb.ToString();
+            string xml = SerializationHelper.SerializeToXML(value);
+            back = SerializationHelper.DeserializeFromXML<T>(xml);
+            return xml;
         }
 
         /// <summary>Answers the editors' dialogs the way a user would: fills in and presses OK.</summary>
@@ -118,7 +96,7 @@ namespace AT.Workflow.Tests
                 {
                     var values = new Dictionary<string, string> { { "txtStartX", "10" }, { "txtStartY", "20" }, { "txtXIncrement", "2" }, { "txtYIncrement", "3" }, { "txtXTotal", "4" }, { "txtYTotal", "3" } };
                     foreach (var v in values)
-                        ((Control)Field(f, v.Key)).Text = v.Value;
+                        Field<Control>(f, v.Key).Text = v.Value;
                     Call(f, "btnOK_Click", null, EventArgs.Empty);
                     return f.DialogResult;
                 }
@@ -129,7 +107,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(16, points[3].X);
             Assert.Equal(26, points[11].Y);
             using (var preview = new FormExposurePointPreview(points))
-                Assert.Equal(12, ((Control)Field(preview, "txtExposurePoints")).Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
+                Assert.Equal(12, Field<Control>(preview, "txtExposurePoints").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
         }
 
         // J27: the builder returns the points typed in the chosen format.
@@ -141,8 +119,8 @@ namespace AT.Workflow.Tests
                 Answer = f =>
                 {
                     var builder = (FormExposurePointBuilder)f;
-                    ((Control)Field(builder, "textPreview")).Text = "(1,2)(3,4)";
-                    object combo = Field(builder, "comboFormatList");
+                    Field<Control>(builder, "textPreview").Text = "(1,2)(3,4)";
+                    object combo = Field<object>(builder, "comboFormatList");
                     combo.GetType().GetProperty("Value").SetValue(combo, "format02");
                     Call(builder, "btnGenerate_Click", null, EventArgs.Empty);
                     Call(builder, "btnOK_Click", null, EventArgs.Empty);
@@ -171,7 +149,7 @@ namespace AT.Workflow.Tests
             using (var form = new FormExposureLogManagement())
             {
                 form.Show();
-                Assert.Contains(Path.GetFileName(log), NodeTexts(Field(form, "treeFiles")));
+                Assert.Contains(Path.GetFileName(log), NodeTexts(Field<TreeView>(form, "treeFiles")));
             }
             Assert.Contains("exposed 7", File.ReadAllText(log));
             File.Delete(log);
@@ -187,9 +165,9 @@ namespace AT.Workflow.Tests
             using (var form = new FormExposureLogManagement())
             {
                 form.Show();
-                ((Control)Field(form, "txtFolder")).Text = folder;
+                Field<Control>(form, "txtFolder").Text = folder;
                 Call(form, "SortBySize");
-                Assert.Equal(new[] { "b.txt", "a.txt" }, NodeTexts(Field(form, "treeFiles")));
+                Assert.Equal(new[] { "b.txt", "a.txt" }, NodeTexts(Field<TreeView>(form, "treeFiles")));
             }
         }
 
@@ -301,7 +279,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(-3.0, aligner.MiddlePoint.Y, 6);
         }
 
-        // J32
+        // J32: the client reads the data file's info and strips; a data file the server cannot open is refused.
         [Fact]
         public void DataClientReadsInfoAndStripsFromServer()
         {
@@ -321,25 +299,8 @@ namespace AT.Workflow.Tests
                 Assert.Equal(new object[] { 12, 34, 2.5, 1.5, -2.0 }, new object[] { rows, cols, height, x, y });
                 client.GetPassesStripPosition(1, 2, ref x, ref y);
                 Assert.Equal(3.0, x);
-                client.Disconnect();
-            }
-            finally
-            {
-                server.Stop();
-            }
-        }
-
-        // J32: a data file the server cannot open is refused.
-        [Fact]
-        public void DataClientOpenFileFailsForMissingFile()
-        {
-            var server = new DataServer.ImageDataServer(0);
-            server.Start();
-            try
-            {
-                var client = new DataClientHelper { IPAddress = "127.0.0.1", Port = server.Port };
-                client.Connect();
                 Assert.False(client.OpenFile(Path.Combine(TempDir(), "none.dat")));
+                client.Disconnect();
             }
             finally
             {
@@ -385,55 +346,30 @@ namespace AT.Workflow.Tests
                 image.Save(source, System.Drawing.Imaging.ImageFormat.Bmp);
                 image.Clone(new Rectangle(90, 30, 40, 40), image.PixelFormat).Save(pattern, System.Drawing.Imaging.ImageFormat.Bmp);
             }
-            using (Form form = CreateWindow("FormMachineVision"))
+            using (Form form = Program.CreateWindow("FormMachineVision"))
             {
                 form.Show();
-                var answers = new Queue<string>(new[] { source, pattern });
-                var timer = new Timer { Interval = 1500 };
-                timer.Tick += (s, e) => AnswerFileDialog(answers);
-                timer.Start();
-                Call(form, "PatternPosition");
-                timer.Stop();
-                var tools = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)Field(form, "tools");
+                AnsweringDialogs(() => Call(form, "PatternPosition"), source, pattern);
+                var tools = Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "tools");
                 string shown = ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPosition"]).Text;
                 Assert.Equal(PluginProvider.QueryPlugin<AT.Products.Arithmetic.IMachineVision>().PatternPosition(pattern, source).ToString(), shown);
                 Assert.Equal(pattern, ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPattern"]).Text);
 
                 // "Pattern Positions": the pattern, then a folder; one "name:position" line a .bmp goes to the .txt chosen.
                 string list = Path.Combine(TempDir(), "positions.txt");
-                var steps = new Queue<string>(new[] { pattern, dir, list });
-                timer = new Timer { Interval = 1500 };
-                timer.Tick += (s, e) => AnswerFileDialog(steps, steps.Count == 1 ? "Save" : "Open");
-                timer.Start();
-                Call(form, "PatternPositions");
-                for (int i = 0; i < 300 && ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPosition"]).Text != list; i++)
+                AnsweringDialogs(() =>
                 {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
-                timer.Stop();
+                    Call(form, "PatternPositions");
+                    for (int i = 0; i < 300 && ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["textPosition"]).Text != list; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                }, pattern, dir, list);
                 string[] lines = File.ReadAllLines(list);
                 Assert.Equal(dir, lines[0]);
                 Assert.Contains("source.bmp:" + shown, lines);
             }
-        }
-
-        /// <summary>Types the next file name into Mono's file dialog (or picks the next folder in its folder dialog), when one is showing, and presses its button.</summary>
-        internal static void AnswerFileDialog(Queue<string> answers, string button = "Open")
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
-            if (dialog == null || answers.Count == 0)
-                return;
-            Func<Control, IEnumerable<Control>> all = null;
-            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-            if (dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog) is FolderBrowserDialog folders)
-            {
-                folders.SelectedPath = answers.Dequeue();
-                button = "OK";
-            }
-            else
-                all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
-            all(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
         }
 
         // J24 / J26: the stage status service follows the stage's reports.
@@ -446,8 +382,8 @@ namespace AT.Workflow.Tests
             {
                 IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
                 stage.VectorA(new PointD(1.25, -3));
-                Assert.Equal(1.25, (double)Field(service, "currentX"));
-                Assert.Equal(-3.0, (double)Field(service, "currentY"));
+                Assert.Equal(1.25, Field<double>(service, "currentX"));
+                Assert.Equal(-3.0, Field<double>(service, "currentY"));
             }
             finally
             {
@@ -486,10 +422,8 @@ namespace AT.Workflow.Tests
         [Fact]
         public void SystemServiceCleanUpRemovesOldTasks()
         {
-            var db = Storm.DAO.CommonFactory.CreateInstance(Storm.DAO.CommonData.MYSQL, System.Configuration.ConfigurationManager.AppSettings["ConnStrLibrary"]);
-            string name = "T_" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            db.Execute("INSERT INTO tbl_inspection_task (task_guid, name, task_desc, lotid, waferid, total_dice, scanned_dice, good_dice, bad_dice, yield, begintime, endtime, state, operator_id, lot_guid) VALUES (@p0, @p1, '', '', '', 0, 0, 0, 0, 0, '2000-01-01 08:00:00', '2000-01-01 09:00:00', 1, '', '')",
-                new Dictionary<string, object> { { "@p0", Guid.NewGuid().ToString() }, { "@p1", name } });
+            var db = DataTests.Db();
+            string name = DataTests.InsertTask(db, "", "", 1, new DateTime(2000, 1, 1, 8, 0, 0));
             db.Execute("CREATE TABLE `tbl_defect_image_" + name + "` (id INT)");
             db.Execute("CREATE TABLE `tbl_defect_item_" + name + "` (id INT)");
             string folder = Path.Combine(AT.Global.DataPath, "Inspect_image", name);
@@ -515,14 +449,10 @@ namespace AT.Workflow.Tests
             string file = Path.Combine(TempDir(), "wafer.bmp");
             using (var bmp = new Bitmap(200, 150))
                 bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
-            using (var form = (AT.Workflow.Forms.FormCameraView)CreateWindow("FormCameraView"))
+            using (var form = (AT.Workflow.Forms.FormCameraView)Program.CreateWindow("FormCameraView"))
             {
                 form.Show();
-                var timer = new Timer { Interval = 1500 };
-                timer.Tick += (s, e) => AnswerFileDialog(new Queue<string>(new[] { file }));
-                timer.Start();
-                Call(form, "tools_ToolClick", form.tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(form.tools.Tools["OpenFile"], null));
-                timer.Stop();
+                AnsweringDialogs(() => Call(form, "tools_ToolClick", form.tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(form.tools.Tools["OpenFile"], null)), file);
 
                 var view = form.MdiChildren.OfType<AT.Workflow.WinForms.FormImageView>().Single();
                 var image = (AT.ImageBinding.Gui.ImageView)view.Tag;
@@ -539,15 +469,11 @@ namespace AT.Workflow.Tests
                 Assert.Equal(100, ((AT.ImageBinding.DrawTools.DrawLine)image.ImagePanel.Selection.Single()).Length, 3);
 
                 PluginProvider.QueryPlugin<IWaferStage>().VectorA(new PointD(3, 4));
-                Assert.Equal(3.0, (double)Field(view, "currentX"));
-                Assert.Equal(4.0, (double)Field(view, "currentY"));
+                Assert.Equal(3.0, Field<double>(view, "currentX"));
+                Assert.Equal(4.0, Field<double>(view, "currentY"));
 
                 string saved = Path.Combine(TempDir(), "frame.bmp");
-                timer = new Timer { Interval = 1500 };
-                timer.Tick += (s, e) => AnswerFileDialog(new Queue<string>(new[] { saved }), "Save");
-                timer.Start();
-                click("Save");
-                timer.Stop();
+                AnsweringDialogs(() => click("Save"), saved);
                 using (var frame = Image.FromFile(saved))
                     Assert.Equal(new Size(200, 150), frame.Size);
                 view.Close();
@@ -561,7 +487,7 @@ namespace AT.Workflow.Tests
         {
             var recipe = new AT.Exposure.Recipes.ProductSetupRecipe(3, 4, 200) { RecipeName = "layout" + Guid.NewGuid().ToString("N") };
             Picasso.Svcs.DataSvcs.Write("OldRecipe", recipe);
-            using (Form form = CreateWindow("ucWaferLayout"))
+            using (Form form = Program.CreateWindow("ucWaferLayout"))
             {
                 form.Show();
                 Application.DoEvents();
@@ -569,12 +495,12 @@ namespace AT.Workflow.Tests
 
                 recipe.Pitchs[1][2].Selected = true;
                 layout.ucWaferMapping.OnSelectedChanged();
-                Call(layout, "OnDefineDieAttr", Field(layout, "btnDie_Ref"), EventArgs.Empty);
+                Call(layout, "OnDefineDieAttr", Field<object>(layout, "btnDie_Ref"), EventArgs.Empty);
                 layout.ucWaferMapping.ClearAllSelection();
                 for (int row = 0; row < 3; row++)
                     recipe.Pitchs[row][1].Selected = true;
                 layout.ucWaferMapping.OnSelectedChanged();
-                Call(layout, "OnDefineDieAttr", Field(layout, "ultraBtnInspectDie"), EventArgs.Empty);
+                Call(layout, "OnDefineDieAttr", Field<object>(layout, "ultraBtnInspectDie"), EventArgs.Empty);
                 Call(layout, "btnOK_Click", null, EventArgs.Empty);
             }
 
@@ -593,7 +519,7 @@ namespace AT.Workflow.Tests
             ((AT.Exposure.Pitchs.AlignmentPitch)recipe.Pitchs[0][2]).InspectRequired = true;
             ((AT.Exposure.Pitchs.AlignmentPitch)recipe.Pitchs[0][3]).InspectRequired = true;
             Picasso.Svcs.DataSvcs.Write("OldRecipe", recipe);
-            using (Form form = CreateWindow("ucWaferLayout"))
+            using (Form form = Program.CreateWindow("ucWaferLayout"))
             {
                 form.Show();
                 var layout = (AT.Workflow.UserControls.ucWaferLayout)form.Controls[0];
@@ -609,13 +535,13 @@ namespace AT.Workflow.Tests
         [Fact]
         public void WaferLoaderLoadsSelectedWafer()
         {
-            typeof(ExposureArgs).Assembly.GetType("AT.Workflow.JobRegister").GetMethod("Regist").Invoke(null, null);
-            using (Form form = CreateWindow("ucWaferLoaderSingle"))
+            JobRegister.Regist();
+            using (Form form = Program.CreateWindow("ucWaferLoaderSingle"))
             {
                 form.Show();
                 var loader = (AT.Workflow.UserControls.ucWaferLoaderSingle)form.Controls[0];
-                var lot = (Picasso.General.Model.LotData)Field(Field(loader, "ucWaferLoaderControl"), "m_LotDataA");
-                var lotB = (Picasso.General.Model.LotData)Field(Field(loader, "ucWaferLoaderControl"), "m_LotDataB");
+                var lot = Field<Picasso.General.Model.LotData>(Field<object>(loader, "ucWaferLoaderControl"), "m_LotDataA");
+                var lotB = Field<Picasso.General.Model.LotData>(Field<object>(loader, "ucWaferLoaderControl"), "m_LotDataB");
                 foreach (var w in lot.Wafers.Values.Concat(lotB.Wafers.Values))
                     w.Selected = false;
                 var wafer = lot.Wafers[3];
@@ -623,7 +549,7 @@ namespace AT.Workflow.Tests
 
                 Call(loader, "btn_LoadWafer_Click", new Infragistics.Win.Misc.UltraButton { Tag = "Load" }, EventArgs.Empty);
 
-                var result = (Control)Field(loader, "txtCmdResult");
+                var result = Field<Control>(loader, "txtCmdResult");
                 for (int i = 0; i < 100 && !result.Text.Contains("Load Wafer"); i++)
                 {
                     Application.DoEvents();
@@ -643,7 +569,7 @@ namespace AT.Workflow.Tests
             var loader = new AT.Workflow.UserControls.ucWaferLoaderSingle();
             var button = new Infragistics.Win.Misc.UltraButton { Tag = "UnLoad" };
             Call(loader, "btn_LoadWafer_Click", button, EventArgs.Empty);
-            Assert.Contains("Satge has no wafer", ((Control)Field(loader, "txtCmdResult")).Text);
+            Assert.Contains("Satge has no wafer", Field<Control>(loader, "txtCmdResult").Text);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AT.Exposure.Recipes;
 using AT.Exposure.Pitchs;
@@ -13,39 +12,25 @@ using AT.Workflow.UserControls;
 using AT.Workflow.WinForms;
 using Picasso.General.Model;
 using Xunit;
+using static AT.Workflow.Tests.TestHelpers;
 
 namespace AT.Workflow.Tests
 {
     public class InspectTests
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static object Get(object o, string name)
+        static InspectTests()
         {
-            FieldInfo f = o.GetType().GetField(name, All);
-            return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, All).GetValue(o);
-        }
-
-        static void Set(object o, string name, object value)
-        {
-            FieldInfo f = o.GetType().GetField(name, All);
-            if (f != null) f.SetValue(o, value); else o.GetType().GetProperty(name, All).SetValue(o, value);
-        }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
+            MessageService.Quiet = true;
         }
 
         static void Click(Control c)
         {
-            typeof(Control).GetMethod("OnClick", All).Invoke(c, new object[] { EventArgs.Empty });
+            Call(c, "OnClick", EventArgs.Empty);
         }
 
         /// <summary>Lot A and B of the loader back to an empty, not placed cassette.</summary>
         static ucWaferLoaderNew NewLoader()
         {
-            MessageService.Quiet = true;
             var loader = new ucWaferLoaderNew();
             foreach (LotData lot in new[] { loader.m_LotDataA, loader.m_LotDataB })
             {
@@ -61,6 +46,13 @@ namespace AT.Workflow.Tests
             return nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }
 
+        /// <summary>Selects the named job in the job dialog's tree.</summary>
+        static void SelectJob(FormJobSelect frm, string name)
+        {
+            var tree = Field<Infragistics.Win.UltraWinTree.UltraTree>(frm, "uiTree");
+            tree.SelectedNodes.Add(Nodes(tree.Nodes).First(n => n.Text == name));
+        }
+
         /// <summary>Selects the named job in the open job dialog and opens it, when the dialog is showing.</summary>
         static void OpenJob(Timer timer, string name)
         {
@@ -68,20 +60,17 @@ namespace AT.Workflow.Tests
             if (frm == null)
                 return;
             timer.Stop();
-            var tree = (Infragistics.Win.UltraWinTree.UltraTree)Get(frm, "uiTree");
-            tree.SelectedNodes.Add(Nodes(tree.Nodes).First(n => n.Text == name));
+            SelectJob(frm, name);
             Call(frm, "btnOK_Click", null, EventArgs.Empty);
         }
 
         [Fact]
         public void J8_SelectJob_RefusesAnUnfinishedRecipe()
         {
-            MessageService.Quiet = true;
             using (var frm = new FormJobSelect())
             {
                 Call(frm, "FormJobSelect_Load", frm, EventArgs.Empty);
-                var tree = (Infragistics.Win.UltraWinTree.UltraTree)Get(frm, "uiTree");
-                tree.SelectedNodes.Add(Nodes(tree.Nodes).First(n => n.Text == "Demo8x8_Setup"));
+                SelectJob(frm, "Demo8x8_Setup");
                 Call(frm, "DoOpen");
                 Assert.Null(frm.SelectedRecipe);
             }
@@ -90,7 +79,6 @@ namespace AT.Workflow.Tests
         [Fact]
         public void J9_Map_ShowsSelectedJob_MarksDies_SavesImage_AndDoubleClickMovesStage()
         {
-            MessageService.Quiet = true;
             Global.IsInspecting = false;
             using (var window = new FormInspectWindow())
             {
@@ -100,7 +88,7 @@ namespace AT.Workflow.Tests
                 timer.Start();
                 Call(window, "btnSelectJob_Click", null, EventArgs.Empty);
                 timer.Stop();
-                var layout = (AT.Exposure.Forms.UCRecipeLayout)Get(window, "controlRecipeLayout");
+                var layout = Field<AT.Exposure.Forms.UCRecipeLayout>(window, "controlRecipeLayout");
                 var recipe = (ProductSetupRecipe)layout.RecipeLayout;
                 Assert.Equal("Demo8x8", recipe.RecipeName);
                 Assert.Equal(enSetup_Steps.ST8_Finished, recipe.SetupStep);
@@ -113,16 +101,12 @@ namespace AT.Workflow.Tests
 
                 // Save MAP writes the map as a picture.
                 string map = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + "_Map.jpg");
-                timer = new Timer { Interval = 1200 };
-                timer.Tick += (s, e) => ExposureTests.AnswerFileDialog(new Queue<string>(new[] { map }), "Save");
-                timer.Start();
-                Call(window, "btnSaveMap_Click", null, EventArgs.Empty);
-                timer.Stop();
+                AnsweringDialogs(() => Call(window, "btnSaveMap_Click", null, EventArgs.Empty), map);
                 Assert.True(System.IO.File.Exists(map));
 
                 // The move-to box keeps its corners: a double-click on the die beside the reference die moves the stage.
                 IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
-                var combo = (Infragistics.Win.UltraWinEditors.UltraComboEditor)Get(window, "cbxMoveTo");
+                var combo = Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(window, "cbxMoveTo");
                 Assert.Equal("Center", combo.SelectedItem.DataValue);
                 PitchField refDie = recipe.MapLayoutSetting.RefField;
                 PitchField target = recipe.Pitchs.SelectMany(row => row).First(p => p.Row == refDie.Row && p.Col != refDie.Col);
@@ -132,10 +116,10 @@ namespace AT.Workflow.Tests
 
                 // Yield colours: a wafer below the recipe's yield threshold shows its yield in red.
                 recipe.InspectSetupPara.YieldThreshold = 90;
-                var summary = (DataTable)Get(window, "tbl_WafersSummaryResult");
+                var summary = Field<DataTable>(window, "tbl_WafersSummaryResult");
                 summary.Rows.Add("L1", "W1", 60, 60, 48, 12, 80f);
                 summary.Rows.Add("L1", "W2", 60, 60, 57, 3, 95f);
-                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Get(window, "gridView_WafersResult");
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(window, "gridView_WafersResult");
                 grid.DataSource = null;
                 grid.DataSource = summary;
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].Cells["yield"].Appearance.ForeColor);
@@ -153,9 +137,9 @@ namespace AT.Workflow.Tests
                 lotB.LotStandState = enLotStandState.Stand;
                 Assert.Equal(0, loader.UpdateMappingData(0, 1, "Mgn25" + new string('1', 25)));
                 Assert.Equal(0, loader.UpdateMappingData(0, 2, "Mgn25" + new string('1', 25)));
-                Call(loader, "btnSelectAll2_Click", Get(loader, "btnSelectAll1"), EventArgs.Empty);
+                Call(loader, "btnSelectAll2_Click", Field<object>(loader, "btnSelectAll1"), EventArgs.Empty);
                 Assert.All(lotA.Wafers.Values, w => Assert.True(w.Selected));
-                Call(loader, "btnCleanAll1_Click", Get(loader, "btnCleanAll1"), EventArgs.Empty);
+                Call(loader, "btnCleanAll1_Click", Field<object>(loader, "btnCleanAll1"), EventArgs.Empty);
                 Assert.All(lotA.Wafers.Values, w => Assert.False(w.Selected));
 
                 // Lot A has finished while lot B is still being inspected: the event comes once, not every tick.
@@ -172,10 +156,10 @@ namespace AT.Workflow.Tests
                 Assert.Equal(1, finished);
                 Assert.Equal(enLotUseState.Scan_Finished, lotA.UseState);
                 var plc = PluginProvider.QueryPlugin<ISwitch>();
-                Assert.Equal(false, ((Dictionary<PLCCmdCode, object>)Get(plc, "written"))[PLCCmdCode.RegLot1Wafer_OFF]);
+                Assert.Equal(false, Field<Dictionary<PLCCmdCode, object>>(plc, "written")[PLCCmdCode.RegLot1Wafer_OFF]);
 
                 // Stopping lot B hands it back to the inspector as stopped.
-                Call(loader, "btnStopLot2_Click", Get(loader, "btnStopLot2"), EventArgs.Empty);
+                Call(loader, "btnStopLot2_Click", Field<object>(loader, "btnStopLot2"), EventArgs.Empty);
                 Assert.Equal(enLotUseState.Stopped, lotB.UseState);
             }
         }
@@ -183,17 +167,16 @@ namespace AT.Workflow.Tests
         [Fact]
         public void J12_FilterPad_KeepsGroupsInCache_AndFormFilterChartsCheckedRanges()
         {
-            MessageService.Quiet = true;
             using (var filter = new FormFilter())
             {
-                var pad = (ucDefectFilterPad)Get(filter, "ucDefectFilterPad1");
+                var pad = Field<ucDefectFilterPad>(filter, "ucDefectFilterPad1");
                 Call(pad, "ucWaferLoader_Load", pad, EventArgs.Empty);
                 string group = "G" + Guid.NewGuid().ToString("N").Substring(0, 6);
                 MessageService.QuietInput = group;
                 Call(pad, "btnAddGrp_Click", null, EventArgs.Empty);
                 MessageService.QuietInput = null;
                 Call(pad, "btnAddNew_Click", null, EventArgs.Empty);
-                ((ComboBox)Get(pad, "cbxDefectValType")).SelectedIndex = 0;
+                Field<ComboBox>(pad, "cbxDefectValType").SelectedIndex = 0;
                 Call(pad, "btnUpdateGrp_Click", null, EventArgs.Empty);
 
                 var groups = (Dictionary<string, DataTable>)Cache.Get("KEY_DEF_FILTER_GRP", null);
@@ -205,16 +188,12 @@ namespace AT.Workflow.Tests
                 Call(pad, "btnOK_Click", null, EventArgs.Empty);
                 Assert.Equal(2, sent.Rows.Count);
                 filter.UpdateResult();
-                var chart = (System.Windows.Forms.DataVisualization.Charting.Chart)Get(filter, "defectChart");
+                var chart = Field<System.Windows.Forms.DataVisualization.Charting.Chart>(filter, "defectChart");
                 Assert.Equal(2, chart.Series[0].Points.Count);
 
                 // Export writes the result grid to the .xlsx chosen.
                 string xlsx = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
-                var timer = new Timer { Interval = 1200 };
-                timer.Tick += (s, e) => ExposureTests.AnswerFileDialog(new Queue<string>(new[] { xlsx }), "Save");
-                timer.Start();
-                Call(filter, "btnExport_Click", null, EventArgs.Empty);
-                timer.Stop();
+                AnsweringDialogs(() => Call(filter, "btnExport_Click", null, EventArgs.Empty), xlsx);
                 Assert.True(System.IO.File.Exists(xlsx));
             }
         }
@@ -222,10 +201,9 @@ namespace AT.Workflow.Tests
         [Fact]
         public void J12_AddRangeToAnEmptyGroupTable_GivesOneRow()
         {
-            MessageService.Quiet = true;
             using (var pad = new ucDefectFilterPad())
             {
-                var table = (DataTable)Get(pad, "m_tableFilterSettings");
+                var table = Field<DataTable>(pad, "m_tableFilterSettings");
                 table.Clear();
                 Call(pad, "btnAddNew_Click", null, EventArgs.Empty);
                 Assert.Equal(1, table.Rows.Count);
@@ -235,16 +213,15 @@ namespace AT.Workflow.Tests
         [Fact]
         public void J13_PlcAddressTest_OpensClosesAndQueriesTheTowerLight()
         {
-            MessageService.Quiet = true;
             var plc = PluginProvider.QueryPlugin<ISwitch>();
             using (var frm = new PLCAddrTest())
             {
-                var buttons = ((Control)Get(frm, "container")).Controls.OfType<Button>().ToList();
+                var buttons = Field<Control>(frm, "container").Controls.OfType<Button>().ToList();
                 Click(buttons.First(b => b.Text == "打开红灯"));
                 Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.RedLight));
                 Click(buttons.First(b => b.Text == "关闭红灯"));
                 Assert.Equal(SwitchDeviceStatus.Close, plc.Query(SwitchDevice.RedLight));
-                Click((Control)Get(frm, "btnOpenWindow"));
+                Click(Field<Control>(frm, "btnOpenWindow"));
                 Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.KeyenceEmptyPanelCleanProtectDoor));
                 Set(frm, "killThread", true);
             }
@@ -256,12 +233,12 @@ namespace AT.Workflow.Tests
             using (ucWaferLoaderNew loader = NewLoader())
             using (var dlg = new FormWaferLoaderTest(loader))
             {
-                ((RadioButton)Get(dlg, "radioInpos1")).Checked = true;
-                ((RadioButton)Get(dlg, "radioLug1")).Checked = false;
-                ((TextBox)Get(dlg, "txtWaferSlot1")).Text = "3";
-                ((ComboBox)Get(dlg, "cbxLotUseState1")).SelectedItem = "Registered";
-                ((ComboBox)Get(dlg, "cbxWaferState1")).SelectedItem = "Inspected_OK";
-                ((TextBox)Get(dlg, "txtLot1Map")).Text = "Mgn25" + new string('0', 22) + "100";
+                Field<RadioButton>(dlg, "radioInpos1").Checked = true;
+                Field<RadioButton>(dlg, "radioLug1").Checked = false;
+                Field<TextBox>(dlg, "txtWaferSlot1").Text = "3";
+                Field<ComboBox>(dlg, "cbxLotUseState1").SelectedItem = "Registered";
+                Field<ComboBox>(dlg, "cbxWaferState1").SelectedItem = "Inspected_OK";
+                Field<TextBox>(dlg, "txtLot1Map").Text = "Mgn25" + new string('0', 22) + "100";
 
                 dlg.btnTotalSet1_Click(null, EventArgs.Empty);
 

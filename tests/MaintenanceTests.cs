@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AT;
 using AT.Kernel;
@@ -11,6 +10,7 @@ using AT.Products.Devices;
 using AT.Workflow.Tools;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static AT.Workflow.Tests.TestHelpers;
 
 namespace AT.Workflow.Tests
 {
@@ -23,11 +23,6 @@ namespace AT.Workflow.Tests
         static MaintenanceTests()
         {
             MessageService.Quiet = true;
-        }
-
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>What the devices print while the action runs.</summary>
@@ -52,29 +47,23 @@ namespace AT.Workflow.Tests
         /// <summary>Clicks the toolbar item that shows the tool of key, as a user would.</summary>
         private static string Click(Form form, string key)
         {
-            ToolStripItem item = Items(form.Controls.Cast<Control>()).First(i => i.Tag is ToolBase && ((ToolBase)i.Tag).Key == key);
+            ToolStripItem item = Items(form).First(i => i.Tag is ToolBase && ((ToolBase)i.Tag).Key == key);
             return Output(() => item.PerformClick());
         }
 
-        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(System.Collections.Generic.IEnumerable<Control> controls)
+        /// <summary>The items of the window's tool strips, drop-down items included.</summary>
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(Form form)
         {
-            foreach (Control control in controls)
-            {
-                if (control is ToolStrip strip)
-                    foreach (ToolStripItem item in Items(strip.Items.Cast<ToolStripItem>()))
-                        yield return item;
-                foreach (ToolStripItem item in Items(control.Controls.Cast<Control>()))
-                    yield return item;
-            }
+            return Descendants(form).OfType<ToolStrip>().SelectMany(strip => Items(strip.Items));
         }
 
-        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(System.Collections.Generic.IEnumerable<ToolStripItem> items)
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
         {
             foreach (ToolStripItem item in items)
             {
                 yield return item;
                 if (item is ToolStripDropDownItem drop)
-                    foreach (ToolStripItem child in Items(drop.DropDownItems.Cast<ToolStripItem>()))
+                    foreach (ToolStripItem child in Items(drop.DropDownItems))
                         yield return child;
             }
         }
@@ -100,7 +89,7 @@ namespace AT.Workflow.Tests
                 lamp530.LightChanged += (s, e) => brightness = e.Brightness;
                 Assert.NotEmpty(Click(form, "open530"));
                 Assert.Equal(98, brightness);
-                ToolStripItem light = Items(form.Controls.Cast<Control>()).OfType<ToolStripControlHost>().First(i => ((ToolBase)i.Tag).Key == "light");
+                ToolStripItem light = Items(form).OfType<ToolStripControlHost>().First(i => ((ToolBase)i.Tag).Key == "light");
                 Output(() => light.Text = "75");
                 Assert.Equal(75, brightness);
                 Assert.Empty(Output(() => light.Text = "7.5"));
@@ -148,19 +137,14 @@ namespace AT.Workflow.Tests
             using (var form = OpenWindow())
             {
                 var plc = PluginProvider.QueryPlugin<ISwitch>();
-                Click(form, "openTower");
-                Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.GreenLight));
-                Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.RedLight));
-                Click(form, "closeTower");
-                Assert.NotEqual(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.GreenLight));
-                Click(form, "openElectromagnetism");
-                Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.Electromagnet));
-                Click(form, "closeElectromagnetism");
-                Assert.NotEqual(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.Electromagnet));
-                Click(form, "openBuzzer");
-                Assert.Equal(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.Buzzer));
-                Click(form, "closeBuzzer");
-                Assert.NotEqual(SwitchDeviceStatus.Open, plc.Query(SwitchDevice.Buzzer));
+                var outputs = new[] { ("Tower", new[] { SwitchDevice.GreenLight, SwitchDevice.RedLight }), ("Electromagnetism", new[] { SwitchDevice.Electromagnet }), ("Buzzer", new[] { SwitchDevice.Buzzer }) };
+                foreach (var (name, devices) in outputs)
+                {
+                    Click(form, "open" + name);
+                    Assert.All(devices, d => Assert.Equal(SwitchDeviceStatus.Open, plc.Query(d)));
+                    Click(form, "close" + name);
+                    Assert.All(devices, d => Assert.NotEqual(SwitchDeviceStatus.Open, plc.Query(d)));
+                }
                 Click(form, "environment");
                 Assert.StartsWith("Temperature:", MessageService.LastMessage);
             }
@@ -188,7 +172,7 @@ namespace AT.Workflow.Tests
             using (var form = (FormMaintenanceWindow)Program.CreateWindow("FormMaintenanceWindow"))
             {
                 MessageService.LastMessage = null;
-                typeof(FormMaintenanceWindow).GetMethod("StageStop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Call(form, "StageStop");
                 Assert.NotNull(MessageService.LastMessage);
             }
         }
