@@ -14,7 +14,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public partial class NamedCollection<T> : List<T> where T : class
     {
-        public T this[string name] { get { return Find(t => (string)t.GetType().GetProperty("Name").GetValue(t) == name); } }
     }
 
     public partial class Axis
@@ -22,20 +21,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public bool IsLabelAutoFit { get; set; }
         public LabelStyle LabelStyle { get; } = new LabelStyle();
         public Grid MajorGrid { get; } = new Grid();
-        public string Title { get; set; }
-        public double Interval { get; set; }
     }
-    public partial class LabelStyle { public int Angle { get; set; } public bool Enabled { get; set; } = true; public string Format { get; set; } }
-    public partial class Grid { public bool Enabled { get; set; } = true; public Color LineColor { get; set; } }
+    public partial class LabelStyle { public int Angle { get; set; } }
+    public partial class Grid { public bool Enabled { get; set; } = true; }
 
     public partial class ChartArea
     {
-        public ChartArea() { }
-        public ChartArea(string name) { Name = name; }
         public string Name { get; set; }
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
-        public Color BackColor { get; set; }
     }
 
     public partial class LegendCellColumn
@@ -47,8 +41,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public partial class Legend
     {
-        public Legend() { }
-        public Legend(string name) { Name = name; }
         public string Name { get; set; }
         public bool Enabled { get; set; } = true;
         public string Title { get; set; }
@@ -57,13 +49,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public partial class Title
     {
-        public Title() { }
-        public Title(string text) { Text = text; }
         public string Name { get; set; }
         public string Text { get; set; }
         public Font Font { get; set; }
         public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
     }
 
     public partial class DataPointCustomProperties
@@ -79,26 +68,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public partial class DataPoint : DataPointCustomProperties
     {
-        public DataPoint() { }
-        public DataPoint(double x, double y) { XValue = x; YValues = new[] { y }; }
         public double XValue { get; set; }
         public double[] YValues { get; set; } = new double[] { 0 };
     }
 
     public partial class DataPointCollection : List<DataPoint>
     {
-        public int AddXY(object x, double y) { Add(new DataPoint(0, y) { AxisLabel = Convert.ToString(x) }); return Count - 1; }
-        public int AddY(double y) { Add(new DataPoint(Count, y)); return Count - 1; }
     }
 
     public partial class Series : DataPointCustomProperties
     {
-        public Series() { }
-        public Series(string name) { Name = name; }
         public string Name { get; set; }
         public string ChartArea { get; set; }
         public string Legend { get; set; }
-        public SeriesChartType ChartType { get; set; }
         public ChartValueType XValueType { get; set; }
         public ChartValueType YValueType { get; set; }
         public DataPointCustomProperties EmptyPointStyle { get; } = new DataPointCustomProperties();

@@ -8,13 +8,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
     {
         public Shared.Styles.PaintElementType ElementType { get; set; }
         public Color Fill { get; set; }
-        public Color FillStopColor { get; set; }
-        public byte FillOpacity { get; set; }
     }
 
     public partial class GradientEffect
     {
-        public bool Enabled { get; set; } = true;
     }
 
     public partial class AxisAppearance

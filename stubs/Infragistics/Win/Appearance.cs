@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win (NetAdvantage WinForms): appearance objects and the shared enums that designers set.
-// Plain storage; the stand-in controls are the standard WinForms controls.
+// Plain storage (ShowOn shows the colours on a control); the stand-in controls are the standard WinForms controls.
 using System.Drawing;
 
 namespace Infragistics.Win
@@ -8,13 +8,24 @@ namespace Infragistics.Win
     {
         public System.Drawing.Color BorderColor2 { get; set; }
         public Appearance() { }
-        public Appearance(string key) { Key = key; }
-        public string Key { get; set; }
         private Color backColor, foreColor;
         private object image;
 
         // Raised when a colour or the image changes, so the control using this appearance can show it.
         internal event System.Action Changed;
+
+        // Shows the colours on c now and whenever they change, while this is still the appearance current() returns.
+        internal void ShowOn(System.Windows.Forms.Control c, System.Func<Appearance> current)
+        {
+            Changed += () => { if (current() == this) ShowColors(c); };
+            ShowColors(c);
+        }
+
+        private void ShowColors(System.Windows.Forms.Control c)
+        {
+            if (!BackColor.IsEmpty) c.BackColor = BackColor;
+            if (!ForeColor.IsEmpty) c.ForeColor = ForeColor;
+        }
 
         public Color BackColor { get { return backColor; } set { backColor = value; Changed?.Invoke(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; Changed?.Invoke(); } }

@@ -14,28 +14,12 @@ namespace Infragistics.Win.Misc
         public Appearance Appearance
         {
             get { if (appearance == null) Appearance = new Appearance(); return appearance; }
-            set
-            {
-                appearance = value;
-                if (value == null) return;
-                value.Changed += () => { if (appearance == value) ShowAppearance(); };
-                ShowAppearance();
-            }
+            set { appearance = value; value?.ShowOn(this, () => appearance); }
         }
 
-        private void ShowAppearance()
-        {
-            if (!appearance.BackColor.IsEmpty) BackColor = appearance.BackColor;
-            if (!appearance.ForeColor.IsEmpty) ForeColor = appearance.ForeColor;
-        }
-
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
-        public Appearance PressedAppearance { get; set; } = new Appearance();
         public UIElementButtonStyle ButtonStyle { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
         public bool ShowFocusRect { get; set; }
-        public bool ShowOutline { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

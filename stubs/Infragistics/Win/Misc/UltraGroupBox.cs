@@ -8,13 +8,11 @@ namespace Infragistics.Win.Misc
     public partial class UltraGroupBox : GroupBox, ISupportInitialize
     {
         public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance ContentAreaAppearance { get; set; } = new Appearance();
         public Appearance HeaderAppearance { get; set; } = new Appearance();
         public GroupBoxViewStyle ViewStyle { get; set; }
         public GroupBoxBorderStyle BorderStyle { get; set; }
         public GroupBoxHeaderPosition HeaderPosition { get; set; }
         public GroupBoxCaptionAlignment CaptionAlignment { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -23,7 +21,6 @@ namespace Infragistics.Win.Misc
     {
         public Size ExpandedSize { get; set; }
         public GroupBoxExpansionIndicator ExpansionIndicator { get; set; }
-        public bool Expanded { get; set; } = true;
     }
 
     public partial class UltraExpandableGroupBoxPanel : Panel

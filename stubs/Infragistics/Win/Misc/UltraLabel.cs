@@ -6,8 +6,5 @@ namespace Infragistics.Win.Misc
     public partial class UltraLabel : Label
     {
         public Appearance Appearance { get; set; } = new Appearance();
-        public UIElementBorderStyle BorderStyleOuter { get; set; }
-        public UIElementBorderStyle BorderStyleInner { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
     }
 }

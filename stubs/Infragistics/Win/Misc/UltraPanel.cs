@@ -10,8 +10,6 @@ namespace Infragistics.Win.Misc
         // The designer adds the children to ClientArea: here that is the panel itself.
         public Panel ClientArea { get { return this; } }
         public Appearance Appearance { get; set; } = new Appearance();
-        public new UIElementBorderStyle BorderStyle { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
     }
 
     public partial class UltraSplitter : Splitter
@@ -32,14 +30,12 @@ namespace Infragistics.Win.Misc
                 if (Parent.Controls[i].Dock == Dock) return Parent.Controls[i];
             return null;
         }
-        public DefaultableBoolean UseAppStyling { get; set; }
     }
 
     // Shows PopupControl in a drop-down at a screen point.
     public partial class UltraPopupControlContainer : Component
     {
         private ToolStripDropDown dropDown;
-        public UltraPopupControlContainer() { }
         public UltraPopupControlContainer(IContainer container) { container.Add(this); }
         public Control PopupControl { get; set; }
         public bool IsDisplayed { get { return dropDown != null && dropDown.Visible; } }
@@ -50,14 +46,19 @@ namespace Infragistics.Win.Misc
             if (dropDown == null)
             {
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty, Font = PopupControl.Font };
-                Size size = PopupControl.Size;
-                if (PopupControl.Parent != null) PopupControl.Parent.Controls.Remove(PopupControl);
-                PopupControl.Visible = true;
-                PopupControl.Location = Point.Empty;
-                ToolStripControlHost host = new ToolStripControlHost(PopupControl) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
-                dropDown.Items.Add(host);
+                dropDown.Items.Add(Host(PopupControl));
             }
             dropDown.Show(location);
+        }
+
+        // Takes control from its parent and hosts it, at its size, as a drop-down item.
+        internal static ToolStripControlHost Host(Control control)
+        {
+            Size size = control.Size;
+            if (control.Parent != null) control.Parent.Controls.Remove(control);
+            control.Visible = true;
+            control.Location = Point.Empty;
+            return new ToolStripControlHost(control) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
         }
 
         public void Close()

@@ -54,16 +54,6 @@ namespace Infragistics.Win.UltraWinDataSource
         internal UltraDataColumnsCollection(UltraDataBand band) { this.band = band; }
 
         public int Count { get { return columns.Count; } }
-        public UltraDataColumn this[int index] { get { return columns[index]; } }
-        public UltraDataColumn this[string key] { get { return columns.Find(c => c.Key == key); } }
-
-        public UltraDataColumn Add(string key) { return Add(key, typeof(string)); }
-        public UltraDataColumn Add(string key, Type dataType)
-        {
-            UltraDataColumn column = new UltraDataColumn(key) { DataType = dataType };
-            Add(column);
-            return column;
-        }
 
         public void AddRange(object[] items) { foreach (object o in items) Add((UltraDataColumn)o); }
 
@@ -84,7 +74,6 @@ namespace Infragistics.Win.UltraWinDataSource
 
         public UltraDataColumn(string key) { Key = key; }
         public string Key { get; }
-        public object DefaultValue { get; set; }
 
         public Type DataType
         {
@@ -125,12 +114,8 @@ namespace Infragistics.Win.UltraWinDataSource
 
         public int Index { get { return source.Table.Rows.IndexOf(row); } }
         public UltraDataBand Band { get { return source.Band; } }
-        public object Tag { get; set; }
 
         public object this[string key] { get { return row[key]; } set { row[key] = value ?? DBNull.Value; } }
         public object this[int index] { get { return row[index]; } set { row[index] = value ?? DBNull.Value; } }
-
-        public object GetCellValue(string key) { return this[key]; }
-        public void SetCellValue(string key, object value) { this[key] = value; }
     }
 }

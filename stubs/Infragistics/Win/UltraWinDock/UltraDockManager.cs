@@ -36,9 +36,7 @@ namespace Infragistics.Win.UltraWinDock
         public SaveSettingsFormat SaveSettingsFormat { get; set; }
         public string SettingsKey { get; set; }
         public bool CompressUnpinnedTabs { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
         public UltraWinTabs.TabStyle UnpinnedTabStyle { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
 
         public void BeginInit() { }
 
@@ -47,7 +45,7 @@ namespace Infragistics.Win.UltraWinDock
             if (built || HostControl == null) return;
             built = true;
             foreach (DockableControlPane pane in ControlPanes) designClosed[pane.Key ?? ""] = pane.Closed;
-            foreach (DockAreaPane area in DockAreas) area.Build(this);
+            foreach (DockAreaPane area in DockAreas) area.Build();
         }
 
         internal void OnPaneClosedByUser(DockableControlPane pane)
@@ -61,8 +59,7 @@ namespace Infragistics.Win.UltraWinDock
         public void SaveAsBinary(Stream stream)
         {
             BinaryWriter writer = new BinaryWriter(stream);
-            List<DockableControlPane> panes = new List<DockableControlPane>();
-            foreach (DockableControlPane pane in ControlPanes) panes.Add(pane);
+            ControlPanesCollection panes = ControlPanes;
             writer.Write(panes.Count);
             foreach (DockableControlPane pane in panes) { writer.Write(pane.Key ?? ""); writer.Write(pane.Closed); }
             writer.Flush();
@@ -80,9 +77,6 @@ namespace Infragistics.Win.UltraWinDock
                 if (pane != null) pane.Closed = closed;
             }
         }
-
-        public void SaveAsXML(Stream stream) { SaveAsBinary(stream); }
-        public void LoadFromXML(Stream stream) { LoadFromBinary(stream); }
 
         // Back to the designer's open / closed states.
         public void ResetControlPanes()
@@ -113,7 +107,6 @@ namespace Infragistics.Win.UltraWinDock
                     if (pane is DockableControlPane) panes.Add((DockableControlPane)pane);
         }
         public int Count { get { return panes.Count; } }
-        public DockableControlPane this[int index] { get { return panes[index]; } }
         public DockableControlPane this[string key]
         {
             get
@@ -123,9 +116,7 @@ namespace Infragistics.Win.UltraWinDock
                 return pane;
             }
         }
-        public DockableControlPane this[Control control] { get { return panes.Find(p => p.Control == control); } }
         internal DockableControlPane Find(string key) { return panes.Find(p => p.Key == key); }
-        public bool Exists(string key) { return Find(key) != null; }
         public IEnumerator GetEnumerator() { return panes.GetEnumerator(); }
     }
 
@@ -138,19 +129,12 @@ namespace Infragistics.Win.UltraWinDock
         public string Key { get; set; }
         public string Text { get { return text; } set { text = value; Area?.Refresh(); } }
         public bool Closed { get { return closed; } set { closed = value; Area?.Refresh(); } }
-        public bool Pinned { get; set; } = true;
         public Size Size { get; set; }
         public PaneSettings Settings { get; } = new PaneSettings();
-        public object Tag { get; set; }
-        public void Close() { Closed = true; }
-        public void Show() { Closed = false; }
-        public void Activate() { Closed = false; }
     }
 
     public partial class DockableControlPane : DockablePaneBase
     {
-        public DockableControlPane() { }
-        public DockableControlPane(string key, string text, Control control) { Key = key; Text = text; Control = control; }
         public DockableControlPane(Guid id, Guid dockedParentId, int dockedIndex, Guid floatingParentId, int floatingIndex) { }
         public Control Control { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
@@ -163,7 +147,6 @@ namespace Infragistics.Win.UltraWinDock
         private Panel body;
         internal UltraDockManager Manager;
 
-        public DockAreaPane(DockedLocation location) { DockedLocation = location; }
         public DockAreaPane(DockedLocation location, Guid id) { DockedLocation = location; }
 
         public DockedLocation DockedLocation { get; set; }
@@ -175,9 +158,8 @@ namespace Infragistics.Win.UltraWinDock
         public Point FloatingLocation { get; set; }
         public Size FloatingSize { get; set; }
 
-        internal void Build(UltraDockManager manager)
+        internal void Build()
         {
-            Manager = manager;
             body = new Panel { Dock = DockStyle.Fill };
             if (DockedLocation == DockedLocation.Floating)
             {
@@ -194,9 +176,9 @@ namespace Infragistics.Win.UltraWinDock
                 {
                     if (e.CloseReason != CloseReason.UserClosing) return;
                     e.Cancel = true;
-                    foreach (DockablePaneBase p in Panes) if (!p.Closed && p is DockableControlPane) manager.OnPaneClosedByUser((DockableControlPane)p);
+                    foreach (DockablePaneBase p in Panes) if (!p.Closed && p is DockableControlPane) Manager.OnPaneClosedByUser((DockableControlPane)p);
                 };
-                Form host = manager.HostControl.FindForm();
+                Form host = Manager.HostControl.FindForm();
                 if (host != null) host.FormClosed += (s, e) => form.Dispose();
                 view = form;
             }
@@ -207,7 +189,7 @@ namespace Infragistics.Win.UltraWinDock
                     : DockedLocation == DockedLocation.DockedTop ? DockStyle.Top : DockStyle.Bottom;
                 panel.Controls.Add(body);
                 Splitter splitter = new Splitter { Dock = panel.Dock };
-                Control.ControlCollection controls = manager.HostControl.Controls;
+                Control.ControlCollection controls = Manager.HostControl.Controls;
                 controls.Add(panel);
                 controls.Add(splitter);
                 // Dock inside the other edge controls (toolbars, status bar) but outside the filling controls.
@@ -303,28 +285,7 @@ namespace Infragistics.Win.UltraWinDock
     public partial class PaneSettings
     {
         public DefaultableBoolean AllowClose { get; set; }
-        public DefaultableBoolean AllowFloating { get; set; }
-        public DefaultableBoolean AllowDockLeft { get; set; }
-        public DefaultableBoolean AllowDockRight { get; set; }
-        public DefaultableBoolean AllowDockTop { get; set; }
-        public DefaultableBoolean AllowDockBottom { get; set; }
-        public DefaultableBoolean AllowPin { get; set; }
-        public DefaultableBoolean AllowMaximize { get; set; }
-        public DefaultableBoolean AllowMinimize { get; set; }
-        public DefaultableBoolean AllowDragging { get; set; }
-        public DefaultableBoolean ShowCaption { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance ActiveCaptionAppearance { get; set; } = new Appearance();
-        public Appearance CaptionAppearance { get; set; } = new Appearance();
-        public Appearance ActiveTabAppearance { get; set; } = new Appearance();
-        public Appearance HotTrackTabAppearance { get; set; } = new Appearance();
-        public Appearance TabAppearance { get; set; } = new Appearance();
-        public Appearance SelectedTabAppearance { get; set; } = new Appearance();
-        public Appearance PaneAppearance { get; set; } = new Appearance();
-        public Appearance HotTrackCaptionAppearance { get; set; } = new Appearance();
-        public int BorderWidth { get; set; }
-        public int CaptionButtonSpacing { get; set; }
-        public UltraWinTabs.TabStyle TabStyle { get; set; }
     }
 
     public partial class NavigatorSettings

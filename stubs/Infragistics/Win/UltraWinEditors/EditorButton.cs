@@ -6,20 +6,15 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public partial class EditorButton
     {
-        public EditorButton() { }
         public EditorButton(string key) { Key = key; }
         public string Key { get; set; }
         public string Text { get; set; }
-        public object Tag { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
         public UIElementButtonStyle ButtonStyle { get; set; }
         public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
     }
 
     public partial class EditorButtonsCollection : List<EditorButton>
     {
-        public EditorButton this[string key] { get { return Find(b => b.Key == key); } }
     }
 
     public partial class EditorButtonEventArgs : EventArgs

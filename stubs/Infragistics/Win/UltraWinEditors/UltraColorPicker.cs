@@ -33,10 +33,8 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public Appearance Appearance { get; set; } = new Appearance();
         public object Value { get { return Color; } set { if (value is Color) Color = (Color)value; } }
         public new UIElementBorderStyle BorderStyle { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
 
         protected override void OnClick(EventArgs e)
         {

@@ -70,13 +70,8 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public int MaxDropDownItems { get { return combo.MaxDropDownItems; } set { combo.MaxDropDownItems = value; } }
-        public bool ReadOnly { get { return !combo.Enabled; } set { combo.Enabled = !value; } }
-        public Appearance Appearance { get; set; } = new Appearance();
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
-        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public CheckedListSettings CheckedListSettings { get; } = new CheckedListSettings();
-        public string NullText { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
 
         public void BeginInit() { }
 

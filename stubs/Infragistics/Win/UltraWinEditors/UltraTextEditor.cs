@@ -14,27 +14,13 @@ namespace Infragistics.Win.UltraWinEditors
         public Appearance Appearance
         {
             get { if (appearance == null) Appearance = new Appearance(); return appearance; }
-            set
-            {
-                appearance = value;
-                if (value == null) return;
-                value.Changed += () => { if (appearance == value) ShowAppearance(); };
-                ShowAppearance();
-            }
+            set { appearance = value; value?.ShowOn(this, () => appearance); }
         }
 
-        private void ShowAppearance()
-        {
-            if (!appearance.BackColor.IsEmpty) BackColor = appearance.BackColor;
-            if (!appearance.ForeColor.IsEmpty) ForeColor = appearance.ForeColor;
-        }
-
-        public object Value { get { return Text; } set { Text = value == null ? "" : value.ToString(); } }
         public string NullText { get; set; }
         public Appearance NullTextAppearance { get; set; } = new Appearance();
         public new UIElementBorderStyle BorderStyle { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public void BeginInit() { }
         public void EndInit() { }

@@ -6,11 +6,9 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public partial class UltraTrackBar : TrackBar
     {
-        public int MinValue { get { return Minimum; } set { Minimum = value; } }
         public int MaxValue { get { return Maximum; } set { Maximum = value; } }
         public TrackBarViewStyle ViewStyle { get; set; }
         public TrackClickAction TrackClickAction { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
         public TrackBarButtonSettings ButtonSettings { get; } = new TrackBarButtonSettings();
         public TrackBarTickmarkSettings TickmarkSettingsMajor { get; } = new TrackBarTickmarkSettings();
         public TrackBarTickmarkSettings TickmarkSettingsMinor { get; } = new TrackBarTickmarkSettings();
@@ -19,7 +17,6 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class TrackBarButtonSettings
     {
         public DefaultableBoolean ShowIncrementButtons { get; set; }
-        public DefaultableBoolean ShowMinMaxButtons { get; set; }
     }
 
     public partial class TrackBarTickmarkSettings

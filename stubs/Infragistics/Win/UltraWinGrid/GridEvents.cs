@@ -23,12 +23,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow Row { get; }
     }
 
-    public partial class ClickCellEventArgs : EventArgs
-    {
-        public ClickCellEventArgs(UltraGridCell cell) { Cell = cell; }
-        public UltraGridCell Cell { get; }
-    }
-
     public partial class AfterSelectChangeEventArgs : EventArgs
     {
     }
@@ -49,7 +43,6 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
     public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
-    public delegate void ClickCellEventHandler(object sender, ClickCellEventArgs e);
     public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);
     public delegate void CancelableRowEventHandler(object sender, CancelableRowEventArgs e);
     public delegate void BeforeCellUpdateEventHandler(object sender, BeforeCellUpdateEventArgs e);

@@ -37,9 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
             // The DataGridView makes its first row current when shown; the grid starts with nothing selected.
             View.HandleCreated += (s, e) => View.BeginInvoke(new Action(() => { if (View.SelectedRows.Count == 1 && View.CurrentRow != null && View.CurrentRow.Index == 0) { View.CurrentCell = null; View.ClearSelection(); } }));
             View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(GetRow(View.Rows[e.RowIndex]))); };
-            View.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) ClickCell?.Invoke(this, new ClickCellEventArgs(GetRow(View.Rows[e.RowIndex]).Cells[e.ColumnIndex])); };
             View.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs());
-            View.CurrentCellChanged += (s, e) => AfterRowActivate?.Invoke(this, EventArgs.Empty);
             View.CellValidating += OnCellValidating;
             View.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && !firingRows) FireInitializeRow(View.Rows[e.RowIndex], true); };
             View.UserDeletedRow += (s, e) => AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
@@ -57,9 +55,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event InitializeLayoutEventHandler InitializeLayout;
         public event InitializeRowEventHandler InitializeRow;
         public event DoubleClickRowEventHandler DoubleClickRow;
-        public event ClickCellEventHandler ClickCell;
         public event AfterSelectChangeEventHandler AfterSelectChange;
-        public event EventHandler AfterRowActivate;
         public event EventHandler AfterRowsDeleted;
         public event CancelableRowEventHandler BeforeRowUpdate;
         public event BeforeCellUpdateEventHandler BeforeCellUpdate;
@@ -70,9 +66,6 @@ namespace Infragistics.Win.UltraWinGrid
         public string DataMember { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
-        public bool SyncWithCurrencyManager { get; set; }
-        public new BorderStyle BorderStyle { get { return View.BorderStyle; } set { View.BorderStyle = value; } }
 
         // The grid's caption (shown above the rows when set).
         public override string Text
@@ -119,11 +112,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public UltraGridCell ActiveCell
-        {
-            get { return View.CurrentCell == null ? null : GetRow(View.CurrentCell.OwningRow).Cells[View.CurrentCell.ColumnIndex]; }
-        }
-
         public void DataBind() { DataSource = dataSource; }
 
         // Ends the current edit and writes it into the data source.
@@ -132,8 +120,6 @@ namespace Infragistics.Win.UltraWinGrid
             View.EndEdit();
             if (View.DataSource != null && View.BindingContext != null) View.BindingContext[View.DataSource].EndCurrentEdit();
         }
-
-        public void DeleteSelectedRows() { DeleteSelectedRows(true); }
 
         public void DeleteSelectedRows(bool displayPrompt)
         {
@@ -152,7 +138,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void BeginInit() { }
         public void EndInit() { }
 
-        // A bound row keeps its wrapper (Fixed, Tag, appearances) while rows are inserted or removed around it.
+        // A bound row keeps its wrapper (Fixed, cell appearances) while rows are inserted or removed around it.
         internal UltraGridRow GetRow(DataGridViewRow row)
         {
             DataRowView item = row.DataBoundItem as DataRowView;
@@ -195,26 +181,19 @@ namespace Infragistics.Win.UltraWinGrid
             // Nothing is selected or active until code or the user says so.
             View.CurrentCell = null;
             View.ClearSelection();
-            firingRows = true;
-            try
-            {
-                // Once per row and binding: the DataGridView may bind again when its handle is made.
-                foreach (DataGridViewRow row in View.Rows)
-                {
-                    if (row.IsNewRow) continue;
-                    UltraGridRow wrapper = GetRow(row);
-                    if (wrapper.Initialized) continue;
-                    wrapper.Initialized = true;
-                    FireInitializeRow(row, false);
-                }
-            }
-            finally { firingRows = false; }
+            InitializeNewRows();
         }
 
         // A row added to the bound data after binding is initialized as it comes (the grid has taken it in by now).
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType != ListChangedType.ItemAdded || layoutPending || firingRows) return;
+            InitializeNewRows();
+        }
+
+        // Raises InitializeRow once per row and binding (the DataGridView may bind again when its handle is made).
+        private void InitializeNewRows()
+        {
             foreach (DataGridViewRow row in View.Rows)
             {
                 if (row.IsNewRow) continue;
@@ -256,7 +235,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             UltraGridRow wrapper = GetRow(View.Rows[e.RowIndex]);
-            Apply(wrapper.AppearanceIfSet, e.CellStyle);
             UltraGridCell cell;
             if (wrapper.CellWrappers.TryGetValue(View.Columns[e.ColumnIndex], out cell)) Apply(cell.AppearanceIfSet, e.CellStyle);
         }

@@ -18,7 +18,6 @@ namespace Infragistics.Win.UltraWinGrid
             Bands = new BandsCollection(grid);
         }
 
-        public UltraGrid Grid { get { return grid; } }
         public BandsCollection Bands { get; }
         public BandsCollection BandsSerializer { get { return Bands; } }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
@@ -29,14 +28,12 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean CaptionVisible { get; set; }
         public AutoFitStyle AutoFitStyle { get; set; }
         public ViewStyle ViewStyle { get; set; }
-        public ViewStyleBand ViewStyleBand { get; set; }
         public ScrollBounds ScrollBounds { get; set; }
         public ScrollStyle ScrollStyle { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
         public int MaxColScrollRegions { get; set; }
         public int MaxRowScrollRegions { get; set; }
         public bool UseFixedHeaders { get; set; }
-        public TabNavigation TabNavigation { get; set; }
 
         // Applies the edit / select / size rules to the DataGridView.
         internal void Apply()
@@ -63,8 +60,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
         internal BandsCollection(UltraGrid grid) { this.grid = grid; }
 
-        public int Count { get { return Math.Max(1, bands.Count); } }
-
         // Band 0 always exists: the designer's band, or one named after the bound table.
         public UltraGridBand this[int index]
         {
@@ -89,7 +84,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public void Add(UltraGridBand band) { bands.Add(band); }
-        public bool Exists(string key) { return bands.Exists(b => b.Key == key); }
         public IEnumerator GetEnumerator() { if (bands.Count == 0) { UltraGridBand b = this[0]; } return bands.GetEnumerator(); }
     }
 
@@ -97,12 +91,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection(this); }
         public string Key { get; }
-        public int Index { get { return 0; } }
         public ColumnsCollection Columns { get; }
-        public UltraGridOverride Override { get; } = new UltraGridOverride();
-        public bool Hidden { get; set; }
-        public bool ColHeadersVisible { get; set; } = true;
-        public string Header { get; set; }
     }
 
     public partial class ColumnsCollection : IEnumerable
@@ -110,9 +99,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly List<UltraGridColumn> columns = new List<UltraGridColumn>();
         private readonly UltraGridBand band;
         internal ColumnsCollection(UltraGridBand band) { this.band = band; }
-
-        public int Count { get { return columns.Count; } }
-        public UltraGridColumn this[int index] { get { return columns[index]; } }
 
         public UltraGridColumn this[string key]
         {
@@ -126,7 +112,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) { return columns.Exists(c => c.Key == key); }
         public UltraGridColumn Add(string key) { UltraGridColumn c = new UltraGridColumn(key); Add(c); return c; }
-        public UltraGridColumn Add(string key, string caption) { UltraGridColumn c = Add(key); c.Header.Caption = caption; return c; }
         internal void Add(UltraGridColumn column) { column.Band = band; columns.Add(column); }
         public void AddRange(object[] items) { foreach (object o in items) Add((UltraGridColumn)o); }
         public IEnumerator GetEnumerator() { return columns.GetEnumerator(); }
@@ -138,7 +123,6 @@ namespace Infragistics.Win.UltraWinGrid
         private bool hidden;
         private int width;
         private string format;
-        private Activation cellActivation;
 
         public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); }
         public UltraGridColumn(string key, int unused) : this(key) { }
@@ -147,20 +131,12 @@ namespace Infragistics.Win.UltraWinGrid
         public string Key { get; }
         public UltraGridBand Band { get; internal set; }
         public ColumnHeader Header { get; }
-        public int Index { get { return column == null ? -1 : column.Index; } }
         public bool Hidden { get { return hidden; } set { hidden = value; Push(); } }
         public int Width { get { return column == null ? width : column.Width; } set { width = value; Push(); } }
         public string Format { get { return format; } set { format = value; Push(); } }
-        public Activation CellActivation { get { return cellActivation; } set { cellActivation = value; Push(); } }
         public MergedCellStyle MergedCellStyle { get; set; }
-        public Appearance CellAppearance { get; set; } = new Appearance();
-        public ColumnStyle Style { get; set; }
         public ValueList ValueList { get; set; }
         public SortIndicator SortIndicator { get; set; }
-        public Type DataType { get { return column == null ? typeof(object) : column.ValueType; } }
-        public CellClickAction CellClickAction { get; set; }
-        public bool TabStop { get; set; } = true;
-        public object Tag { get; set; }
 
         internal void Attach(DataGridViewColumn dgvColumn)
         {
@@ -175,7 +151,6 @@ namespace Infragistics.Win.UltraWinGrid
             column.Visible = !hidden;
             if (width > 0 && column.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) column.Width = width;
             if (format != null) column.DefaultCellStyle.Format = format;
-            if (cellActivation == Activation.NoEdit || cellActivation == Activation.Disabled || cellActivation == Activation.ActivateOnly) column.ReadOnly = true;
         }
     }
 
@@ -186,8 +161,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal ColumnHeader(UltraGridColumn owner) { this.owner = owner; }
         public string Caption { get { return caption; } set { caption = value; owner.Push(); } }
         public int VisiblePosition { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-        public DefaultableBoolean CheckBoxVisibility { get; set; }
     }
 
     // Band / grid defaults: the edit and select rules are applied by UltraGridLayout.Apply, the rest is plain storage.
@@ -225,7 +198,6 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance RowAlternateAppearance { get; set; } = new Appearance();
         public Appearance TemplateAddRowAppearance { get; set; } = new Appearance();
         public Appearance FixedRowAppearance { get; set; } = new Appearance();
-        public Appearance SelectedRowAppearance { get; set; } = new Appearance();
     }
 
     public partial class GroupByBox
@@ -234,12 +206,10 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance BandLabelAppearance { get; set; } = new Appearance();
         public Appearance PromptAppearance { get; set; } = new Appearance();
         public UIElementBorderStyle BorderStyle { get; set; }
-        public bool Hidden { get; set; }
     }
 
     public partial class EmptyRowSettings
     {
         public EmptyRowStyle Style { get; set; }
-        public bool ShowEmptyRows { get; set; }
     }
 }

@@ -10,7 +10,6 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class UltraGridRow
     {
         private readonly UltraGrid grid;
-        private Appearance appearance;
         internal DataGridViewRow Row;
         internal bool Initialized;
         internal readonly Dictionary<DataGridViewColumn, UltraGridCell> CellWrappers = new Dictionary<DataGridViewColumn, UltraGridCell>();
@@ -22,16 +21,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public int Index { get { return Row.Index; } }
-        public int VisibleIndex { get { return Row.Index; } }
         public CellsCollection Cells { get { return new CellsCollection(grid, this); } }
-        public UltraGridBand Band { get { return grid.DisplayLayout.Bands[0]; } }
-        public object ListObject { get { return Row.DataBoundItem; } }
-        public object Tag { get; set; }
         public bool Fixed { get; set; }
         public bool Selected { get { return Row.Selected; } set { Row.Selected = value; } }
-        public bool Hidden { get { return !Row.Visible; } set { Row.Visible = !value; } }
-        public bool IsDataRow { get { return !Row.IsNewRow; } }
-        public int Height { get { return Row.Height; } set { Row.Height = value; } }
 
         // Activating a row makes it the grid's current row.
         public bool Activated
@@ -40,23 +32,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { if (value) grid.ActiveRow = this; }
         }
 
-        public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
-        internal Appearance AppearanceIfSet { get { return appearance; } }
-
         public object GetCellValue(string columnKey) { return Cells[columnKey].Value; }
-        public object GetCellValue(UltraGridColumn column) { return Cells[column.Key].Value; }
-
-        public bool Delete() { return Delete(false); }
-
-        public bool Delete(bool displayPrompt)
-        {
-            if (displayPrompt && MessageBox.Show("Delete this row?", "Delete Row", MessageBoxButtons.YesNo) != DialogResult.Yes) return false;
-            if (Row.DataBoundItem is DataRowView) ((DataRowView)Row.DataBoundItem).Delete();
-            else if (Row.DataGridView != null) Row.DataGridView.Rows.Remove(Row);
-            return true;
-        }
-
-        public void Refresh() { grid.View.InvalidateRow(Row.Index); }
     }
 
     public partial class CellsCollection : IEnumerable
@@ -80,15 +56,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 throw new ArgumentException("Key not found: " + key, "key");
             }
-        }
-
-        public UltraGridCell this[UltraGridColumn column] { get { return this[column.Key]; } }
-
-        public bool Exists(string key)
-        {
-            foreach (DataGridViewCell cell in row.Row.Cells)
-                if (cell.OwningColumn.DataPropertyName == key || cell.OwningColumn.Name == key) return true;
-            return false;
         }
 
         private UltraGridCell Wrap(DataGridViewCell cell)
@@ -118,9 +85,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow Row { get; }
         public UltraGridColumn Column { get { return grid.ColumnFor(cell.OwningColumn); } }
-        public string Text { get { return Convert.ToString(cell.FormattedValue); } }
-        public object Tag { get; set; }
-        public Activation Activation { get; set; }
 
         // Writing a value writes it into the bound data row.
         public object Value

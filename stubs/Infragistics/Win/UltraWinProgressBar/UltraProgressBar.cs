@@ -6,10 +6,6 @@ namespace Infragistics.Win.UltraWinProgressBar
     public partial class UltraProgressBar : ProgressBar
     {
         public UIElementBorderStyle BorderStyle { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance FillAppearance { get; set; } = new Appearance();
-        public string PercentFormat { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
     }
 
     public enum ProgressBarStyle { Default, Continuous, Segmented, SegmentedPartial, Office2007Continuous }

@@ -17,12 +17,6 @@ namespace Infragistics.Win.UltraWinStatusBar
         public void BeginInit() { }
         public void EndInit() { }
         public ViewStyle ViewStyle { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance PanelAppearance { get; set; } = new Appearance();
-        public UIElementBorderStyle BorderStyle { get; set; }
-        public UIElementBorderStyle BorderStylePanel { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
-        public bool WrapText { get; set; }
 
         internal void AddPanelItem(UltraStatusPanel panel)
         {
@@ -50,9 +44,7 @@ namespace Infragistics.Win.UltraWinStatusBar
     {
         private readonly UltraStatusBar bar;
         internal UltraStatusPanelsCollection(UltraStatusBar bar) { this.bar = bar; }
-        public UltraStatusPanel this[string key] { get { return Find(p => p.Key == key); } }
         public new void Add(UltraStatusPanel panel) { base.Add(panel); bar.AddPanelItem(panel); }
-        public UltraStatusPanel Add(string key) { UltraStatusPanel panel = new UltraStatusPanel { Key = key }; Add(panel); return panel; }
         public void AddRange(UltraStatusPanel[] panels) { foreach (UltraStatusPanel p in panels) Add(p); }
     }
 
@@ -63,13 +55,10 @@ namespace Infragistics.Win.UltraWinStatusBar
         private bool visible = true;
         private int width;
 
-        public string Key { get; set; }
         public PanelStyle Style { get; set; }
         public PanelSizingMode SizingMode { get; set; }
         public string DateTimeFormat { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
         public ProgressBarInfo ProgressBarInfo { get; } = new ProgressBarInfo();
-        public object Tag { get; set; }
 
         public string Text { get { return text; } set { text = value ?? ""; if (item != null && !(item is ToolStripProgressBar)) item.Text = text; } }
         public bool Visible { get { return visible; } set { visible = value; if (item != null) item.Available = value; } }
@@ -81,16 +70,9 @@ namespace Infragistics.Win.UltraWinStatusBar
             {
                 if (item != null) return item;
                 if (Style == PanelStyle.Progress || Style == PanelStyle.ProgressBar)
-                {
-                    ToolStripProgressBar bar = new ToolStripProgressBar();
-                    ProgressBarInfo.Bar = bar;
-                    ProgressBarInfo.Push();
-                    item = bar;
-                }
+                    item = new ToolStripProgressBar();
                 else
-                {
                     item = new ToolStripStatusLabel(text) { Spring = SizingMode == PanelSizingMode.Spring, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
-                }
                 if (width > 0 && SizingMode != PanelSizingMode.Spring && SizingMode != PanelSizingMode.Automatic && SizingMode != PanelSizingMode.AutoSize) { item.AutoSize = false; item.Width = width; }
                 item.Available = visible;
                 return item;
@@ -107,21 +89,8 @@ namespace Infragistics.Win.UltraWinStatusBar
 
     public partial class ProgressBarInfo
     {
-        private int value, minimum, maximum = 100;
-        internal ToolStripProgressBar Bar;
-        public int Value { get { return value; } set { this.value = value; Push(); } }
-        public int Minimum { get { return minimum; } set { minimum = value; Push(); } }
-        public int Maximum { get { return maximum; } set { maximum = value; Push(); } }
         public string PercentFormat { get; set; }
-        public string Label { get; set; }
         public UltraWinProgressBar.ProgressBarStyle Style { get; set; }
-        internal void Push()
-        {
-            if (Bar == null) return;
-            Bar.Minimum = minimum;
-            Bar.Maximum = maximum;
-            Bar.Value = Math.Max(minimum, Math.Min(maximum, value));
-        }
     }
 
     public enum PanelStyle { Text, AutoStatusText, Button, StateButton, Control, ControlContainer, Date, Time, DateTime, InsertKey, CapsLock, NumLock, ScrollLock, KeyState, MDIList, Link, Marquee, Progress, ProgressBar }

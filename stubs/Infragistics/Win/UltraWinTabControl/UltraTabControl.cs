@@ -16,15 +16,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTabsCollection Tabs { get; }
         public UltraTabSharedControlsPage SharedControlsPage { get; set; }
         public ViewStyle ViewStyle { get; set; }
-        public UltraWinTabs.TabStyle Style { get; set; }
         public UltraWinTabs.TabOrientation TabOrientation { get; set; }
-        public UltraWinTabs.TabCloseButtonVisibility CloseButtonVisibility { get; set; }
-        public new Appearance Appearance { get; set; }
-        public Appearance ClientAreaAppearance { get; set; } = new Appearance();
-        public Appearance ActiveTabAppearance { get; set; } = new Appearance();
-        public Appearance SelectedTabAppearance { get; set; } = new Appearance();
-        public DefaultableBoolean UseAppStyling { get; set; }
-        public DefaultableBoolean UseOsThemes { get; set; }
 
         public new UltraTab SelectedTab
         {
@@ -81,9 +73,6 @@ namespace Infragistics.Win.UltraWinTabControl
         private readonly UltraTabControl owner;
         internal UltraTabsCollection(UltraTabControl owner) { this.owner = owner; }
         public UltraTab this[string key] { get { return Find(t => t.Key == key); } }
-        public bool Exists(string key) { return Find(t => t.Key == key) != null; }
-        public new void Add(UltraTab tab) { tab.Owner = owner; base.Add(tab); owner.SyncPages(); }
-        public UltraTab Add(string key, string text) { UltraTab tab = new UltraTab { Key = key, Text = text, TabPage = new UltraTabPageControl() }; Add(tab); return tab; }
         public void AddRange(UltraTab[] tabs) { foreach (UltraTab tab in tabs) { tab.Owner = owner; base.Add(tab); } owner.SyncPages(); }
     }
 
@@ -94,14 +83,9 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTabPageControl page;
         internal UltraTabControl Owner;
 
-        public UltraTab() { }
-        public UltraTab(bool designMode) { }
-
         public string Key { get; set; }
-        public object Tag { get; set; }
         public int Index { get { return Owner == null ? -1 : Owner.Tabs.IndexOf(this); } }
         public Appearance Appearance { get; set; } = new Appearance();
-        public string ToolTipText { get; set; }
 
         public string Text
         {

@@ -7,12 +7,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 {
     public partial class UltraTabbedMdiManager : Component, ISupportInitialize
     {
-        public UltraTabbedMdiManager() { }
         public UltraTabbedMdiManager(IContainer container) { if (container != null) container.Add(this); }
         public Form MdiParent { get; set; }
         public MdiTabGroupSettings TabGroupSettings { get; } = new MdiTabGroupSettings();
         public MdiTabSettings TabSettings { get; } = new MdiTabSettings();
-        public ViewStyle ViewStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -21,7 +19,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
     {
         public UIElementButtonStyle TabButtonStyle { get; set; }
         public UltraWinTabs.TabCloseButtonLocation CloseButtonLocation { get; set; }
-        public UltraWinTabs.TabStyle TabStyle { get; set; }
     }
 
     public partial class MdiTabSettings

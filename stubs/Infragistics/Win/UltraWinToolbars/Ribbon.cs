@@ -18,12 +18,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public RibbonTabsCollection Tabs { get; }
         public RibbonTabsCollection NonInheritedRibbonTabs { get { return Tabs; } }
         public bool Visible { get; set; }
-        public string Caption { get; set; }
         public Image ApplicationMenuButtonImage { get; set; }
         public FileMenuStyle FileMenuStyle { get; set; }
         public ApplicationMenu ApplicationMenu { get; } = new ApplicationMenu();
         public UltraToolbar TabItemToolbar { get; } = new UltraToolbar("TabItemToolbar");
-        public UltraToolbar QuickAccessToolbar { get; } = new UltraToolbar("QuickAccessToolbar");
 
         internal Control CreateView()
         {
@@ -52,12 +50,10 @@ namespace Infragistics.Win.UltraWinToolbars
         private string caption;
         internal UltraToolbarsManager Manager;
         public RibbonTab(string key) { Key = key; Groups = new RibbonGroupsCollection(this); }
-        public RibbonTab(string key, string caption) : this(key) { this.caption = caption; }
         public string Key { get; }
         public string Caption { get { return caption; } set { caption = value; Manager?.Rebuild(); } }
         public bool Visible { get; set; } = true;
         public RibbonGroupsCollection Groups { get; }
-        public object Tag { get; set; }
     }
 
     public partial class RibbonGroup
@@ -65,13 +61,10 @@ namespace Infragistics.Win.UltraWinToolbars
         private string caption;
         internal RibbonTab Tab;
         public RibbonGroup(string key) { Key = key; }
-        public RibbonGroup(string key, string caption) : this(key) { this.caption = caption; }
         public string Key { get; }
         public string Caption { get { return caption; } set { caption = value; Tab?.Manager?.Rebuild(); } }
         public bool Visible { get; set; } = true;
         public ToolsCollection Tools { get; } = new ToolsCollection();
-        public Settings Settings { get; } = new Settings();
-        public RibbonGroupLayoutDirection LayoutDirection { get; set; }
     }
 
     public enum RibbonGroupLayoutDirection { Default, Vertical, Horizontal }
@@ -83,7 +76,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public RibbonTab this[string key] { get { return Find(t => t.Key == key); } }
         public new void Add(RibbonTab tab) { tab.Manager = manager; base.Add(tab); }
         public void AddRange(RibbonTab[] tabs) { foreach (RibbonTab tab in tabs) Add(tab); }
-        public bool Exists(string key) { return Find(t => t.Key == key) != null; }
     }
 
     public partial class RibbonGroupsCollection : List<RibbonGroup>
@@ -93,13 +85,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public RibbonGroup this[string key] { get { return Find(g => g.Key == key); } }
         public new void Add(RibbonGroup group) { group.Tab = tab; base.Add(group); }
         public void AddRange(RibbonGroup[] groups) { foreach (RibbonGroup group in groups) Add(group); }
-        public bool Exists(string key) { return Find(g => g.Key == key) != null; }
     }
 
     public partial class ApplicationMenu
     {
         public UltraToolbar FooterToolbar { get; } = new UltraToolbar("FooterToolbar");
-        public ToolsCollection ToolAreaLeft { get; } = new ToolsCollection();
-        public ToolsCollection ToolAreaRight { get; } = new ToolsCollection();
     }
 }

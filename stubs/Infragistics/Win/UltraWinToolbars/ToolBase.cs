@@ -25,20 +25,19 @@ namespace Infragistics.Win.UltraWinToolbars
         public InstanceProps InstanceProps { get; } = new InstanceProps();
         public object Tag { get { return SharedProps.Tag; } set { SharedProps.Tag = value; } }
         public UltraToolbarsManager ToolbarsManager { get; internal set; }
-        public bool EnabledResolved { get { return SharedProps.Enabled; } }
-        public bool VisibleResolved { get { return SharedProps.Visible; } }
 
         // Makes the ToolStrip items that show this (root) tool and adds them to items.
         internal virtual void AddViews(ToolStripItemCollection items, bool inMenu, bool large)
         {
             ToolStripItem item = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            if (large) { item.TextImageRelation = TextImageRelation.ImageAboveText; item.ImageScaling = ToolStripItemImageScaling.None; }
-            item.Click += (s, e) => OnClick();
-            AddView(items, item);
+            item.Click += (s, e) => OnItemClick();
+            AddView(items, item, large);
         }
 
-        internal void AddView(ToolStripItemCollection items, ToolStripItem item)
+        // Adds item to items as a view of this tool; a large (ribbon) item shows its image unscaled above its text.
+        internal void AddView(ToolStripItemCollection items, ToolStripItem item, bool large = false)
         {
+            if (large) { item.TextImageRelation = TextImageRelation.ImageAboveText; item.ImageScaling = ToolStripItemImageScaling.None; }
             item.Tag = this;
             Views.Add(item);
             UpdateView(item);
@@ -49,6 +48,9 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             if (ToolbarsManager != null) ToolbarsManager.OnToolClick(this);
         }
+
+        // A click on one of the tool's buttons or menu items.
+        internal virtual void OnItemClick() { OnClick(); }
 
         internal void RefreshViews()
         {
@@ -133,7 +135,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool IsFirstInGroup { get; set; }
         public RibbonToolSize PreferredSizeOnRibbon { get; set; }
         public RibbonToolSize MinimumSizeOnRibbon { get; set; }
-        public RibbonToolSize MaximumSizeOnRibbon { get; set; }
         public int Width { get; set; }
         public DefaultableBoolean Visible { get; set; }
     }
@@ -144,8 +145,6 @@ namespace Infragistics.Win.UltraWinToolbars
         internal Action<ToolBase> Added;
         internal Action<ToolBase> Removed;
 
-        public int Count { get { return list.Count; } }
-        public ToolBase this[int index] { get { return list[index]; } }
         public ToolBase this[string key]
         {
             get
@@ -162,7 +161,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public void Add(ToolBase tool) { list.Add(tool); Added?.Invoke(tool); }
         public void AddRange(ToolBase[] tools) { foreach (ToolBase tool in tools) Add(tool); }
         public void Remove(ToolBase tool) { if (list.Remove(tool)) Removed?.Invoke(tool); }
-        public void Clear() { foreach (ToolBase tool in list.ToArray()) Remove(tool); }
 
         public IEnumerator<ToolBase> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }

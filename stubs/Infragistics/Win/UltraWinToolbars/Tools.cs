@@ -26,11 +26,9 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private bool isChecked;
 
-        public StateButtonTool(string key) : base(key) { }
         public StateButtonTool(string key, string optionSetKey) : base(key) { OptionSetKey = optionSetKey; }
 
         public string OptionSetKey { get; set; }
-        public StateButtonMenuDisplayStyle MenuDisplayStyle { get; set; }
 
         public bool Checked
         {
@@ -61,15 +59,8 @@ namespace Infragistics.Win.UltraWinToolbars
             RefreshViews();
         }
 
-        internal override void AddViews(ToolStripItemCollection items, bool inMenu, bool large)
-        {
-            ToolStripItem item = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            if (large) { item.TextImageRelation = TextImageRelation.ImageAboveText; item.ImageScaling = ToolStripItemImageScaling.None; }
-            item.Click += (s, e) => Toggle();
-            AddView(items, item);
-        }
-
-        private void Toggle()
+        // A click toggles Checked; a down tool of an option set that allows no all-up stays down (and raises ToolClick).
+        internal override void OnItemClick()
         {
             OptionSet set = OptionSetKey == null || ToolbarsManager == null ? null : ToolbarsManager.OptionSets.Find(o => o.Key == OptionSetKey);
             if (isChecked && set != null && !set.AllowAllUp) { OnClick(); return; }
@@ -119,7 +110,6 @@ namespace Infragistics.Win.UltraWinToolbars
             if (InstanceProps.Width > 0 || SharedProps.Width > 0) box.Width = Math.Max(InstanceProps.Width, SharedProps.Width) / 2;
             box.KeyDown += (s, e) => { if (ToolbarsManager != null) ToolbarsManager.OnToolKeyDown(this, e.KeyData); };
             box.KeyUp += (s, e) => { if (ToolbarsManager != null) ToolbarsManager.OnToolKeyUp(this, e.KeyData); };
-            box.Leave += (s, e) => { if (ToolbarsManager != null) ToolbarsManager.OnAfterToolDeactivate(this); };
             AddView(items, box);
         }
 
@@ -170,12 +160,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public ValueListItem SelectedItem { get { return selectedIndex >= 0 && selectedIndex < valueList.ValueListItems.Count ? valueList.ValueListItems[selectedIndex] : null; } }
 
-        public object Value
-        {
-            get { return SelectedItem != null ? SelectedItem.DataValue : Text; }
-            set { SelectedIndex = valueList.ValueListItems.FindIndex(i => Equals(i.DataValue, value)); }
-        }
-
         public override string Text
         {
             get { return base.Text; }
@@ -186,8 +170,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 else { selectedIndex = -1; base.Text = value; }
             }
         }
-
-        public DropDownStyle DropDownStyle { get; set; }
 
         internal override ToolStripControlHost CreateEditor()
         {
@@ -231,14 +213,11 @@ namespace Infragistics.Win.UltraWinToolbars
         public PopupMenuTool(string key) : base(key) { }
 
         public ToolsCollection Tools { get; } = new ToolsCollection();
-        public DropDownArrowStyle DropDownArrowStyle { get; set; }
-        public Settings Settings { get; } = new Settings();
 
         internal override void AddViews(ToolStripItemCollection items, bool inMenu, bool large)
         {
             ToolStripDropDownItem item = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            if (large) { item.TextImageRelation = TextImageRelation.ImageAboveText; item.ImageScaling = ToolStripItemImageScaling.None; }
-            AddView(items, item);
+            AddView(items, item, large);
             if (ToolbarsManager != null) ToolbarsManager.AddToolViews(item.DropDownItems, Tools, true, false);
         }
     }
@@ -255,7 +234,6 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override void AddViews(ToolStripItemCollection items, bool inMenu, bool large)
         {
             ToolStripDropDownItem item = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            if (large) { item.TextImageRelation = TextImageRelation.ImageAboveText; item.ImageScaling = ToolStripItemImageScaling.None; }
             ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
             item.DropDown = dropDown;
             item.DropDownOpening += (s, e) =>
@@ -267,13 +245,9 @@ namespace Infragistics.Win.UltraWinToolbars
                     Control[] found = ToolbarsManager.DockWithinContainer.Controls.Find(ControlName, true);
                     if (found.Length > 0) control = found[0];
                 }
-                if (control == null) return;
-                System.Drawing.Size size = control.Size;
-                if (control.Parent != null) control.Parent.Controls.Remove(control);
-                control.Visible = true;
-                dropDown.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty });
+                if (control != null) dropDown.Items.Add(Misc.UltraPopupControlContainer.Host(control));
             };
-            AddView(items, item);
+            AddView(items, item, large);
         }
     }
 }

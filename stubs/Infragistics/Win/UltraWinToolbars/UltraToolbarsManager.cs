@@ -1,7 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinToolbars.UltraToolbarsManager (+ UltraToolbarsDockArea, UltraToolbar):
 // on EndInit it shows its ribbon (a TabControl of ToolStrips, one separator-divided run per group) and its toolbars
-// (ToolStrips / a MenuStrip) in the dock areas of DockWithinContainer, and raises ToolClick, ToolValueChanged,
-// ToolKeyDown / ToolKeyUp and AfterToolDeactivate with the root tool of the key.
+// (ToolStrips / a MenuStrip) in the dock areas of DockWithinContainer, and raises ToolClick, ToolValueChanged and
+// ToolKeyDown / ToolKeyUp with the root tool of the key.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -36,7 +36,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public event ToolEventHandler ToolValueChanged;
         public event ToolKeyEventHandler ToolKeyDown;
         public event ToolKeyEventHandler ToolKeyUp;
-        public event ToolEventHandler AfterToolDeactivate;
 
         public ToolsCollection Tools { get; } = new ToolsCollection();
         public UltraToolbarsCollection Toolbars { get; } = new UltraToolbarsCollection();
@@ -51,12 +50,9 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool Office2007UICompatibility { get; set; }
         public ToolbarStyle Style { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
-        public DefaultableBoolean UseAppStyling { get; set; }
         public RuntimeCustomizationOptions RuntimeCustomizationOptions { get; set; }
         public FormDisplayStyle FormDisplayStyle { get; set; }
         public bool ShowQuickCustomizeButton { get; set; }
-        public bool ShowMenuShadows { get; set; }
-        public bool MenuAnimationStyle { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
 
         private bool visible = true;
@@ -89,7 +85,6 @@ namespace Infragistics.Win.UltraWinToolbars
         internal void OnToolValueChanged(ToolBase tool) { ToolValueChanged?.Invoke(this, new ToolEventArgs(tool)); }
         internal void OnToolKeyDown(ToolBase tool, Keys keys) { ToolKeyDown?.Invoke(this, new ToolKeyEventArgs(tool, keys)); }
         internal void OnToolKeyUp(ToolBase tool, Keys keys) { ToolKeyUp?.Invoke(this, new ToolKeyEventArgs(tool, keys)); }
-        internal void OnAfterToolDeactivate(ToolBase tool) { AfterToolDeactivate?.Invoke(this, new ToolEventArgs(tool)); }
 
         public void BeginInit() { }
 
@@ -272,7 +267,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public Point FloatingLocation { get; set; }
         public bool IsMainMenuBar { get; set; }
         public bool Visible { get; set; } = true;
-        public bool ShowInToolbarList { get; set; }
         public Settings Settings { get; } = new Settings();
     }
 
@@ -283,8 +277,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public partial class UltraToolbarsCollection : List<UltraToolbar>
     {
-        public UltraToolbar this[string key] { get { return Find(t => t.Key == key); } }
-        public bool Exists(string key) { return Find(t => t.Key == key) != null; }
     }
 
     // Toolbar / menu display settings: plain storage.
@@ -292,14 +284,5 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public ToolDisplayStyle ToolDisplayStyle { get; set; }
         public DefaultableBoolean UseLargeImages { get; set; }
-        public DefaultableBoolean AllowCustomize { get; set; }
-        public DefaultableBoolean AllowHiding { get; set; }
-        public DefaultableBoolean AllowFloating { get; set; }
-        public DefaultableBoolean AllowDockLeft { get; set; }
-        public DefaultableBoolean AllowDockRight { get; set; }
-        public DefaultableBoolean AllowDockTop { get; set; }
-        public DefaultableBoolean AllowDockBottom { get; set; }
-        public DefaultableBoolean ShowToolTips { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
     }
 }

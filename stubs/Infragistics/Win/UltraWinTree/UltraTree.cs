@@ -18,11 +18,9 @@ namespace Infragistics.Win.UltraWinTree
 
         public new event AfterNodeSelectEventHandler AfterSelect;
         public new event AfterNodeChangedEventHandler AfterExpand;
-        public new event AfterNodeChangedEventHandler AfterCollapse;
 
         public new UltraTreeNodesCollection Nodes { get { return new UltraTreeNodesCollection(base.Nodes); } }
         public SelectedNodesCollection SelectedNodes { get { return new SelectedNodesCollection(this); } }
-        public UltraTreeNode ActiveNode { get { return SelectedNode as UltraTreeNode; } set { SelectedNode = value; } }
         public new UIElementBorderStyle BorderStyle { get; set; }
         public new Scrollbar Scrollable { get; set; }
         public bool AllowKeyboardSearch { get; set; }
@@ -30,12 +28,8 @@ namespace Infragistics.Win.UltraWinTree
         public DefaultableBoolean IncludeCollapsedDescendantsOnRangeSelection { get; set; }
         public Color NodeConnectorColor { get; set; }
         public Color ImageTransparentColor { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-        public DefaultableBoolean UseAppStyling { get; set; }
-        public UltraTreeOverride Override { get; } = new UltraTreeOverride();
 
         public UltraTreeNode GetNodeFromPoint(Point point) { return GetNodeAt(point) as UltraTreeNode; }
-        public UltraTreeNode GetNodeByKey(string key) { TreeNode[] found = base.Nodes.Find(key, true); return found.Length > 0 ? found[0] as UltraTreeNode : null; }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
@@ -48,36 +42,19 @@ namespace Infragistics.Win.UltraWinTree
             base.OnAfterExpand(e);
             AfterExpand?.Invoke(this, new NodeEventArgs(e.Node as UltraTreeNode));
         }
-
-        protected override void OnAfterCollapse(TreeViewEventArgs e)
-        {
-            base.OnAfterCollapse(e);
-            AfterCollapse?.Invoke(this, new NodeEventArgs(e.Node as UltraTreeNode));
-        }
     }
 
     public partial class UltraTreeNode : TreeNode
     {
         public UltraTreeNode() { }
-        public UltraTreeNode(string key) { Name = key; }
         public UltraTreeNode(string key, string text) : base(text) { Name = key; }
 
         public string Key { get { return Name; } set { Name = value; } }
         public new UltraTreeNodesCollection Nodes { get { return new UltraTreeNodesCollection(base.Nodes); } }
-        public new UltraTreeNode Parent { get { return base.Parent as UltraTreeNode; } }
         public bool HasNodes { get { return base.Nodes.Count > 0; } }
         public bool Expanded { get { return IsExpanded; } set { if (value) Expand(); else Collapse(); } }
-        public bool Selected
-        {
-            get { return IsSelected; }
-            set { if (TreeView != null) TreeView.SelectedNode = value ? this : (IsSelected ? null : TreeView.SelectedNode); }
-        }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public List<Image> LeftImages { get; } = new List<Image>();
         public List<Image> RightImages { get; } = new List<Image>();
         public UltraTreeOverride Override { get; } = new UltraTreeOverride();
-        public UltraTree Control { get { return TreeView as UltraTree; } }
     }
 
     // A node collection that hands out UltraTreeNodes.
@@ -86,20 +63,12 @@ namespace Infragistics.Win.UltraWinTree
         private readonly TreeNodeCollection nodes;
         internal UltraTreeNodesCollection(TreeNodeCollection nodes) { this.nodes = nodes; }
 
-        public int Count { get { return nodes.Count; } }
-        public UltraTreeNode this[int index] { get { return (UltraTreeNode)nodes[index]; } }
         public UltraTreeNode this[string key] { get { return nodes[key] as UltraTreeNode; } }
 
         public UltraTreeNode Add(string key, string text) { UltraTreeNode node = new UltraTreeNode(key, text); nodes.Add(node); return node; }
-        public UltraTreeNode Add(string key) { return Add(key, key); }
-        public UltraTreeNode Add() { return Add(null, ""); }
         public void Add(UltraTreeNode node) { nodes.Add(node); }
         public void AddRange(UltraTreeNode[] items) { nodes.AddRange(items); }
-        public void Insert(int index, UltraTreeNode node) { nodes.Insert(index, node); }
-        public void Remove(UltraTreeNode node) { nodes.Remove(node); }
-        public void RemoveAt(int index) { nodes.RemoveAt(index); }
         public void Clear() { nodes.Clear(); }
-        public bool Exists(string key) { return nodes.ContainsKey(key); }
         public IEnumerator GetEnumerator() { return nodes.GetEnumerator(); }
     }
 
@@ -124,10 +93,7 @@ namespace Infragistics.Win.UltraWinTree
     public partial class UltraTreeOverride
     {
         public Appearance NodeAppearance { get; set; } = new Appearance();
-        public Appearance SelectedNodeAppearance { get; set; } = new Appearance();
         public Appearance ActiveNodeAppearance { get; set; } = new Appearance();
-        public Appearance HotTrackingNodeAppearance { get; set; } = new Appearance();
-        public DefaultableBoolean ShowExpansionIndicator { get; set; }
     }
 
     public partial class SelectEventArgs : EventArgs
