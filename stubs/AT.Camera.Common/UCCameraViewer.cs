@@ -37,8 +37,9 @@ namespace AT.Camera.Common
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (CurrentCamera != null && CurrentCamera.CurrentNativeImage != null)
-                e.Graphics.DrawImage(CurrentCamera.CurrentNativeImage.Bitmap, ClientRectangle);
+            NativeImage image = CurrentCamera == null ? null : CurrentCamera.CurrentNativeImage;
+            if (image != null)
+                e.Graphics.DrawImage(image.Bitmap, ClientRectangle);
             if (ShowCrossLine)
             {
                 e.Graphics.DrawLine(Pens.Red, Width / 2, 0, Width / 2, Height);

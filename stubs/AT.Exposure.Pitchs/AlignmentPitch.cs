@@ -10,10 +10,6 @@ namespace AT.Exposure.Pitchs
         [NonSerialized]
         private object defectData;
 
-        public AlignmentPitch()
-        {
-        }
-
         public AlignmentPitch(int row, int col)
             : base(row, col)
         {

@@ -207,11 +207,6 @@ namespace AT.Exposure.Recipes
     [Serializable]
     public partial class Alignment_Pattern
     {
-        public Alignment_Pattern()
-        {
-            RefPosition = new PointV();
-        }
-
         public string Lens { get; set; }
 
         public Image Pattern { get; set; }

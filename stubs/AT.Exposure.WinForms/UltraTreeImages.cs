@@ -8,10 +8,7 @@ namespace AT.Exposure.WinForms
     {
         public UltraTreeImages(ImageList list)
         {
-            Images = list;
         }
-
-        public ImageList Images { get; private set; }
 
         public object FolderClosed
         {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using AT.ImageBinding.Gui;
 using AT.Kernel;
-using AT.Misc;
 using AT.Settings;
 using AT.Products.Devices;
 
@@ -14,13 +13,6 @@ namespace AT.ImageBinding.DrawTools
 {
     public partial class DrawTool : IDrawTool
     {
-        public DrawTool(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
-
         public object Tag { get; set; }
 
         /// <summary>Mouse handlers, called by the panel with panel coordinates.</summary>
@@ -38,8 +30,7 @@ namespace AT.ImageBinding.DrawTools
         private DrawRoi drawing;
         private PointF start;
 
-        public RoiTool(string name, bool ellipse = false)
-            : base(name)
+        public RoiTool(bool ellipse = false)
         {
             this.ellipse = ellipse;
         }
@@ -73,8 +64,7 @@ namespace AT.ImageBinding.DrawTools
         private readonly bool horizontal, vertical, angle;
         private DrawLine drawing;
 
-        public LineTool(string name, bool horizontal = false, bool vertical = false, bool angle = false)
-            : base(name)
+        public LineTool(bool horizontal = false, bool vertical = false, bool angle = false)
         {
             this.horizontal = horizontal;
             this.vertical = vertical;
@@ -108,11 +98,6 @@ namespace AT.ImageBinding.DrawTools
 
     public partial class ToolPointer : DrawTool
     {
-        public ToolPointer()
-            : base("Pointer")
-        {
-        }
-
         /// <summary>A click selects the top-most shape under it (and only that one).</summary>
         internal override void MouseDown(ImagePanel panel, MouseEventArgs e)
         {
@@ -129,7 +114,6 @@ namespace AT.ImageBinding.DrawTools
         private Point? last;
 
         private ToolMoveImage()
-            : base("MoveImage")
         {
         }
 
@@ -162,7 +146,6 @@ namespace AT.ImageBinding.DrawTools
         private static readonly ToolManualStage instance = new ToolManualStage();
 
         private ToolManualStage()
-            : base("ManualStage")
         {
         }
 
@@ -184,12 +167,11 @@ namespace AT.ImageBinding.DrawTools
             PointF p = panel.ToImage(e.Location);
             ICamera camera = PluginProvider.QueryPlugin<ICamera>();
             double ratioX = camera == null ? 1 : camera.PixelSize.Width, ratioY = camera == null ? 1 : camera.PixelSize.Height;
-            SystemLensSettings lenses = new SystemLensSettings(SystemSettingsProvider.Query("System Lens"));
-            string lens = SystemLensSetting.CurrentLens;
-            if (camera != null && lens != null && lenses.Keys.Contains(lens))
+            SystemLensSetting lens = SystemLensSetting.Current();
+            if (camera != null && lens != null)
             {
-                ratioX /= lenses[lens].RatioX;
-                ratioY /= lenses[lens].RatioY;
+                ratioX /= lens.RatioX;
+                ratioY /= lens.RatioY;
             }
             stage.MoveA("XY", stage.GetCurrentPosition("X") + (p.X - image.Width / 2) * ratioX,
                 stage.GetCurrentPosition("Y") - (p.Y - image.Height / 2) * ratioY);

@@ -132,42 +132,43 @@ namespace AT.ImageBinding.Gui
             get { return objects; }
         }
 
+        private NativeImage CurrentImage()
+        {
+            return View == null || View.ImageProvider == null ? null : View.ImageProvider.GetCurrentImage();
+        }
+
+        private static SizeF SizeOf(NativeImage image)
+        {
+            return image == null ? SizeF.Empty : (SizeF)image.Size;
+        }
+
         /// <summary>The size of the shown image in image pixels (empty without an image).</summary>
         internal SizeF ImageSize
         {
-            get
-            {
-                NativeImage image = View == null || View.ImageProvider == null ? null : View.ImageProvider.GetCurrentImage();
-                return image == null ? SizeF.Empty : (SizeF)image.Size;
-            }
+            get { return SizeOf(CurrentImage()); }
         }
 
-        /// <summary>Where the image lies on the panel: fitted for Zoom 0, else scaled by Zoom %, moved by the pan.</summary>
-        private RectangleF ImageRectangle
+        /// <summary>Where an image of size lies on the panel: fitted for Zoom 0, else scaled by Zoom %, moved by the pan.</summary>
+        private RectangleF ImageRectangle(SizeF size)
         {
-            get
-            {
-                SizeF size = ImageSize;
-                if (size.IsEmpty) return new RectangleF(offset, Size.Empty);
-                int zoom = View.Zoom;
-                float scale = zoom == 1 ? 1 : zoom / 100f;
-                return zoom == 0 ? new RectangleF(offset, ClientSize) : new RectangleF(offset, new SizeF(size.Width * scale, size.Height * scale));
-            }
+            if (size.IsEmpty) return new RectangleF(offset, Size.Empty);
+            int zoom = View.Zoom;
+            float scale = zoom == 1 ? 1 : zoom / 100f;
+            return zoom == 0 ? new RectangleF(offset, ClientSize) : new RectangleF(offset, new SizeF(size.Width * scale, size.Height * scale));
         }
 
         /// <summary>A panel point in image pixels.</summary>
         internal PointF ToImage(Point p)
         {
-            RectangleF r = ImageRectangle;
             SizeF size = ImageSize;
+            RectangleF r = ImageRectangle(size);
             if (size.IsEmpty || r.Width == 0 || r.Height == 0) return new PointF(p.X - r.X, p.Y - r.Y);
             return new PointF((p.X - r.X) * size.Width / r.Width, (p.Y - r.Y) * size.Height / r.Height);
         }
 
-        private PointF ToPanel(PointF p)
+        /// <summary>An image point on the panel, for an image of that size lying at r.</summary>
+        private static PointF ToPanel(PointF p, SizeF size, RectangleF r)
         {
-            RectangleF r = ImageRectangle;
-            SizeF size = ImageSize;
             if (size.IsEmpty) return new PointF(p.X + r.X, p.Y + r.Y);
             return new PointF(r.X + p.X * r.Width / size.Width, r.Y + p.Y * r.Height / size.Height);
         }
@@ -211,18 +212,22 @@ namespace AT.ImageBinding.Gui
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            NativeImage image = View == null || View.ImageProvider == null ? null : View.ImageProvider.GetCurrentImage();
+            // One image per paint: with the DMD projecting, each fetch builds a new bitmap.
+            NativeImage image = CurrentImage();
+            SizeF size = SizeOf(image);
+            RectangleF r = ImageRectangle(size);
             if (image != null)
-                e.Graphics.DrawImage(image.Bitmap, ImageRectangle);
+                e.Graphics.DrawImage(image.Bitmap, r);
             foreach (DrawObject o in objects)
             {
                 Pen pen = o.Selected ? Pens.Yellow : Pens.Lime;
                 Brush brush = o.Selected ? Brushes.Yellow : Brushes.Lime;
-                PointF a = ToPanel(o.Bounds.Location), b = ToPanel(new PointF(o.Bounds.Right, o.Bounds.Bottom));
+                PointF a = ToPanel(o.Bounds.Location, size, r);
+                PointF b = ToPanel(new PointF(o.Bounds.Right, o.Bounds.Bottom), size, r);
                 DrawLine line = o as DrawLine;
                 if (line != null)
                 {
-                    PointF s = ToPanel(line.Start), t = ToPanel(line.End);
+                    PointF s = ToPanel(line.Start, size, r), t = ToPanel(line.End, size, r);
                     e.Graphics.DrawLine(pen, s, t);
                     e.Graphics.DrawString(line.Label, Font, brush, (s.X + t.X) / 2 + 4, (s.Y + t.Y) / 2 + 4);
                 }

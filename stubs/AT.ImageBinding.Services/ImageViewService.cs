@@ -9,13 +9,13 @@ namespace AT.ImageBinding.Services
     public static partial class ImageViewService
     {
         public static readonly IDrawTool DefaultTool = new ToolPointer();
-        public static readonly IDrawTool DefaultRoiTool = new RoiTool("RectangleRoi");
-        public static readonly IDrawTool DefaultCircleRoiTool = new RoiTool("CircleRoi", ellipse: true);
-        public static readonly IDrawTool DefaultPolygonRoiTool = new RoiTool("PolygonRoi");
-        public static readonly IDrawTool DefaultRotateRectRoiTool = new RoiTool("RotateRectRoi");
-        public static readonly IDrawTool LineTool = new LineTool("Line");
-        public static readonly IDrawTool Line_HorizonLine = new LineTool("HorizonLine", horizontal: true);
-        public static readonly IDrawTool Line_VerticalTool = new LineTool("VerticalLine", vertical: true);
-        public static readonly IDrawTool ToolAngleTool = new LineTool("Angle", angle: true);
+        public static readonly IDrawTool DefaultRoiTool = new RoiTool();
+        public static readonly IDrawTool DefaultCircleRoiTool = new RoiTool(ellipse: true);
+        public static readonly IDrawTool DefaultPolygonRoiTool = new RoiTool();
+        public static readonly IDrawTool DefaultRotateRectRoiTool = new RoiTool();
+        public static readonly IDrawTool LineTool = new LineTool();
+        public static readonly IDrawTool Line_HorizonLine = new LineTool(horizontal: true);
+        public static readonly IDrawTool Line_VerticalTool = new LineTool(vertical: true);
+        public static readonly IDrawTool ToolAngleTool = new LineTool(angle: true);
     }
 }

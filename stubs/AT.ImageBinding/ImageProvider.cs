@@ -12,14 +12,12 @@ namespace AT.ImageBinding
         public string Name { get; set; }
     }
 
-    /// <summary>The region of interest drawn on the view.</summary>
+    /// <summary>The region of interest of the view; none is drawn, so its bound is empty.</summary>
     public partial class ImageROI
     {
-        public Rectangle Bound { get; set; }
-
         public Rectangle GetBound()
         {
-            return Bound;
+            return Rectangle.Empty;
         }
     }
 

@@ -34,24 +34,9 @@ namespace AT.Kernel
             get { return values.Keys; }
         }
 
-        public int Count
-        {
-            get { return values.Count; }
-        }
-
-        public bool ContainsKey(string key)
-        {
-            return values.ContainsKey(key);
-        }
-
         public void Add(string key, object value)
         {
             values[key] = value;
-        }
-
-        public void Remove(string key)
-        {
-            values.Remove(key);
         }
 
         public void Clear()

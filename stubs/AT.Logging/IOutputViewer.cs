@@ -1,10 +1,8 @@
-// Stand-in for the maker's AT.Logging.IOutputViewer (framework): a window that shows coloured output lines.
-using System.Drawing;
-
+// Stand-in for the maker's AT.Logging.IOutputViewer (framework): a window that shows coloured output lines; the code
+// calls no member through it.
 namespace AT.Logging
 {
     public partial interface IOutputViewer
     {
-        void WriteLine(string message, Color color);
     }
 }

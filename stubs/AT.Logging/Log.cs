@@ -11,20 +11,15 @@ namespace AT.Logging
         private static readonly object syncRoot = new object();
 
         public static void Trace(object sender, string message) { Write(sender, LoggingLevel.Trace, null, message, null); }
-        public static void Trace(object sender, string category, string format, params object[] args) { WriteFormatted(sender, LoggingLevel.Trace, category, format, args); }
-        public static void Trace(object sender, string format, params object[] args) { Write(sender, LoggingLevel.Trace, null, Format(format, args), null); }
         public static void Trace(object sender, Exception ex) { Write(sender, LoggingLevel.Trace, null, null, ex); }
-        public static void Trace(object sender, string message, Exception ex) { Write(sender, LoggingLevel.Trace, null, message, ex); }
 
         public static void Info(object sender, string message) { Write(sender, LoggingLevel.Info, null, message, null); }
         public static void Info(object sender, string category, string format, params object[] args) { WriteFormatted(sender, LoggingLevel.Info, category, format, args); }
         public static void Info(object sender, string format, params object[] args) { Write(sender, LoggingLevel.Info, null, Format(format, args), null); }
-        public static void Info(object sender, Exception ex) { Write(sender, LoggingLevel.Info, null, null, ex); }
         public static void Info(object sender, string message, Exception ex) { Write(sender, LoggingLevel.Info, null, message, ex); }
 
         public static void Status(object sender, string message) { Write(sender, LoggingLevel.Status, null, message, null); }
         public static void Status(object sender, string category, string format, params object[] args) { WriteFormatted(sender, LoggingLevel.Status, category, format, args); }
-        public static void Status(object sender, string format, params object[] args) { Write(sender, LoggingLevel.Status, null, Format(format, args), null); }
 
         public static void Error(object sender, string message) { Write(sender, LoggingLevel.Error, null, message, null); }
         public static void Error(object sender, string category, string format, params object[] args) { WriteFormatted(sender, LoggingLevel.Error, category, format, args); }

@@ -1,4 +1,4 @@
-// Stand-in for the pattern match monitor control (AT.MachineVision.Common): keeps whether the mask is shown.
+// Stand-in for the pattern match monitor control (AT.MachineVision.Common): a plain control that draws no mask.
 using System;
 using System.Windows.Forms;
 
@@ -6,12 +6,8 @@ namespace AT.MachineVision.Common
 {
     public partial class MatchPatternMonitorUC : UserControl
     {
-        /// <summary>Whether the match mask is drawn over the monitored image.</summary>
-        public bool MaskShown { get; private set; }
-
         public void MaskDisplay(bool show)
         {
-            MaskShown = show;
             Invalidate();
         }
 

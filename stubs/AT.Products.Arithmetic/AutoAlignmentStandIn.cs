@@ -25,8 +25,6 @@ namespace AT.Products.Arithmetic
         {
         }
 
-        public string LensName { get; private set; }
-
         private static IWaferStage Stage
         {
             get { return PluginProvider.QueryPlugin<IWaferStage>(); }
@@ -35,7 +33,6 @@ namespace AT.Products.Arithmetic
         public void SwitchLens(string lensName)
         {
             Command("SwitchLens", lensName);
-            LensName = lensName;
         }
 
         /// <summary>Stage position of a pixel of the camera image taken at stagePoint.</summary>

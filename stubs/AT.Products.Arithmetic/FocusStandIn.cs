@@ -1,6 +1,6 @@
 // Stand-in for the focus sensors (AT.Products.Arithmetic): one class serves the active, passive and hardware focus.
-// It keeps the lens, the substrate, the last "KEY:value" commands and the focus plane (Z of the stage, 0 when none);
-// a focus is reached at once.
+// It keeps the last "KEY:value" commands and the focus plane (Z of the stage, 0 when none); a focus is reached at
+// once.
 using System;
 using System.Collections.Generic;
 using AT.Kernel;
@@ -19,10 +19,6 @@ namespace AT.Products.Arithmetic
             : base("Focus")
         {
         }
-
-        public string LensName { get; private set; }
-
-        public int Substrate { get; private set; }
 
         public object CurrentParameter
         {
@@ -61,7 +57,6 @@ namespace AT.Products.Arithmetic
         public void SwitchLens(string lensName)
         {
             Command("SwitchLens", lensName);
-            LensName = lensName;
         }
 
         public object GetFocusParameter(string lensName)
@@ -77,7 +72,6 @@ namespace AT.Products.Arithmetic
         public void WriteSubstrate(int substrate)
         {
             Command("WriteSubstrate", substrate);
-            Substrate = substrate;
         }
 
         public double Focus()

@@ -28,22 +28,15 @@ namespace AT.Products.Arithmetic
 
     public partial class MachineVisionException : Exception
     {
-        public MachineVisionException(string message)
-            : base(message)
-        {
-        }
     }
 
-    /// <summary>An alignment step failed; Code tells which.</summary>
+    /// <summary>An alignment step failed (the code telling which is not kept).</summary>
     public partial class AutoAlignmentException : Exception
     {
         public AutoAlignmentException(string message, int code)
             : base(message)
         {
-            Code = code;
         }
-
-        public int Code { get; private set; }
     }
 
     /// <summary>The calibration plugin (queried, not called).</summary>

@@ -7,8 +7,6 @@ namespace AT.Products.Arithmetic
 {
     public partial interface IHardwareFocus : IPlugin
     {
-        bool Initialized { get; }
-
         void ActiveFocus();
 
         double Focus(double offset, double plane);

@@ -27,24 +27,9 @@ namespace AT.Products.Arithmetic
 
     public partial class MatchingPatternEventArgs : EventArgs
     {
-        public MatchingPatternEventArgs(Image pattern, Image source)
-        {
-            Pattern = pattern;
-            Source = source;
-        }
-
-        public Image Pattern { get; private set; }
-
-        public Image Source { get; private set; }
     }
 
     public partial class MatchedPatternEventArgs : EventArgs
     {
-        public MatchedPatternEventArgs(PointD position)
-        {
-            Position = position;
-        }
-
-        public PointD Position { get; private set; }
     }
 }

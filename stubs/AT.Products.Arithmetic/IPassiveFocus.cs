@@ -7,8 +7,6 @@ namespace AT.Products.Arithmetic
 {
     public partial interface IPassiveFocus : IPlugin
     {
-        bool Initialized { get; }
-
         object CurrentParameter { get; }
 
         /// <summary>Focuses at the stage's position; returns the focus plane (Z).</summary>

@@ -51,10 +51,10 @@ namespace AT.Products.Arithmetic
         {
             Command("Match", "Pattern=" + pattern.Width + "x" + pattern.Height, "Source=" + source.Width + "x" + source.Height);
             MatchingPatternEventHandler matching = MatchingPattern;
-            if (matching != null) matching(new MatchingPatternEventArgs(pattern, source));
+            if (matching != null) matching(new MatchingPatternEventArgs());
             List<PointD> found = Mark != null && IsUniform(source) ? new List<PointD> { MarkPixel(source.Size) } : FindPattern(pattern, source, count);
             MatchedPatternEventHandler matched = MatchedPattern;
-            if (matched != null && found.Count > 0) matched(new MatchedPatternEventArgs(found[0]));
+            if (matched != null && found.Count > 0) matched(new MatchedPatternEventArgs());
             return found;
         }
 
@@ -106,32 +106,22 @@ namespace AT.Products.Arithmetic
         {
             IWaferStage stage = PluginProvider.QueryPlugin<IWaferStage>();
             ICamera camera = PluginProvider.QueryPlugin<ICamera>();
-            double ratioX = 1, ratioY = 1;
-            SystemLensSettings lenses = new SystemLensSettings(SystemSettingsProvider.Query("System Lens"));
-            string lens = SystemLensSetting.CurrentLens;
-            if (lens != null && lenses.Keys.Contains(lens))
-            {
-                ratioX = lenses[lens].RatioX;
-                ratioY = lenses[lens].RatioY;
-            }
+            SystemLensSetting lens = SystemLensSetting.Current();
+            double ratioX = lens == null ? 1 : lens.RatioX, ratioY = lens == null ? 1 : lens.RatioY;
             return new PointD(size.Width / 2.0 + (Mark.X - stage.GetCurrentPosition("X")) * ratioX / camera.PixelSize.Width,
                 size.Height / 2.0 - (Mark.Y - stage.GetCurrentPosition("Y")) * ratioY / camera.PixelSize.Height);
         }
 
+        /// <summary>The image's grey levels (NativeImageUtil.ConvertTo8bppQuick) at scale, by [x, y].</summary>
         private static int[,] Grey(Image image, double scale)
         {
             int w = Math.Max(1, (int)(image.Width * scale)), h = Math.Max(1, (int)(image.Height * scale));
-            using (Bitmap small = new Bitmap(image, w, h))
-            {
-                int[,] grey = new int[w, h];
-                for (int y = 0; y < h; y++)
-                    for (int x = 0; x < w; x++)
-                    {
-                        Color c = small.GetPixel(x, y);
-                        grey[x, y] = (c.R * 299 + c.G * 587 + c.B * 114) / 1000;
-                    }
-                return grey;
-            }
+            byte[] bytes = NativeImageUtil.ConvertTo8bppQuick(image as Bitmap ?? new Bitmap(image), new Size(w, h), 0);
+            int[,] grey = new int[w, h];
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++)
+                    grey[x, y] = bytes[y * w + x];
+            return grey;
         }
     }
 }

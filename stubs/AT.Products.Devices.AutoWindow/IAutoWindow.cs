@@ -12,7 +12,6 @@ namespace AT.Products.Devices.AutoWindow
         void SetWindowDisabled();
     }
 
-    /// <summary>Keeps the window enabled or disabled.</summary>
     public partial class AutoWindowStandIn : DeviceStandIn, IAutoWindow
     {
         public AutoWindowStandIn()
@@ -20,18 +19,14 @@ namespace AT.Products.Devices.AutoWindow
         {
         }
 
-        public bool WindowEnabled { get; private set; }
-
         public void SetWindowEnabled()
         {
             Command("SetWindowEnabled");
-            WindowEnabled = true;
         }
 
         public void SetWindowDisabled()
         {
             Command("SetWindowDisabled");
-            WindowEnabled = false;
         }
     }
 }

@@ -26,9 +26,6 @@ namespace AT.Products.Devices.ImageProvider
 
         event CustomDrawHandler CustomDraw;
 
-        /// <summary>Raised with the new tool's Type as sender.</summary>
-        event EventHandler eventActiveToolChanged;
-
         void RemoveAll();
 
         void RemoveDrawObject(DrawObject obj);

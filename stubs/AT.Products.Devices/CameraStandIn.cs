@@ -1,6 +1,6 @@
-// Stand-in for the area camera (AT.Products.Devices): yields a blank image of its size, or the image file set in
-// ImageFile (the environment variable AT_CAMERA_IMAGE, read again when it changes), or while the DMD projects an
-// image that image; keeps exposure time and snapping state.
+// Stand-in for the area camera (AT.Products.Devices): yields a blank image of its size, or the image file named by
+// the environment variable AT_CAMERA_IMAGE (read again when it changes), or while the DMD projects an image that
+// image; keeps the exposure time.
 using System;
 using System.Drawing;
 using System.IO;
@@ -13,8 +13,7 @@ namespace AT.Products.Devices
     {
         private double exposureTime = 10;
         private NativeImage image;
-        private static string environmentImage = Environment.GetEnvironmentVariable("AT_CAMERA_IMAGE");
-        private string imageFile = environmentImage;
+        private string imageFile = Environment.GetEnvironmentVariable("AT_CAMERA_IMAGE");
 
         public CameraStandIn()
             : base("Camera")
@@ -26,19 +25,6 @@ namespace AT.Products.Devices
         public Size CurrentSize { get; private set; }
 
         public SizeD PixelSize { get; private set; }
-
-        public bool Snapping { get; private set; }
-
-        /// <summary>The image file the camera yields; null for a blank image.</summary>
-        public string ImageFile
-        {
-            get { return imageFile; }
-            set
-            {
-                imageFile = value;
-                image = null;
-            }
-        }
 
         public double ExposureTime
         {
@@ -55,10 +41,10 @@ namespace AT.Products.Devices
             get
             {
                 string file = Environment.GetEnvironmentVariable("AT_CAMERA_IMAGE");
-                if (file != environmentImage)
+                if (file != imageFile)
                 {
-                    environmentImage = file;
-                    ImageFile = file;
+                    imageFile = file;
+                    image = null;
                 }
                 // While the DMD projects an image, the camera sees it.
                 DMDStandIn dmd = PluginProvider.QueryPlugin<IDMD>() as DMDStandIn;
@@ -66,7 +52,6 @@ namespace AT.Products.Devices
                     return new NativeImage(new Bitmap(dmd.CurrentImage, CurrentSize));
                 if (image == null)
                 {
-                    file = imageFile;
                     if (!string.IsNullOrEmpty(file) && File.Exists(file))
                     {
                         using (Image loaded = Image.FromFile(file))
@@ -87,13 +72,11 @@ namespace AT.Products.Devices
         public void StartSnap()
         {
             Command("StartSnap");
-            Snapping = true;
         }
 
         public void StopSnap()
         {
             Command("StopSnap");
-            Snapping = false;
         }
     }
 }

@@ -6,12 +6,10 @@ namespace AT.Products.Devices
 {
     public partial class ExposureImage
     {
-        public string FileName { get; set; }
     }
 
     public partial class DMDObject
     {
-        public string FileName { get; set; }
     }
 
     public delegate void PrepareObjectQueueCallback(DMDObject obj);

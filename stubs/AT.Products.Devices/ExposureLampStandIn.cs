@@ -1,5 +1,5 @@
-// Stand-in for the exposure lamp 405 (AT.Products.Devices): keeps lens, power and open state; an integral exposure
-// takes dosage / power (scaled to milliseconds, at most 2 s) so a tracer measures a span.
+// Stand-in for the exposure lamp 405 (AT.Products.Devices): keeps the lens; an integral exposure takes dosage / power
+// (scaled to milliseconds, at most 2 s) so a tracer measures a span.
 using System;
 using System.Threading;
 
@@ -13,10 +13,6 @@ namespace AT.Products.Devices
             : base("Lamp405")
         {
         }
-
-        public bool IsOpen { get; private set; }
-
-        public int Power { get; private set; }
 
         public string LensName
         {
@@ -42,14 +38,11 @@ namespace AT.Products.Devices
         public void ConstOpen(int power)
         {
             Command("ConstOpen", "Power=" + power);
-            Power = power;
-            IsOpen = true;
         }
 
         public void ConstClose()
         {
             Command("ConstClose");
-            IsOpen = false;
         }
     }
 }

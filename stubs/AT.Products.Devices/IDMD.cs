@@ -7,8 +7,6 @@ namespace AT.Products.Devices
 {
     public partial interface IDMD : IPlugin
     {
-        bool Initialized { get; }
-
         void Open();
 
         void Close();

@@ -6,7 +6,6 @@ namespace AT.Products.Devices
 {
     public partial interface IDrawTool
     {
-        object Tag { get; set; }
     }
 
     public partial interface ICameraProvider

@@ -6,8 +6,6 @@ namespace AT.Products.Devices
 {
     public partial interface IExposureLamp : IPlugin
     {
-        bool Initialized { get; }
-
         string LensName { get; set; }
 
         void Initialize();

@@ -34,7 +34,7 @@ namespace AT.Products.Devices
         void StopSnap();
     }
 
-    /// <summary>Keeps gain, exposure, direction and snapping; one instance per "#camType" selector value.</summary>
+    /// <summary>Keeps the flat-field setting; one instance per "#camType" selector value.</summary>
     public partial class LineCameraStandIn : DeviceStandIn, ILineCamera
     {
         private bool flatField;
@@ -76,14 +76,9 @@ namespace AT.Products.Devices
 
         public event ReceivedImageEventHandler4Trigger ReceivedImage4Trigger;
 
-        public CamScanDirection ScanDirection { get; private set; }
-
-        public bool Snapping { get; private set; }
-
         public int Direction(CamScanDirection direction)
         {
             Command("Direction", direction);
-            ScanDirection = direction;
             return 0;
         }
 
@@ -100,7 +95,6 @@ namespace AT.Products.Devices
         public void StartSnap()
         {
             Command("StartSnap");
-            Snapping = true;
         }
 
         public void StartTrigger()
@@ -111,7 +105,6 @@ namespace AT.Products.Devices
         public void StopSnap()
         {
             Command("StopSnap");
-            Snapping = false;
         }
     }
 }

@@ -8,8 +8,6 @@ namespace AT.Products.Devices
 
     public partial interface IMicroscope : IPlugin
     {
-        bool Initialized { get; }
-
         event LensChangedHandler LensChanged;
 
         SwitchSetting CurrentSetting { get; }
@@ -60,12 +58,6 @@ namespace AT.Products.Devices
         public SwitchSetting CurrentSetting
         {
             get { return current; }
-        }
-
-        /// <summary>Switches to the lens of that name (turret position kept).</summary>
-        public bool ChangeLens(string lensName)
-        {
-            return Switch(new SwitchSetting(lensName, current == null ? 0 : current.SwitchPosition));
         }
 
         public bool Switch(SwitchSetting setting)

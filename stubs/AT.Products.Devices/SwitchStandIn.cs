@@ -1,5 +1,5 @@
-// Stand-in for the PLC (AT.Products.Devices): keeps each output open/closed, the system status and the last value
-// written for each command code (a write is printed only when the value changes; queries are not printed).
+// Stand-in for the PLC (AT.Products.Devices): keeps each output open/closed and the last value written for each
+// command code (a write is printed only when the value changes; queries are not printed).
 using System;
 using System.Collections.Generic;
 
@@ -14,8 +14,6 @@ namespace AT.Products.Devices
             : base("PLC")
         {
         }
-
-        public SystemStatusEnum SystemStatus { get; private set; }
 
         public void Open(SwitchDevice device)
         {
@@ -37,7 +35,6 @@ namespace AT.Products.Devices
         public void SetSystemStatus(SystemStatusEnum status)
         {
             Command("SetSystemStatus", status);
-            SystemStatus = status;
         }
 
         public int WriteDeviceCmd(PLCCmdCode code, object value)

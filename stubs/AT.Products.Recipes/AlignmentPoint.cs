@@ -7,11 +7,6 @@ namespace AT.Products.Recipes
 {
     public partial class AlignmentPoint : IAlignmentPoint
     {
-        public AlignmentPoint()
-        {
-            Point = new PointD();
-        }
-
         public AlignmentPoint(PointD point, string name, Image pattern)
         {
             Point = point;

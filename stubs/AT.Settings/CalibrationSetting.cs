@@ -13,7 +13,6 @@ namespace AT.Settings
         public double Orth_X { get { return Get("Orth_X", 0.0); } set { Set("Orth_X", value); } }
         public double Orth_Y { get { return Get("Orth_Y", 0.0); } set { Set("Orth_Y", value); } }
         public double Orth_X_Test { get { return Get("Orth_X_Test", 0.0); } set { Set("Orth_X_Test", value); } }
-        public double Orth_Y_Test { get { return Get("Orth_Y_Test", 0.0); } set { Set("Orth_Y_Test", value); } }
         public double CCD2DMD_X { get { return Get("CCD2DMD_X", 0.0); } set { Set("CCD2DMD_X", value); } }
         public double CCD2DMD_Y { get { return Get("CCD2DMD_Y", 0.0); } set { Set("CCD2DMD_Y", value); } }
         public double Parallel_X { get { return Get("Parallel_X", 0.0); } set { Set("Parallel_X", value); } }

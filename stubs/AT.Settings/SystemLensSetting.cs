@@ -40,6 +40,14 @@ namespace AT.Settings
             }
         }
 
+        /// <summary>The "System Lens" setting of CurrentLens; null when there is none.</summary>
+        internal static SystemLensSetting Current()
+        {
+            SystemLensSettings lenses = new SystemLensSettings(AT.Misc.SystemSettingsProvider.Query("System Lens"));
+            string lens = CurrentLens;
+            return lenses.ContainsKey(lens) ? lenses[lens] : null;
+        }
+
         /// <summary>While locked (an inspection runs) TrySwitch changes no lens.</summary>
         public static bool Locked
         {

@@ -8,22 +8,11 @@ namespace HalconDotNet
 {
     public partial class HObject
     {
-        public HObject()
-        {
-        }
-
-        public HObject(Bitmap bitmap)
-        {
-            Bitmap = bitmap;
-        }
-
-        public Bitmap Bitmap { get; protected set; }
     }
 
     public partial class HImage : HObject
     {
         public HImage(Bitmap bitmap)
-            : base(bitmap)
         {
         }
     }
