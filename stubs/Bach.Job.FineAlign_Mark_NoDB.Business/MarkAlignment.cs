@@ -8,11 +8,9 @@ namespace Bach.Job.FineAlign_Mark_NoDB.Business
 {
     public partial class MarkAlignment
     {
-        public object Recipe { get; private set; }
-
+        /// <summary>The die layout comes from the alignment engine, so the recipe is not kept.</summary>
         public void SetRecipe(object recipe)
         {
-            Recipe = recipe;
         }
 
         /// <summary>Moves to die (row, col) counted from the reference die (refRow, refCol).</summary>

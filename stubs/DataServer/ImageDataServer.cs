@@ -30,10 +30,6 @@ namespace DataServer
             get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
         }
 
-        /// <summary>The stripe last prepared and the count of stripes finished.</summary>
-        public int PreparedStripe { get; private set; } = -1;
-        public int FinishedStripes { get; private set; }
-
         public void Start()
         {
             listener.Start();
@@ -79,10 +75,7 @@ namespace DataServer
                         string text = Encoding.Unicode.GetString(buffer, 0, bytes);
                         // FinishCurrentStrip gets no reply, so the next command can arrive in the same read.
                         while (text.StartsWith("FinishCurrentStrip"))
-                        {
-                            FinishedStripes++;
                             text = text.Substring("FinishCurrentStrip".Length);
-                        }
                         if (text.Length == 0)
                             continue;
                         byte[] reply = Encoding.Unicode.GetBytes(Answer(text));
@@ -110,8 +103,6 @@ namespace DataServer
                     return Position("pass," + args[1] + "," + args[2]);
                 case "PrepareStripe":
                 case "PreparePassesStrip":
-                    PreparedStripe = int.Parse(args[1]);
-                    return "Finished";
                 case "ResetExposure":
                 case "StartPrepare":
                 case "EndPrepare":

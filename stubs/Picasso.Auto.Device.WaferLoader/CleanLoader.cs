@@ -20,25 +20,19 @@ namespace Picasso.Auto.Device.WaferLoader
         /// <summary>True while single actions are run by hand (no flow drives the robot).</summary>
         public bool OnlyAction { get; set; }
 
-        public bool Connected { get; private set; }
-
         public void Connect()
         {
-            Connected = true;
             Console.WriteLine("CleanLoader.Connect");
         }
 
         public void Home()
         {
-            ForkA.Station = null;
-            ForkB.Station = null;
             Console.WriteLine("CleanLoader.Home");
         }
 
         /// <summary>Runs one robot action with the fork at the station on the given slot.</summary>
         public static void Excute(WaferSize waferSize, Fork fork, CleanLoaderAction action, Station station, int waferId, int overload)
         {
-            fork.Station = station;
             Console.WriteLine("CleanLoader.Excute Action={0} Fork={1} Station={2} Slot={3} Size={4} Overload={5}",
                 action, fork.Name, station, waferId, waferSize, overload);
         }

@@ -1,4 +1,5 @@
-// Stand-in for the maker's Picasso.Auto.Device.WaferLoader.Fork: one arm of the wafer robot; keeps where it stands.
+// Stand-in for the maker's Picasso.Auto.Device.WaferLoader.Fork: one arm of the wafer robot; writes
+// each move as one line.
 using System;
 
 namespace Picasso.Auto.Device.WaferLoader
@@ -12,12 +13,8 @@ namespace Picasso.Auto.Device.WaferLoader
 
         public string Name { get; private set; }
 
-        /// <summary>Station the fork stands in front of; null at home.</summary>
-        public Station? Station { get; set; }
-
         public void MoveToFontOfStation(Station station)
         {
-            Station = station;
             Console.WriteLine("Fork{0}.MoveToFontOfStation {1}", Name, station);
         }
     }

@@ -14,8 +14,6 @@ namespace Picasso.Auto.Device
             get { return true; }
         }
 
-        public bool Connected { get; private set; }
-
         public string GetSummary()
         {
             return "Pre-aligner";
@@ -27,7 +25,6 @@ namespace Picasso.Auto.Device
 
         public void Connect()
         {
-            Connected = true;
             Console.WriteLine("Alignment.Connect");
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the maker's Picasso.Auto.Device.WaferInspector: the one inspector (loader, aligner, stage) and the
-// wafers and cassettes it holds. Keeps its state; each command it receives is written as one line.
+// wafers and cassettes it holds. Keeps the wafers on the stage and the aligner and the cassettes handed to it (no
+// wafer is ever on a fork); each command it receives is written as one line.
 using System;
 using System.Collections.Generic;
 using AT.Kernel;
@@ -12,9 +13,7 @@ namespace Picasso.Auto.Device
     public partial class WaferInspector
     {
         private static readonly WaferInspector instance = new WaferInspector();
-        private readonly List<WaferData> wafers = new List<WaferData>();
         private readonly List<LotData> cassettes = new List<LotData>();
-        private readonly Dictionary<Fork, WaferData> wafersOnFork = new Dictionary<Fork, WaferData>();
 
         private WaferInspector()
         {
@@ -50,13 +49,11 @@ namespace Picasso.Auto.Device
 
         public WaferData GetWaferOnfork(Fork fork)
         {
-            WaferData wafer;
-            return fork != null && wafersOnFork.TryGetValue(fork, out wafer) ? wafer : null;
+            return null;
         }
 
         public void AddAWafer(WaferData wafer)
         {
-            if (!wafers.Contains(wafer)) wafers.Add(wafer);
             Console.WriteLine("WaferInspector.AddAWafer Lot={0} Slot={1}", wafer.ParentLot.LotID, wafer.SlotNo);
         }
 
@@ -70,7 +67,6 @@ namespace Picasso.Auto.Device
         public void StopCassette(LotData lot)
         {
             cassettes.Remove(lot);
-            wafers.RemoveAll(w => w.ParentLot == lot);
             Console.WriteLine("WaferInspector.StopCassette {0} Lot={1}", lot.LotPosID, lot.LotID);
         }
     }

@@ -1,5 +1,6 @@
 // Stand-in for the maker's Picasso.Auto.WorkFlow.ModelRunOptionBuilder: the options of one loader work-flow run.
-// Each fluent call keeps what it sets and returns the builder.
+// Each fluent call returns the builder; the wafers and lots, wafer size and call-backs the work flow uses are kept,
+// the scan-ID, pre-align, inspect and on-failure choices are not.
 using System;
 using System.Collections.Generic;
 using AT.Settings;
@@ -12,12 +13,6 @@ namespace Picasso.Auto.WorkFlow
     {
         public Action<FlowLaunchStates> StateChanged { get; private set; }
         public WaferSize? WaferSize { get; private set; }
-        public bool ScanID { get; private set; }
-        public ActionWhileWaferIDScanFailed ScanIDFailedAction { get; private set; }
-        public bool Prealign { get; private set; }
-        public bool Inspect { get; private set; }
-        public bool NextAfterGetFromCassetteFail { get; private set; }
-        public bool ContinueAfterError { get; private set; }
         public Action<Exception> Error { get; private set; }
         public Action BeforeRun { get; private set; }
         public Action BeforeEnd { get; private set; }
@@ -38,32 +33,26 @@ namespace Picasso.Auto.WorkFlow
 
         public ModelRunOptionBuilder NeedsScanID(ActionWhileWaferIDScanFailed actionWhenFailed)
         {
-            ScanID = true;
-            ScanIDFailedAction = actionWhenFailed;
             return this;
         }
 
         public ModelRunOptionBuilder NeedPrealign()
         {
-            Prealign = true;
             return this;
         }
 
         public ModelRunOptionBuilder NeedsInspect()
         {
-            Inspect = true;
             return this;
         }
 
         public ModelRunOptionBuilder GetNextAfterGetFromCassetteFail(bool next)
         {
-            NextAfterGetFromCassetteFail = next;
             return this;
         }
 
         public ModelRunOptionBuilder ContinueAfterInspectError(bool next)
         {
-            ContinueAfterError = next;
             return this;
         }
 

@@ -1,8 +1,9 @@
 // Stand-in for the maker's Picasso.General.Setup.SetupHelper: the images a recipe set-up stored (golden die ...).
-// They are files named by their id in the recipe's folder <DataPath>\Recipes\<recipe name>.
+// They are files named by their id in the recipe's folder of the recipe store, <DataPath>\Recipes\<recipe name>.
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using AT.Exposure.Data;
 
 namespace Picasso.General.Setup
 {
@@ -17,7 +18,7 @@ namespace Picasso.General.Setup
 
         public static string GetRecipeFolder(string recipeName)
         {
-            return Path.Combine(AT.Global.DataPath, "Recipes", recipeName);
+            return Path.Combine(ProductSetupRecipeDBHelper.RecipeFolder, recipeName);
         }
 
         /// <summary>The stored image id of the recipe, or null when there is none.</summary>

@@ -15,8 +15,6 @@ namespace Storm.Die
         private readonly double pitchWidth;
         private readonly double stripHeight;
         private PointD start = new PointD(0, 0);
-        private double vectorBeginX;
-        private double vectorBeginY;
         private int strip;
 
         public SquareD2DScanObject(object recipe, object recipeId, ref int inspectRow, int inspectCol, int stripCount4DieStep, int inspectDieRow,
@@ -39,18 +37,11 @@ namespace Storm.Die
             Console.WriteLine("{0} Rows={1} Cols={2}", GetType().Name, rows, cols);
         }
 
-        public bool Is3D { get; private set; }
-        public int YBin { get; private set; }
-        public double SwathAngle { get; private set; }
-        public bool Scanning { get; private set; }
-
         /// <summary>Run-up before and after each strip along X.</summary>
         public double PrepareDistanceX { get; private set; }
 
         public void Set3DMode(bool is3D, int yBin)
         {
-            Is3D = is3D;
-            YBin = yBin;
         }
 
         public void SetStartInspectPoint(PointD point)
@@ -72,7 +63,6 @@ namespace Storm.Die
 
         public void SetSwathAngle(double angle)
         {
-            SwathAngle = angle;
         }
 
         public void GetInspectRowCol(ref int row, ref int col, ref int dpo)
@@ -96,8 +86,6 @@ namespace Storm.Die
 
         public void SetVectorBeginPosition(double x, double y)
         {
-            vectorBeginX = x;
-            vectorBeginY = y;
         }
 
         /// <summary>The move (vector) and capture window of strip index.</summary>
@@ -126,12 +114,10 @@ namespace Storm.Die
 
         public void StartScan()
         {
-            Scanning = true;
         }
 
         public void StopScan()
         {
-            Scanning = false;
         }
     }
 }

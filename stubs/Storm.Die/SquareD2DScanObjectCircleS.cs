@@ -13,7 +13,6 @@ namespace Storm.Die
             int picCountInBatch, object scanFieldsCircle, int inspectMode, double defectResolution, int stripCount4Die, int lampMode, bool is3D, int yBin)
             : base(inspectRow, inspectCol, stripCount4DieStep, inspectDieRow, dieWidth, dieHeight, scribeWidth, scribeHeight)
         {
-            Set3DMode(is3D, yBin);
         }
     }
 }

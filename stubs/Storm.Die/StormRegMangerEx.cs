@@ -1,14 +1,11 @@
-// Stand-in for the maker's Storm.Die.StormRegMangerEx: registers the collected strips with the compare regions.
+// Stand-in for the maker's Storm.Die.StormRegMangerEx: registers the collected strips with the compare regions (here
+// there are no regions, so nothing is done).
 namespace Storm.Die
 {
     public partial class StormRegMangerEx
     {
-        /// <summary>Strips registered so far.</summary>
-        public int RegisteredStrips { get; private set; }
-
         public void CalcCurStripReg()
         {
-            RegisteredStrips++;
         }
     }
 }

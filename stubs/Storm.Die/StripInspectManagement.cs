@@ -1,6 +1,7 @@
 // Stand-in for the maker's Storm.Die.StripInspectManagement: the comparing side of the die-to-die core (soft
-// parameters, die-to-die parameters, task state, result reports). A plain stand-in: it keeps what it is given and
-// finishes each strip as soon as it is collected, so it never has pending work and reports no defects.
+// parameters, die-to-die parameters, task state, result reports). A plain stand-in: it keeps only the soft parameters
+// and the task name, and finishes each strip as soon as it is collected, so it never has pending work and reports no
+// defects.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,11 +30,7 @@ namespace Storm.Die
 
         public int Left_shift_pixel { get; set; }
         public int Right_shift_pixel { get; set; }
-        public Die2DiePara Parameters { get; private set; }
-        public bool Front { get; private set; }
         public string TaskName { get; private set; }
-        public object TaskRecipe { get; private set; }
-        public bool TaskRunning { get; private set; }
 
         /// <summary>Raised with the list of results of the images the core has compared.</summary>
         public event ResultDataReceivedEventHandler OnResultDataReceived;
@@ -63,14 +60,10 @@ namespace Storm.Die
 
         public void SetDie2DiePra(Die2DiePara para, string modelPath, string goldenPath)
         {
-            Parameters = para;
-            Front = false;
         }
 
         public void SetDie2DiePraFront(Die2DiePara para, string modelPath, string goldenPath)
         {
-            Parameters = para;
-            Front = true;
         }
 
         public int initialCoreRes(int cellWidth, int cellHeight, int count, int pitchPixelWidth, int pitchPixelHeight, int goldenWidth,
@@ -84,18 +77,15 @@ namespace Storm.Die
         public void SetTaskParameters(string taskName, object recipe)
         {
             TaskName = taskName;
-            TaskRecipe = recipe;
         }
 
         public void SetTaskStart()
         {
-            TaskRunning = true;
             Console.WriteLine("StripInspectManagement.SetTaskStart {0}", TaskName);
         }
 
         public void ResetTask()
         {
-            TaskRunning = false;
         }
 
         /// <summary>1 when the core has no strip left to compare (always, as each strip is done when collected).</summary>

@@ -1,11 +1,8 @@
-// Stand-in for the maker's Vinci.Generel.Interface.IPersistenceable (framework): a set-up step that saves its data.
+// Stand-in for the maker's Vinci.Generel.Interface.IPersistenceable (framework): marks a set-up step that saves its
+// data. No member of it is called.
 namespace Vinci.Generel.Interface
 {
     public partial interface IPersistenceable
     {
-        /// <summary>True while the step holds changes that are not saved.</summary>
-        bool HasUnsaved();
-
-        bool PersistentData();
     }
 }
