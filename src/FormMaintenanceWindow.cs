@@ -182,11 +182,15 @@ namespace AT.Workflow
         }
         #region IntegralModeTestAndFeedback
         /// <summary>
-        /// The lamp tests use the dosage and power last entered in the 405 tracer.
+        /// The lamp tests use the dosage and power last entered in the 405 tracer; a power not above 0 is
+        /// refused before the lamp is touched.
         /// </summary>
         private static TracerInputRember LampTestInput()
         {
-            return Cache.Get("FormExposureLampTracer_TracerInputRember", new TracerInputRember()) as TracerInputRember;
+            var input = Cache.Get("FormExposureLampTracer_TracerInputRember", new TracerInputRember()) as TracerInputRember;
+            if (input.Power <= 0)
+                throw new ArgumentOutOfRangeException("Power", input.Power, "The 405 tracer's power must be above 0.");
+            return input;
         }
 
         /// <summary>

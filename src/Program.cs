@@ -25,7 +25,12 @@ namespace AT.Workflow
             string name = args.Length > 0 ? args[0] : "FormInspectWindow";
             // A set-up step edits the recipe its wizard hands on as "OldRecipe": here the stored recipe named second.
             if (args.Length > 1)
-                Picasso.Svcs.DataSvcs.Write("OldRecipe", AT.Exposure.Data.ProductSetupRecipeDBHelper.GetRecipe(args[1]));
+            {
+                var recipe = AT.Exposure.Data.ProductSetupRecipeDBHelper.GetRecipe(args[1]);
+                if (recipe == null)
+                    throw new ArgumentException("No recipe named " + args[1]);
+                Picasso.Svcs.DataSvcs.Write("OldRecipe", recipe);
+            }
             Application.Run(CreateWindow(name));
             foreach (IService service in services)
                 service.UnloadService();

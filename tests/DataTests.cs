@@ -51,9 +51,9 @@ namespace AT.Workflow.Tests
 
         /// <summary>
         /// A finished 3x3 task as the worker leaves it: the task row, today's wafer map (die 1,1 with a defect,
-        /// the others good), one Dot defect with its area on die 1,1 and its image, and the task's recipe file.
+        /// the others good), Dot defects (ids 7, 8, ...) with their area on die 1,1 and their image, and the task's recipe file.
         /// </summary>
-        private static string InsertFullTask(string lot, string wafer)
+        private static string InsertFullTask(string lot, string wafer, int defects = 1)
         {
             CommonInterface db = Db();
             string task = InsertTask(db, lot, wafer, 1);
@@ -65,8 +65,9 @@ namespace AT.Workflow.Tests
                     db.Execute("INSERT INTO tbl_inspection_wafermap_" + day + " (task_name, dieid, flag) VALUES (@p0, @p1, @p2)",
                         new Dictionary<string, object> { { "@p0", task }, { "@p1", r + "," + c }, { "@p2", r == 1 && c == 1 ? 1 : 0 } });
             string image = Path.Combine("Inspect_image", DateTime.Now.ToString("yyyy-MM-dd"), task, "1-1-0-0.bmp");
-            db.Execute("INSERT INTO tbl_inspection_waferdefect_" + day + " (task_name, defect_id, die_id, image_path, in_pic_position, stage_position, relative_position, defect_type, entity_type, entity_val, meas_result_OK_flag) VALUES (@p0, 7, '1,1', @p1, '2,3,4,5', '(10.5,20.5)', '0.1,0.2', @p2, 1, 2.5, 1)",
-                new Dictionary<string, object> { { "@p0", task }, { "@p1", image }, { "@p2", (int)DefectType.Dot } });
+            for (int id = 7; id < 7 + defects; id++)
+                db.Execute("INSERT INTO tbl_inspection_waferdefect_" + day + " (task_name, defect_id, die_id, image_path, in_pic_position, stage_position, relative_position, defect_type, entity_type, entity_val, meas_result_OK_flag) VALUES (@p0, @p3, '1,1', @p1, '2,3,4,5', '(10.5,20.5)', '0.1,0.2', @p2, 1, 2.5, 1)",
+                    new Dictionary<string, object> { { "@p0", task }, { "@p1", image }, { "@p2", (int)DefectType.Dot }, { "@p3", id } });
             db.Close();
 
             string dir = Path.Combine(Global.DataPath, "Inspect_image", DateTime.Now.ToString("yyyy-MM-dd"), task);
@@ -83,24 +84,26 @@ namespace AT.Workflow.Tests
         private static DataTable Defects(string task)
         {
             CommonInterface db = Db();
-            DataTable dt = db.ExeForDtl("select defect_status, defect_user_type from tbl_inspection_waferdefect_" + DateTime.Now.ToString("yyyyMMdd") + " where task_name = @p0",
+            DataTable dt = db.ExeForDtl("select defect_status, defect_user_type from tbl_inspection_waferdefect_" + DateTime.Now.ToString("yyyyMMdd") + " where task_name = @p0 order by defect_id",
                 new Dictionary<string, object> { { "@p0", task } });
             db.Close();
             return dt;
         }
 
-        /// <summary>Loads the task into a shown defect view and confirms its defect with the confirm panel's button.</summary>
-        private static FormDefectView ConfirmedView(string task, string identity)
+        /// <summary>Loads the task into a shown defect view and confirms its defects in turn with the confirm panel's buttons.</summary>
+        private static FormDefectView ConfirmedView(string task, params string[] identities)
         {
             FormDefectView view = new FormDefectView(task);
             Assert.Equal(0, view.LoadDefectFromDB());
             view.Show();
             UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
-            grid.Selected.Rows.Clear();
-            grid.Selected.Rows.Add(grid.Rows[0]);
             DefectConfirmPanel panel = Field<DefectConfirmPanel>(view, "ucConfirmPanel");
-            Button button = Descendants(panel).OfType<Button>().First(b => b.Text == identity);
-            button.PerformClick();
+            for (int row = 0; row < identities.Length; row++)
+            {
+                grid.Selected.Rows.Clear();
+                grid.Selected.Rows.Add(grid.Rows[row]);
+                Descendants(panel).OfType<Button>().First(b => b.Text == identities[row]).PerformClick();
+            }
             return view;
         }
 
@@ -234,27 +237,35 @@ namespace AT.Workflow.Tests
 
         // J18: confirming the selected defect with a defect-type button writes its state and type into the
         // day's defect table and the list. J19: after confirmation "生成报告" hands the template's five data sets
-        // (the confirmed defect in table_Defect_Item) to the report viewer, and the marked image of the defect image is written.
+        // (the confirmed defects in table_Defect_Item) to the report viewer through the shipped template, and the marked
+        // image of the defect image is written; with a type unticked under "包含缺陷分类" the report leaves its defects out.
         [Fact]
         public void J18_J19_ConfirmDefect_UpdatesItsRow_AndReportViewerReceivesDataSetsAndMarkedImage()
         {
-            string task = InsertFullTask("L19", "W19");
-            FormDefectView view = ConfirmedView(task, "PA");
+            string task = InsertFullTask("L19", "W19", 2);
+            FormDefectView view = ConfirmedView(task, "PA", "SC");
             UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
             Assert.Equal("PA", grid.Rows[0].Cells["defect_user_type"].Value.ToString());
             DataTable dt = Defects(task);
             Assert.Equal((int)DefectState.KillConfirmation, Convert.ToInt32(dt.Rows[0]["defect_status"]));
             Assert.Equal("PA", dt.Rows[0]["defect_user_type"].ToString());
 
-            Call(view, "ultraGen_Click", view, EventArgs.Empty);
-
-            Form report = Application.OpenForms.Cast<Form>().First(f => f.Text == "RPT_" + task);
-            ReportViewer viewer = report.Controls.OfType<ReportViewer>().First();
-            string[] names = viewer.LocalReport.DataSources.Select(d => d.Name).ToArray();
-            Assert.Equal(new[] { "table_task_item_value", "table_inspect_setting", "table_DieDefect", "table_Defect_Item", "table_Defect_Images" }, names);
-            DataTable items = (DataTable)viewer.LocalReport.DataSources[3].Value;
-            Assert.Equal("7", items.Rows[0]["DefectID"].ToString());
-            report.Close();
+            Func<DataTable> report = () =>
+            {
+                Call(view, "ultraGen_Click", view, EventArgs.Empty);
+                Form form = Application.OpenForms.Cast<Form>().First(f => f.Text == "RPT_" + task);
+                ReportViewer viewer = form.Controls.OfType<ReportViewer>().First();
+                Assert.Equal(Path.Combine(Global.StartupPath, "D2D_DefectTemplate.rdlc"), viewer.LocalReport.ReportPath);
+                string[] names = viewer.LocalReport.DataSources.Select(d => d.Name).ToArray();
+                Assert.Equal(new[] { "table_task_item_value", "table_inspect_setting", "table_DieDefect", "table_Defect_Item", "table_Defect_Images" }, names);
+                Assert.Equal("1", viewer.LocalReport.Parameters["Defect_Count_PA"]);
+                form.Close();
+                return (DataTable)viewer.LocalReport.DataSources[3].Value;
+            };
+            Assert.Equal(new[] { "7", "8" }, report().Rows.Cast<DataRow>().Select(r => r["DefectID"].ToString()));
+            Descendants(view).OfType<CheckBox>().First(c => c.Text == "SC").Checked = false;
+            DataTable items = report();
+            Assert.Equal("7", items.Rows.Cast<DataRow>().Single()["DefectID"].ToString());
             view.Close();
 
             string image = Path.Combine(Global.DataPath, "Inspect_image", DateTime.Now.ToString("yyyy-MM-dd"), task, "1-1-0-0.bmp");

@@ -418,7 +418,7 @@ namespace AT.Workflow.Tests
         }
 
         // J26: the system service's clean-up removes the inspection tasks older than the days it is
-        // handed, with their defect tables and their image folder (sub-folders too).
+        // handed, with their defect tables and their image folder, laid out by day as the worker writes it (sub-folders too).
         [Fact]
         public void SystemServiceCleanUpRemovesOldTasks()
         {
@@ -426,7 +426,7 @@ namespace AT.Workflow.Tests
             string name = DataTests.InsertTask(db, "", "", 1, new DateTime(2000, 1, 1, 8, 0, 0));
             db.Execute("CREATE TABLE `tbl_defect_image_" + name + "` (id INT)");
             db.Execute("CREATE TABLE `tbl_defect_item_" + name + "` (id INT)");
-            string folder = Path.Combine(AT.Global.DataPath, "Inspect_image", name);
+            string folder = Path.Combine(AT.Global.DataPath, "Inspect_image", "2000-01-01", name);
             Directory.CreateDirectory(Path.Combine(folder, "die_1"));
             File.WriteAllText(Path.Combine(folder, "die_1", "a.bmp"), "x");
 

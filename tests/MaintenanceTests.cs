@@ -162,6 +162,13 @@ namespace AT.Workflow.Tests
                 Assert.StartsWith("Integral mode: dosage 10, power 100", MessageService.LastMessage);
                 Click(form, "timingMode");
                 Assert.StartsWith("Timing mode: power 100, 100 ms planned", MessageService.LastMessage);
+                // A power of 0 (the tracer takes it) is refused before the lamp is opened.
+                Cache.Set("FormExposureLampTracer_TracerInputRember", new TracerInputRember { Dosage = 10, Power = 0 });
+                foreach (string mode in new[] { "integralMode", "timingMode" })
+                {
+                    Assert.DoesNotContain("Lamp405", Click(form, mode));
+                    Assert.Contains("power must be above 0", MessageService.LastMessage);
+                }
             }
         }
 

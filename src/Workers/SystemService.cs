@@ -131,7 +131,7 @@ namespace AT.Workflow.Workers
 
                     // A task with no image folder is only logged as missing by DeleteFiles. Its
                     // database records are already gone by this point.
-                    FolderStr = Path.Combine(Global.DataPath, "Inspect_image",taskName);                
+                    FolderStr = Path.Combine(Global.DataPath, "Inspect_image", row["begintime"].ToString().Substring(0, 10), taskName);                
                     DeleteFiles(FolderStr);     
                 }
             }

@@ -1,5 +1,7 @@
 // Stand-in for Microsoft.Reporting.WinForms.ReportViewer: shows the report plainly, one tab with the parameters and
-// one tab per data set, each in a grid (no template is rendered).
+// one tab per data set, each in a grid (no template is rendered); a data set the report definition does not declare is refused.
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -19,6 +21,10 @@ namespace Microsoft.Reporting.WinForms
 
         public void RefreshReport()
         {
+            HashSet<string> declared = LocalReport.Declared("DataSet");
+            foreach (ReportDataSource source in LocalReport.DataSources)
+                if (!declared.Contains(source.Name))
+                    throw new InvalidOperationException("The data set '" + source.Name + "' is not declared in " + LocalReport.ReportPath);
             tabs.TabPages.Clear();
             DataTable parameters = new DataTable("Parameters");
             parameters.Columns.Add("Name");

@@ -73,11 +73,25 @@ namespace AT.Workflow.UserControls.Report
             chk_filter_item_CheckedChanged(chk_filter_item, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// "包含缺陷分类": a box for each user type (ticked when it first shows); the ticked ones fill the field, and the report takes those.
+        /// </summary>
         private void InitGenRptPanel()
         {
-            m_strRptFilterUserType = string.Join(",", AllDefects().Select(d => d.Defect_user_type).Where(t => !string.IsNullOrEmpty(t)).Distinct());
-            txtContainUserTypes.Text = m_strRptFilterUserType;
+            foreach (string type in AllDefects().Select(d => d.Defect_user_type).Where(t => !string.IsNullOrEmpty(t)).Distinct())
+            {
+                if (flowlayout1.Controls.ContainsKey(type)) continue;
+                CheckBox box = new CheckBox { Name = type, Text = type, Checked = true, AutoSize = true };
+                box.CheckedChanged += (s, e) => ShowRptUserTypes();
+                flowlayout1.Controls.Add(box);
+            }
+            ShowRptUserTypes();
             chkGenImage.Checked = m_bGenImageInRpt;
+        }
+
+        private void ShowRptUserTypes()
+        {
+            m_strRptFilterUserType = txtContainUserTypes.Text = string.Join(",", flowlayout1.Controls.OfType<CheckBox>().Where(c => c.Checked).Select(c => c.Text));
         }
 
         private IEnumerable<DefectItem> AllDefects()
@@ -370,7 +384,7 @@ namespace AT.Workflow.UserControls.Report
         private void ultraGen_Click(object sender, EventArgs e)
         {
             m_bGenImageInRpt = chkGenImage.Checked;
-            // The classes confirmed since loading are included too.
+            // The classes confirmed since loading get their boxes too; the report takes the ticked ones.
             InitGenRptPanel();
             ReportInfo info = new ReportInfo();
             int rt = GetReportInfo(info);
