@@ -457,6 +457,9 @@ namespace AT.Workflow.Tests
                 var view = form.MdiChildren.OfType<AT.Workflow.WinForms.FormImageView>().Single();
                 var image = (AT.ImageBinding.Gui.ImageView)view.Tag;
                 Action<string> click = key => Call(view, "tools_ToolClick", null, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool(key), null));
+                int fitted = image.Zoom;
+                click("ZoomIn");
+                Assert.True(fitted > 0 && image.Zoom > fitted);
                 click("ActualSize");
                 click("ZoomIn");
                 Assert.Equal(150, image.Zoom);
@@ -531,7 +534,8 @@ namespace AT.Workflow.Tests
             Assert.Equal("选择检测 DIE 错误", MessageService.LastMessage);
         }
 
-        // J15: Load hands the one selected wafer to the loader flow, which puts it on the stage.
+        // J15: with the cassettes in position, a user clears both lots, maps cassette A, ticks slot 3 and presses Load:
+        // the loader flow puts that wafer on the stage.
         [Fact]
         public void WaferLoaderLoadsSelectedWafer()
         {
@@ -540,14 +544,19 @@ namespace AT.Workflow.Tests
             {
                 form.Show();
                 var loader = (AT.Workflow.UserControls.ucWaferLoaderSingle)form.Controls[0];
-                var lot = Field<Picasso.General.Model.LotData>(Field<object>(loader, "ucWaferLoaderControl"), "m_LotDataA");
-                var lotB = Field<Picasso.General.Model.LotData>(Field<object>(loader, "ucWaferLoaderControl"), "m_LotDataB");
-                foreach (var w in lot.Wafers.Values.Concat(lotB.Wafers.Values))
-                    w.Selected = false;
-                var wafer = lot.Wafers[3];
-                wafer.Selected = true;
+                var panel = Field<AT.Workflow.UserControls.ucWaferLoaderNew>(loader, "ucWaferLoaderControl");
+                foreach (string button in new[] { "btnCleanAll1", "btnCleanAll2" })
+                    Call(Field<Control>(panel, button), "OnClick", EventArgs.Empty);
+                Call(Field<Control>(panel, "btnMap_Lot1"), "OnClick", EventArgs.Empty);
+                for (int i = 0; i < 100 && !panel.m_LotDataA.Mapped; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Descendants(panel).OfType<CheckBox>().First(c => "1-3".Equals(c.Tag)).Checked = true;
+                var wafer = panel.m_LotDataA.Wafers[3];
 
-                Call(loader, "btn_LoadWafer_Click", new Infragistics.Win.Misc.UltraButton { Tag = "Load" }, EventArgs.Empty);
+                Call(Field<Control>(loader, "btn_LoadWafer"), "OnClick", EventArgs.Empty);
 
                 var result = Field<Control>(loader, "txtCmdResult");
                 for (int i = 0; i < 100 && !result.Text.Contains("Load Wafer"); i++)

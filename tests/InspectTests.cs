@@ -93,6 +93,11 @@ namespace AT.Workflow.Tests
                 Assert.Equal("Demo8x8", recipe.RecipeName);
                 Assert.Equal(enSetup_Steps.ST8_Finished, recipe.SetupStep);
 
+                // Zoom-in from the fitted map enlarges it.
+                double fitted = layout.RegionScale;
+                Call(window, "ZoomIn");
+                Assert.True(fitted > 0 && layout.RegionScale > fitted);
+
                 // Inspect All marks every usable die, Clean All clears them again.
                 Call(window, "btnInspectAll_Click", null, EventArgs.Empty);
                 Assert.Contains(recipe.Pitchs.SelectMany(row => row).Cast<AlignmentPitch>(), p => p.InspectRequired);
@@ -175,6 +180,11 @@ namespace AT.Workflow.Tests
                 MessageService.QuietInput = group;
                 Call(pad, "btnAddGrp_Click", null, EventArgs.Empty);
                 MessageService.QuietInput = null;
+                // Cancel in the name box adds no group.
+                var groupList = Field<ComboBox>(pad, "cbxFilterGrpList");
+                int count = groupList.Items.Count;
+                Call(pad, "btnAddGrp_Click", null, EventArgs.Empty);
+                Assert.Equal(count, groupList.Items.Count);
                 Call(pad, "btnAddNew_Click", null, EventArgs.Empty);
                 Field<ComboBox>(pad, "cbxDefectValType").SelectedIndex = 0;
                 Call(pad, "btnUpdateGrp_Click", null, EventArgs.Empty);

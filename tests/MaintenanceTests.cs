@@ -164,10 +164,17 @@ namespace AT.Workflow.Tests
                 Assert.StartsWith("Timing mode: power 100, 100 ms planned", MessageService.LastMessage);
                 // A power of 0 (the tracer takes it) is refused before the lamp is opened.
                 Cache.Set("FormExposureLampTracer_TracerInputRember", new TracerInputRember { Dosage = 10, Power = 0 });
-                foreach (string mode in new[] { "integralMode", "timingMode" })
+                try
                 {
-                    Assert.DoesNotContain("Lamp405", Click(form, mode));
-                    Assert.Contains("power must be above 0", MessageService.LastMessage);
+                    foreach (string mode in new[] { "integralMode", "timingMode" })
+                    {
+                        Assert.DoesNotContain("Lamp405", Click(form, mode));
+                        Assert.Contains("power must be above 0", MessageService.LastMessage);
+                    }
+                }
+                finally
+                {
+                    Cache.Set("FormExposureLampTracer_TracerInputRember", new TracerInputRember { Dosage = 10, Power = 100 });
                 }
             }
         }

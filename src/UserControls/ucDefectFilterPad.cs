@@ -428,8 +428,8 @@ namespace AT.Workflow.UserControls
         private void btnAddGrp_Click(object sender, EventArgs e)
         {
             string sNewGrpName = MessageService.ShowInputBox("请求输入", "请输入分组名称", "");
-            // A group name must be non-empty and not already in the list.
-            if (sNewGrpName == "" || cbxFilterGrpList.Items.Contains(sNewGrpName))
+            // A group name must be given (Cancel answers null), non-empty and not already in the list.
+            if (string.IsNullOrEmpty(sNewGrpName) || cbxFilterGrpList.Items.Contains(sNewGrpName))
             {
                 MessageService.ShowMessage("输入的分组名称无效或已存在,请重新输入", "提示");
                 return;

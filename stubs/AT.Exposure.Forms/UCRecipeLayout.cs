@@ -1,5 +1,5 @@
 // Stand-in for the recipe layout (wafer map) control (AT.Exposure.Forms): draws the layout's dies as a grid
-// (cell size scaled by RegionScale, 0 = fit), coloured by their inspection state, and reports die clicks
+// (cell size scaled by RegionScale, 0 = fit, which then answers the fitted scale), coloured by their inspection state, and reports die clicks
 // (selection) and double-clicks.
 using System;
 using System.Collections.Generic;
@@ -43,10 +43,10 @@ namespace AT.Exposure.Forms
             }
         }
 
-        /// <summary>Die cell scale; 0 fits the map into the control.</summary>
+        /// <summary>Die cell scale; 0 fits the map into the control, and the scale then shown is answered.</summary>
         public double RegionScale
         {
-            get { return regionScale; }
+            get { return regionScale > 0 || recipeLayout == null ? regionScale : CellSize().Width / BaseCell; }
             set
             {
                 regionScale = value;

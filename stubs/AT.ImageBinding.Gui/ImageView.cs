@@ -1,5 +1,5 @@
 // Stand-in for the image view control (AT.ImageBinding.Gui): shows its provider's current image in a panel;
-// Zoom 0 fits the image, otherwise it is a percentage (1 = actual size). The panel hands its mouse events to the
+// Zoom 0 fits the image whole (and then answers the percentage shown), otherwise it is a percentage. The panel hands its mouse events to the
 // active draw tool and draws the shapes the tools add.
 using System;
 using System.Collections.Generic;
@@ -51,14 +51,20 @@ namespace AT.ImageBinding.Gui
             set { panel.ActiveTool = value; }
         }
 
+        /// <summary>The percentage shown; set 0 to fit the image, which is answered as the fitted percentage (0 without an image).</summary>
         public int Zoom
         {
-            get { return zoom; }
+            get { return zoom != 0 ? zoom : panel.FitZoom(panel.ImageSize); }
             set
             {
                 zoom = value;
                 panel.Invalidate();
             }
+        }
+
+        internal bool Fitted
+        {
+            get { return zoom == 0; }
         }
 
         public void OnUpdateTitle()
@@ -148,13 +154,18 @@ namespace AT.ImageBinding.Gui
             get { return SizeOf(CurrentImage()); }
         }
 
-        /// <summary>Where an image of size lies on the panel: fitted for Zoom 0, else scaled by Zoom %, moved by the pan.</summary>
+        /// <summary>The percentage at which an image of size fits the panel whole (0 without an image).</summary>
+        internal int FitZoom(SizeF size)
+        {
+            return size.IsEmpty ? 0 : (int)(Math.Min(ClientSize.Width / size.Width, ClientSize.Height / size.Height) * 100);
+        }
+
+        /// <summary>Where an image of size lies on the panel: scaled by the percentage shown, moved by the pan.</summary>
         private RectangleF ImageRectangle(SizeF size)
         {
             if (size.IsEmpty) return new RectangleF(offset, Size.Empty);
-            int zoom = View.Zoom;
-            float scale = zoom == 1 ? 1 : zoom / 100f;
-            return zoom == 0 ? new RectangleF(offset, ClientSize) : new RectangleF(offset, new SizeF(size.Width * scale, size.Height * scale));
+            float scale = (View.Fitted ? FitZoom(size) : View.Zoom) / 100f;
+            return new RectangleF(offset, new SizeF(size.Width * scale, size.Height * scale));
         }
 
         /// <summary>A panel point in image pixels.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the maker's Picasso.Auto.Device.WaferInspector: the one inspector (loader, aligner, stage) and the
 // wafers and cassettes it holds. Keeps the wafers on the stage and the aligner and the cassettes handed to it (no
-// wafer is ever on a fork); each command it receives is written as one line.
+// wafer is ever on a fork); each command it receives is written as one line. Both cassettes stand in position, as
+// the loader's cassette sensors report them.
 using System;
 using System.Collections.Generic;
 using AT.Kernel;
@@ -17,8 +18,8 @@ namespace Picasso.Auto.Device
 
         private WaferInspector()
         {
-            CassetteA = new LotData { LotPosID = enLotID.A };
-            CassetteB = new LotData { LotPosID = enLotID.B };
+            CassetteA = new LotData { LotPosID = enLotID.A, LotStandState = enLotStandState.Stand };
+            CassetteB = new LotData { LotPosID = enLotID.B, LotStandState = enLotStandState.Stand };
             CleanLoader = new CleanLoader();
             Alignment = new Alignment();
         }

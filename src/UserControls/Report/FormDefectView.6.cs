@@ -448,7 +448,7 @@ namespace AT.Workflow.UserControls.Report
                     toolStripSelect.Checked = true;
                     m_CameraImageView.ActiveTool = AT.ImageBinding.Services.ImageViewService.DefaultTool;
                     break;
-                case "actualsize": m_CameraImageView.Zoom = 1; break;
+                case "actualsize": m_CameraImageView.Zoom = 100; break;
                 case "fitsize": m_CameraImageView.Zoom = 0; break;
             }
         }

@@ -36,7 +36,7 @@ namespace AT.Workflow.Workers.Inspect
         }
 
         /// <summary>
-        /// 检测线程: one pass per wafer — wait for the wafer, open its task, build the scan, scan the
+        /// 检测线程: one pass per wafer — wait for the wafer (in manual load, take the next one placed by hand), open its task, build the scan, scan the
         /// strips, eject. The result thread closes each wafer; the next wafer starts only after that.
         /// </summary>
         private void Thread_Inspect()
@@ -49,10 +49,21 @@ namespace AT.Workflow.Workers.Inspect
                     m_EventResultCompleted.WaitOne();
                     if (halted) break;
 
-                    if (WaitWaferLoaded() != 0) break;
-                    if (Global.IsSimulate)
+                    if (IsManualLoad)
                     {
-                        m_current_wafer = Picasso.Auto.Device.WaferInspector.Instance.WaferOnStage;
+                        // Manual load: the wafers placed by hand (m_list4ManualLoad) in turn, each already on the stage.
+                        if (m_list4ManualLoad.Count == 0) break;
+                        m_current_wafer = m_list4ManualLoad[0];
+                        m_list4ManualLoad.RemoveAt(0);
+                        m_current_wafer.ScanState = enWaferScanState.Scanning;
+                    }
+                    else
+                    {
+                        if (WaitWaferLoaded() != 0) break;
+                        if (Global.IsSimulate)
+                        {
+                            m_current_wafer = Picasso.Auto.Device.WaferInspector.Instance.WaferOnStage;
+                        }
                     }
                     if (m_current_wafer == null || m_current_wafer.ScanState != enWaferScanState.Scanning) break;
 
