@@ -78,6 +78,9 @@ namespace AT.Workflow.UserControls.Report
         /// </summary>
         private void InitGenRptPanel()
         {
+            // The designer's sample boxes give way to the user types.
+            foreach (CheckBox sample in new[] { checkBox18, checkBox19, checkBox20 })
+                flowlayout1.Controls.Remove(sample);
             foreach (string type in AllDefects().Select(d => d.Defect_user_type).Where(t => !string.IsNullOrEmpty(t)).Distinct())
             {
                 if (flowlayout1.Controls.ContainsKey(type)) continue;
