@@ -61,7 +61,7 @@ namespace AT.Workflow.UserControls.Report
             {
                 chkDefectType.Items.Add(type);
             }
-            foreach (string type in AllDefects().Select(d => d.Defect_user_type).Where(t => !string.IsNullOrEmpty(t)).Distinct())
+            foreach (string type in UserTypes())
             {
                 chkUserType.Items.Add(type);
             }
@@ -81,7 +81,7 @@ namespace AT.Workflow.UserControls.Report
             // The designer's sample boxes give way to the user types.
             foreach (CheckBox sample in new[] { checkBox18, checkBox19, checkBox20 })
                 flowlayout1.Controls.Remove(sample);
-            foreach (string type in AllDefects().Select(d => d.Defect_user_type).Where(t => !string.IsNullOrEmpty(t)).Distinct())
+            foreach (string type in UserTypes())
             {
                 if (flowlayout1.Controls.ContainsKey(type)) continue;
                 CheckBox box = new CheckBox { Name = type, Text = type, Checked = true, AutoSize = true };
@@ -95,6 +95,12 @@ namespace AT.Workflow.UserControls.Report
         private void ShowRptUserTypes()
         {
             m_strRptFilterUserType = txtContainUserTypes.Text = string.Join(",", flowlayout1.Controls.OfType<CheckBox>().Where(c => c.Checked).Select(c => c.Text));
+        }
+
+        /// <summary>The user types the loaded defects were confirmed with, each once.</summary>
+        private IEnumerable<string> UserTypes()
+        {
+            return AllDefects().Select(d => d.Defect_user_type).Where(t => !string.IsNullOrEmpty(t)).Distinct();
         }
 
         private IEnumerable<DefectItem> AllDefects()
