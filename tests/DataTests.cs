@@ -90,12 +90,11 @@ namespace AT.Workflow.Tests
             return dt;
         }
 
-        /// <summary>Loads the task into a shown defect view and confirms its defects in turn with the confirm panel's buttons.</summary>
-        private static FormDefectView ConfirmedView(string task, params string[] identities)
+        /// <summary>Opens the task as a defect view of the report center and confirms its defects in turn with the confirm panel's buttons.</summary>
+        private static FormDefectView ConfirmedView(FormReportManager manager, string task, params string[] identities)
         {
-            FormDefectView view = new FormDefectView(task);
-            Assert.Equal(0, view.LoadDefectFromDB());
-            view.Show();
+            Call(manager, "Ts_EventTaskClicked", new[] { "W" }, new[] { task });
+            FormDefectView view = (FormDefectView)manager.MdiChildren.First(f => f.Text == task);
             UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
             DefectConfirmPanel panel = Field<DefectConfirmPanel>(view, "ucConfirmPanel");
             for (int row = 0; row < identities.Length; row++)
@@ -239,11 +238,14 @@ namespace AT.Workflow.Tests
         // day's defect table and the list. J19: after confirmation "生成报告" hands the template's five data sets
         // (the confirmed defects in table_Defect_Item) to the report viewer through the shipped template, and the marked
         // image of the defect image is written; with a type unticked under "包含缺陷分类" the report leaves its defects out.
+        // The report is made through the ribbon's 生成报告 popup, which still shows after another view was active.
         [Fact]
         public void J18_J19_ConfirmDefect_UpdatesItsRow_AndReportViewerReceivesDataSetsAndMarkedImage()
         {
             string task = InsertFullTask("L19", "W19", 2);
-            FormDefectView view = ConfirmedView(task, "PA", "SC");
+            FormReportManager manager = new FormReportManager();
+            manager.Show();
+            FormDefectView view = ConfirmedView(manager, task, "PA", "SC");
             UltraGrid grid = Field<UltraGrid>(view, "ultraGridDefect");
             Assert.Equal("PA", grid.Rows[0].Cells["defect_user_type"].Value.ToString());
             DataTable dt = Defects(task);
@@ -252,7 +254,9 @@ namespace AT.Workflow.Tests
 
             Func<DataTable> report = () =>
             {
-                Call(view, "ultraGen_Click", view, EventArgs.Empty);
+                ToolStripDropDownItem popup = Descendants(manager).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripDropDownItem>()).First(i => i.Text == "生成报告");
+                popup.ShowDropDown();
+                Descendants(popup.DropDown).OfType<Button>().Single(b => b.Name == "ultraGen").PerformClick();
                 Form form = Application.OpenForms.Cast<Form>().First(f => f.Text == "RPT_" + task);
                 ReportViewer viewer = form.Controls.OfType<ReportViewer>().First();
                 Assert.Equal(Path.Combine(Global.StartupPath, "D2D_DefectTemplate.rdlc"), viewer.LocalReport.ReportPath);
@@ -263,10 +267,12 @@ namespace AT.Workflow.Tests
                 return (DataTable)viewer.LocalReport.DataSources[3].Value;
             };
             Assert.Equal(new[] { "7", "8" }, report().Rows.Cast<DataRow>().Select(r => r["DefectID"].ToString()));
-            Descendants(view).OfType<CheckBox>().First(c => c.Text == "SC").Checked = false;
+            Call(manager, "Ts_EventTaskClicked", new[] { "W" }, new[] { InsertFullTask("L19B", "W19B") });
+            view.Activate();
+            Field<FlowLayoutPanel>(view, "flowlayout1").Controls.OfType<CheckBox>().First(c => c.Text == "SC").Checked = false;
             DataTable items = report();
             Assert.Equal("7", items.Rows.Cast<DataRow>().Single()["DefectID"].ToString());
-            view.Close();
+            manager.Close();
 
             string image = Path.Combine(Global.DataPath, "Inspect_image", DateTime.Now.ToString("yyyy-MM-dd"), task, "1-1-0-0.bmp");
             Assert.True(File.Exists(image + ".mark.jpg"));

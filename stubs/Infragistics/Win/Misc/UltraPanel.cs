@@ -58,7 +58,10 @@ namespace Infragistics.Win.Misc
             if (control.Parent != null) control.Parent.Controls.Remove(control);
             control.Visible = true;
             control.Location = Point.Empty;
-            return new ToolStripControlHost(control) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
+            ToolStripControlHost host = new ToolStripControlHost(control) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
+            // A host left behind by a drop-down built again must not dispose the control from its finalizer (Mono's does).
+            System.GC.SuppressFinalize(host);
+            return host;
         }
 
         public void Close()

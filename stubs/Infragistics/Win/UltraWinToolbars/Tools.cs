@@ -239,13 +239,13 @@ namespace Infragistics.Win.UltraWinToolbars
             item.DropDownOpening += (s, e) =>
             {
                 if (dropDown.Items.Count > 0) return;
-                Control control = Control;
-                if (control == null && ControlName != null && ToolbarsManager != null && ToolbarsManager.DockWithinContainer != null)
+                // Once found by name the control stays the tool's own, so a drop-down built again (it leaves the view) shows it too.
+                if (Control == null && ControlName != null && ToolbarsManager != null && ToolbarsManager.DockWithinContainer != null)
                 {
                     Control[] found = ToolbarsManager.DockWithinContainer.Controls.Find(ControlName, true);
-                    if (found.Length > 0) control = found[0];
+                    if (found.Length > 0) Control = found[0];
                 }
-                if (control != null) dropDown.Items.Add(Misc.UltraPopupControlContainer.Host(control));
+                if (Control != null) dropDown.Items.Add(Misc.UltraPopupControlContainer.Host(Control));
             };
             AddView(items, item, large);
         }
