@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
@@ -120,6 +121,24 @@ namespace Infragistics.Win.UltraWinToolbars
             Rebuild();
         }
 
+        // Mono raises only the child's Activated when the user brings an MDI child forward with the mouse.
+        private void OnActivated(object sender, EventArgs e)
+        {
+            UltraToolbarsManager parent;
+            lock (managers) parent = managers.Find(m => m.mdiParent != null && m.mdiParent == mdiParent.MdiParent);
+            parent?.OnMdiChildActivate(sender, e);
+        }
+
+        // Mono keeps a strip whose drop-down was closed with Esc as its keyboard capture and reads its Handle at the next
+        // click or key, so a strip lets go of the capture before it is disposed.
+        private static readonly PropertyInfo keyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        private static void Release(Control view)
+        {
+            if (view is ToolStrip) keyboardActive?.SetValue(view, false);
+            foreach (Control child in view.Controls) Release(child);
+        }
+
         // The root tool that an instance stands for (null when its key was removed).
         internal ToolBase RootOf(ToolBase instance)
         {
@@ -152,9 +171,10 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 mdiParent = (Form)DockWithinContainer;
                 mdiParent.MdiChildActivate += OnMdiChildActivate;
+                mdiParent.Activated += OnActivated;
             }
             foreach (ToolBase tool in Tools) tool.Views.Clear();
-            foreach (Control c in shown) { if (c.Parent != null) c.Parent.Controls.Remove(c); c.Dispose(); }
+            foreach (Control c in shown) { Release(c); if (c.Parent != null) c.Parent.Controls.Remove(c); c.Dispose(); }
             shown.Clear();
 
             if (!visible)
