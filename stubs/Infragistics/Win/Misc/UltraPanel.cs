@@ -45,23 +45,25 @@ namespace Infragistics.Win.Misc
             if (PopupControl == null) return;
             if (dropDown == null)
             {
-                dropDown = new ToolStripDropDown { Padding = Padding.Empty, Font = PopupControl.Font };
-                dropDown.Items.Add(Host(PopupControl));
+                dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+                Host(dropDown, PopupControl);
             }
             dropDown.Show(location);
         }
 
-        // Takes control from its parent and hosts it, at its size, as a drop-down item.
-        internal static ToolStripControlHost Host(Control control)
+        // Takes control from its parent and hosts it, at its size, as the drop-down's item; the drop-down takes the
+        // control's font, as under Mono a hosted control is shown in the drop-down's own.
+        internal static void Host(ToolStripDropDown dropDown, Control control)
         {
             Size size = control.Size;
+            dropDown.Font = control.Font;
             if (control.Parent != null) control.Parent.Controls.Remove(control);
             control.Visible = true;
             control.Location = Point.Empty;
             ToolStripControlHost host = new ToolStripControlHost(control) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
             // A host left behind by a drop-down built again must not dispose the control from its finalizer (Mono's does).
             System.GC.SuppressFinalize(host);
-            return host;
+            dropDown.Items.Add(host);
         }
 
         public void Close()

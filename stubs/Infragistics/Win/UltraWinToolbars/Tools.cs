@@ -245,7 +245,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     Control[] found = ToolbarsManager.DockWithinContainer.Controls.Find(ControlName, true);
                     if (found.Length > 0) Control = found[0];
                 }
-                if (Control != null) { dropDown.Font = Control.Font; dropDown.Items.Add(Misc.UltraPopupControlContainer.Host(Control)); }
+                if (Control != null) Misc.UltraPopupControlContainer.Host(dropDown, Control);
             };
             AddView(items, item, large);
         }
