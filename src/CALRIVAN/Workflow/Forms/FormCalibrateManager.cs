@@ -464,6 +464,10 @@ namespace CALRIVAN.Workflow.Forms
 
         private void FormProductSetup_FormClosed(object sender, FormClosedEventArgs e)
         {
+            if (m_lampReflex != null) m_lampReflex.LightChanged -= lamp_LightChanged;
+            if (m_lampTrans != null) m_lampTrans.LightChanged -= lamp_LightChanged;
+            SystemLensSetting.LockedChanged -= SystemLensSetting_LockedChanged;
+            SystemLensSetting.CurrentLensChanged -= SystemLensSetting_CurrentLensChanged;
             // The empty catch lets the close finish even if one cleanup step throws. Unhooking
             // StatusNotify stops the stage from calling back into this closed form.
             try
@@ -499,7 +503,7 @@ namespace CALRIVAN.Workflow.Forms
                 lens.ValueListItems.Add(key, key);
             }
             (tools.Tools["comboLens"] as ComboBoxTool).ValueList = lens;
-            // These are static events, so the subscription lasts beyond this form. The handlers
+            // These are static events, so the subscription is removed when this form closes. The handlers
             // marshal to the UI thread before they touch the combo.
             SystemLensSetting.LockedChanged += SystemLensSetting_LockedChanged;
             SystemLensSetting.CurrentLensChanged += SystemLensSetting_CurrentLensChanged;
@@ -1020,7 +1024,7 @@ namespace CALRIVAN.Workflow.Forms
                 {
                     t.SharedProps.Enabled = true;
                 }
-                this.m_hardwareFocus.Stop();//聚焦停止
+                this.m_hardwareFocus?.Stop();//聚焦停止
             }
         }
         /// <summary>
@@ -1047,7 +1051,17 @@ namespace CALRIVAN.Workflow.Forms
         {
             // The XY position is captured before the search so that, on failure, the catch can
             // move the stage back to it.
-            PointD point = new PointD(device.Stage.GetCurrentPosition("X"), device.Stage.GetCurrentPosition("Y"));
+            PointD point;
+            try
+            {
+                point = new PointD(device.Stage.GetCurrentPosition("X"), device.Stage.GetCurrentPosition("Y"));
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+                EnableAllTool();
+                return;
+            }
             try
             {
                 string pattern = (tools.Tools["textPattern"] as TextBoxTool).Text;
