@@ -122,6 +122,8 @@ namespace AT.Workflow.Calibration
                 reader.Read();
             }
 
+            reader.ReadEndElement();
+
             // The quadrant lists are rebuilt only after every item has been read.
             Group();
         }
