@@ -40,8 +40,7 @@ namespace AT.Workflow.Data
         }
 
         /// <summary>
-        /// Replaces the point list with the one read and leaves the reader on this element, which
-        /// XmlSerializer then moves past.
+        /// Replaces the point list with the one read and moves the reader past this element.
         /// </summary>
         public void ReadXml(XmlReader reader)
         {
@@ -49,6 +48,7 @@ namespace AT.Workflow.Data
             alignmentPoints.Clear();
             alignmentPoints.AddRange(PointD.ParsePoints(points));
             patternImage = reader.GetAttribute("pattern");
+            reader.Skip();
         }
 
         public void WriteXml(XmlWriter writer)
