@@ -152,9 +152,9 @@ namespace AT.Workflow.Data
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ExposureRegion));
                     Region = serializer.Deserialize(reader) as ExposureRegion;
-                    // Deserialize already moves past the child element; this extra Read also skips
-                    // the node after it, such as whitespace.
-                    reader.Read();
+                    // Deserialize already moves past the child element; MoveToContent then skips
+                    // any whitespace after it.
+                    reader.MoveToContent();
                 }
                 else if (reader.Name == "extends")
                 {
@@ -166,7 +166,7 @@ namespace AT.Workflow.Data
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ExposureAlignment));
                     Alignment = serializer.Deserialize(reader) as ExposureAlignment;
-                    reader.Read();
+                    reader.MoveToContent();
                 }
                 else if (reader.Name == "stepper")
                 {

@@ -5,8 +5,8 @@ using System.Xml.Serialization;
 namespace AT.Workflow.Data
 {
     /// <summary>
-    /// The exposure region of an image set. Like the alignment, it leaves the reader on its
-    /// element, which ExposureImages then moves past.
+    /// The exposure region of an image set. Like the alignment, it moves the reader past its
+    /// element.
     /// </summary>
     [XmlRoot("region")]
     public class ExposureRegion : IXmlSerializable
@@ -18,6 +18,7 @@ namespace AT.Workflow.Data
 
         public void ReadXml(XmlReader reader)
         {
+            reader.Skip();
         }
 
         public void WriteXml(XmlWriter writer)
