@@ -507,8 +507,8 @@ namespace AT.Workflow
         #endregion
         #region StageReset
         /// <summary>
-        /// Axes run strictly in the order X, Y, Z, R, and each is restarted before it is homed. The
-        /// empty catch drops any failure without a message. A throw on one axis leaves the later
+        /// Axes run strictly in the order X, Y, Z, R, and each is restarted before it is homed. Any
+        /// failure is shown to the user. A throw on one axis leaves the later
         /// axes neither restarted nor homed.
         /// </summary>
         private void StageReset()
@@ -524,7 +524,10 @@ namespace AT.Workflow
                 stage.Restart("R");
                 stage.GoHome("R");
             }
-            catch { }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
         }
         #endregion
         #region Open405
