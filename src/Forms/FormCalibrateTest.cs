@@ -26,6 +26,7 @@ namespace AT.Workflow.Forms
 		private readonly TripleEvent evt = new TripleEvent();
 
 		private bool suspending = false;
+		private Thread worker;
 		private CalibrationSetting calibrationSetting;
 		private CalibrateDevice device = CalibrateDevice.GetInstance();
 		#endregion
@@ -96,6 +97,19 @@ namespace AT.Workflow.Forms
 		{
 			try
 			{
+				// A running calibration is stopped first; the form closes once the worker has finished.
+				if (worker != null && worker.IsAlive)
+				{
+					e.Cancel = true;
+					if (btnStop.Enabled)
+					{
+						btnStop_Click(btnStop, EventArgs.Empty);
+						var running = worker;
+						new Thread(() => { running.Join(); BeginInvoke(new Action(Close)); }) { IsBackground = true }.Start();
+					}
+					return;
+				}
+
 				if (btnApply.Enabled)
 				{
 					string message = RX.GetString("AT.Workflow.FormCalibrationTool.FormCalibrateTest.SaveTip");
@@ -255,6 +269,7 @@ namespace AT.Workflow.Forms
             if (t == null) return;
 
             t.IsBackground = true;
+            worker = t;
             t.Start();
 		}
 		#endregion
