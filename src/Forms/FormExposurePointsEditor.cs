@@ -181,7 +181,7 @@ namespace AT.Workflow.Forms
         /// <summary>
         /// Copies the text boxes into rules in a fixed order. Parsing stops at the first field that
         /// fails. That field and all later ones, including the image list, keep their previous
-        /// values, and the error is only logged.
+        /// values, and the error is logged and passed on to the caller.
         /// </summary>
         private void UpdateCondition()
         {
@@ -221,6 +221,7 @@ namespace AT.Workflow.Forms
             catch (Exception e)
             {
                 AT.Logging.Log.Error(this, e);
+                throw;
             }
         }
 
@@ -266,7 +267,15 @@ namespace AT.Workflow.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            CreateExposurePoints();
+            try
+            {
+                CreateExposurePoints();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString(), ATX.Globalization.RX.GetString("AT.Global.Dialog.Caption.Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
             // Setting DialogResult closes the modal dialog. The points are built first so the
             // caller can read ExposurePoints.
             DialogResult = DialogResult.OK;
@@ -375,7 +384,15 @@ namespace AT.Workflow.Forms
         {
             // Rebuilds the shared point list that ExposurePoints returns. If the dialog is then
             // cancelled, that list still holds the previewed grid.
-            CreateExposurePoints();
+            try
+            {
+                CreateExposurePoints();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString(), ATX.Globalization.RX.GetString("AT.Global.Dialog.Caption.Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
             new FormExposurePointPreview(points).ShowDialog();
         }
 
