@@ -189,6 +189,8 @@ namespace AT.Workflow.PreAlignment
             Debug.WriteLine(string.Format("MOVE A {0:F4} {1:F4} 0 0", p0.X, p0.Y));
             FocusHere();
             PointD point2 = hardFocus.FindEdge(p0, p1, scanVelocity);
+            if (point1.IsEmpty || point2.IsEmpty)
+                return;
 
             // The angle in degrees comes from the X shift between the two edge hits over the line
             // spacing, e.g. a shift of 0.1 over a spacing of 70 is about 0.082 degrees.
