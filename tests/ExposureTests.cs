@@ -299,6 +299,19 @@ namespace AT.Workflow.Tests
                 Assert.Equal(new object[] { 12, 34, 2.5, 1.5, -2.0 }, new object[] { rows, cols, height, x, y });
                 client.GetPassesStripPosition(1, 2, ref x, ref y);
                 Assert.Equal(3.0, x);
+                // The replies are dot-decimal whatever the program's culture.
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    client.GetDataInfo(ref rows, ref cols, ref height, ref px, ref py);
+                    client.GetStripPosition(0, ref x, ref y);
+                    Assert.Equal(new object[] { 2.5, 1.5, -2.0 }, new object[] { height, x, y });
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
                 Assert.False(client.OpenFile(Path.Combine(TempDir(), "none.dat")));
                 client.Disconnect();
             }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Globalization;
 
 namespace AT.Workflow.ScannningWorker
 {
@@ -57,7 +58,7 @@ namespace AT.Workflow.ScannningWorker
             _thread.Start(scanType);
             // Waits until the worker is running before marking started, so a second call in the
             // meantime can still start another thread.
-            while (!_thread.IsAlive)
+            while ((_thread.ThreadState & ThreadState.Unstarted) != 0)
             {
                 Thread.Sleep(1);
             }
@@ -235,8 +236,8 @@ namespace AT.Workflow.ScannningWorker
                 str = System.Text.Encoding.Unicode.GetString(stByte, 0, bytes);
 
                 string[] values = str.Split(',');
-                x = Convert.ToDouble(values[0]);
-                y = Convert.ToDouble(values[1]);
+                x = Convert.ToDouble(values[0], CultureInfo.InvariantCulture);
+                y = Convert.ToDouble(values[1], CultureInfo.InvariantCulture);
             }
             catch (SocketException e)
             {
@@ -270,8 +271,8 @@ namespace AT.Workflow.ScannningWorker
                 str = System.Text.Encoding.Unicode.GetString(stByte, 0, bytes);
 
                 string[] values = str.Split(',');
-                x = Convert.ToDouble(values[0]);
-                y = Convert.ToDouble(values[1]);
+                x = Convert.ToDouble(values[0], CultureInfo.InvariantCulture);
+                y = Convert.ToDouble(values[1], CultureInfo.InvariantCulture);
             }
             catch (SocketException e)
             {
@@ -311,9 +312,9 @@ namespace AT.Workflow.ScannningWorker
                 string[] values = str.Split(',');
                 rows = Convert.ToInt32(values[0]);
                 cols = Convert.ToInt32(values[1]);
-                stripeHeight = Convert.ToDouble(values[2]);
-                pixelSizeX = Convert.ToDouble(values[3]);
-                pixelSizeY = Convert.ToDouble(values[4]);
+                stripeHeight = Convert.ToDouble(values[2], CultureInfo.InvariantCulture);
+                pixelSizeX = Convert.ToDouble(values[3], CultureInfo.InvariantCulture);
+                pixelSizeY = Convert.ToDouble(values[4], CultureInfo.InvariantCulture);
             }
             catch (SocketException e)
             {
