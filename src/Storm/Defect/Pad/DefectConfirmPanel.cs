@@ -96,6 +96,17 @@ namespace Storm.Defect.Pad
             string strSql = "";
             // The map is cleared so that it holds only the identities of this load. LocatedThisBtn
             // looks buttons up here.
+            foreach (Button oldBtn in DefectBtnMap.Values)
+            {
+                if (oldBtn == btnIgnore)
+                    continue;
+                if (oldBtn == btn_last_clicked)
+                    btn_last_clicked = null;
+                oldBtn.Click -= OnDefectButton_Click;
+                toolTip1.SetToolTip(oldBtn, null);
+                this.tableLayoutPanel1.Controls.Remove(oldBtn);
+                oldBtn.Dispose();
+            }
             DefectBtnMap.Clear();
             try
             {
