@@ -465,6 +465,10 @@ namespace Storm.Defect
             FinishedStripeCnt = 0;
             CurProcessedMaxStripeNo = 0;
 
+            dieArray = new DieData[totalRow, totalCol];
+            ModifyFlagRow = new bool[totalRow];
+            ModifyFlagCol = new bool[totalCol];
+
             // Clears the row and column modify flags up to the new totals only.
             Array.Clear(ModifyFlagRow, 0, totalRow);
             Array.Clear(ModifyFlagCol, 0, totalCol);
