@@ -397,6 +397,11 @@ namespace AT.Workflow.Tools
 
 		protected override void Dispose( bool disposing )
 		{
+			if( disposing && workThread != null ){
+				workThread.Abort();
+				workThread.Join();
+				workThread = null;
+			}
 			if( disposing && components != null ){
 				components.Dispose();
 			}
