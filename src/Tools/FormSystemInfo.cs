@@ -422,6 +422,7 @@ namespace AT.Workflow.Tools
 				this.UpdateNewRow(new object[]{"线程",process.Threads.Count.ToString()});
 				this.UpdateNewRow(new object[]{"模块",process.Modules.Count.ToString()});
 
+				this.process.Refresh();
 				UpdateThreads();
 				UpdateModules();
 
