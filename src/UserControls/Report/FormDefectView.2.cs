@@ -709,7 +709,7 @@ namespace AT.Workflow.UserControls.Report
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
         }
 
