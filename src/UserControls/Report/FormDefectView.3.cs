@@ -142,8 +142,9 @@ namespace AT.Workflow.UserControls.Report
                             // The image is read from the defect image path with ".mark.jpg"
                             // appended. It is only loaded when images are enabled and this image
                             // has at least one reported defect.
-                            Bitmap defectMapNewStyle = new Bitmap(_dII.DefectImage_path + ".mark.jpg");
-                            byte[] bDefectMark1 = BitmapToBytes(defectMapNewStyle);
+                            byte[] bDefectMark1;
+                            using (Bitmap defectMapNewStyle = new Bitmap(_dII.DefectImage_path + ".mark.jpg"))
+                                bDefectMark1 = BitmapToBytes(defectMapNewStyle);
                             // Images are packed two per row: an even count opens a new row and an
                             // odd count fills its second slot and adds the row. For example, 5
                             // images give 3 rows, and the last row is added after the loop.
