@@ -750,9 +750,12 @@ namespace AT.Workflow.UserControls.Report
                 }
             }
             var fs = System.IO.File.Open(strFilePath, System.IO.FileMode.Open);
-            // The stream is closed after the image is created, even though a GDI+ image made from
-            // a stream normally expects that stream to stay open.
-            img = System.Drawing.Image.FromStream(fs);
+            // The file is copied into a memory stream that stays alive with the image, so the
+            // file stream can be closed after the image is created.
+            var ms = new System.IO.MemoryStream();
+            fs.CopyTo(ms);
+            ms.Position = 0;
+            img = System.Drawing.Image.FromStream(ms);
             if (img != null)
             {
                 // The key is removed before Add, so adding an existing key does not throw.
