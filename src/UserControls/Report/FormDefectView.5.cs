@@ -94,10 +94,13 @@ namespace AT.Workflow.UserControls.Report {
             _btn.Enabled = false;
             Task.Factory.StartNew(() => {
                 WaitFormService.ShowLoadingScreen("正在生成Mark标记文件...");
-                {
+                try {
                     GenerateDefectPics_async();
+                } catch (Exception ex) {
+                    Log.Error(this, "FormDefectView: generate mark pictures error: " + ex.Message);
+                } finally {
+                    WaitFormService.CloseForm();
                 }
-                WaitFormService.CloseForm();
                 return 0;
             }).ContinueWith(result => {
                 if (this.InvokeRequired) {
