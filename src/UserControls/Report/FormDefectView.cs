@@ -422,7 +422,7 @@ namespace AT.Workflow.UserControls.Report
                     m_taskState = state.ToString();
 
                     // 查找配方文件
-                    string day = m_taskBeginTime.Substring(0, 10);
+                    string day = dtBegin.ToString("yyyy-MM-dd");
                     string destPath = System.IO.Path.Combine(Global.DataPath, "Inspect_image", day, m_strTaskName, m_strTaskName + ".rcp");
                     if (!File.Exists(destPath))
                     {
