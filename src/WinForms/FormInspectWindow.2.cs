@@ -595,6 +595,7 @@ namespace AT.Workflow.WinForms
                     // slides into slot i is not skipped. Each recipe snapshot whose wafer no
                     // longer appears in the summary query is dropped together with its defect
                     // data.
+                    lock (syncDictRecipe)
                     for (int i = 0; i < m_dictRecipes.Count; i++)
                     {
                         KeyValuePair<string, IAlignmentRecipe> kvp = m_dictRecipes.ElementAt(i);
@@ -605,9 +606,9 @@ namespace AT.Workflow.WinForms
                         {
                             m_dictRecipes.Remove(kvp.Key);
                             i--;
-                            // The guard checks currentWorker, but the call goes through d2dWorker,
-                            // which is null when the worker is not a D2DScanningInspectWorker.
-                            if (currentWorker != null)//清除Map图里的资料
+                            // The call goes through d2dWorker, which is null when the worker is
+                            // not a D2DScanningInspectWorker.
+                            if (d2dWorker != null)//清除Map图里的资料
                                 d2dWorker.DelSpecWaferDefectData(kvp.Key);
 
                             AT.Logging.Log.Error(this, "UpdateWaferSummary", "UpdateWafersSummary(): Remove Wafer from map, id ={0}", kvp.Key);
