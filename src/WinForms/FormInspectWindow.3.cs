@@ -67,7 +67,7 @@ namespace AT.Workflow.WinForms
 
             #region Modify Recipe
 
-           ((ProductSetupRecipe)currentRecipe).InspectSetupPara.SaveOKDieImage = cmbSaveDefectOpt.SelectedIndex == 2?1:0;
+           ((ProductSetupRecipe)currentRecipe).InspectSetupPara.SaveOKDieImage = (cmbSaveDefectOpt.SelectedIndex == 2 || cmbSaveDefectOpt.SelectedIndex == 3)?1:0;
 
             // Index 0 saves nothing, 1 saves defect dies only, 2 saves defect and good dies, 3
             // saves good dies only. Any other index, including -1 with nothing selected, leaves
