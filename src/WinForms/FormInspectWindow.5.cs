@@ -39,11 +39,12 @@ namespace AT.Workflow.WinForms
             if (recipe.SetupParamSetting.WaferSetting.WaferInspectMode != Wafer_InspectMode.Line_Picture)
             {
                 Image lImg = recipe.AlignmentSetting.Dict_align_pattern["left"].Pattern;
-                HImage LImageH = ImageProcessor.Bitmap8toHImage((Bitmap)lImg);
+                HImage LImageH = lImg != null ? ImageProcessor.Bitmap8toHImage((Bitmap)lImg) : null;
                 HObject elements, matrix;
                 HTuple maxContrast = 20;//最大对比度
                 HTuple minContrast = 10;//最小对比度
-                HOperatorSet.InspectShapeModel(LImageH, out elements, out matrix, minContrast, maxContrast);
+                if (lImg != null)
+                    HOperatorSet.InspectShapeModel(LImageH, out elements, out matrix, minContrast, maxContrast);
 
                 HalconModelPreload.Enabled = true;
 
@@ -304,12 +305,12 @@ namespace AT.Workflow.WinForms
             d2d_pra.m_die_factor = Die2DieDataManagement.GetInstance().DieFactor;
 
             d2d_pra.m_die_thrd = recipe.InspectSetupPara.DefectThrd;
-            d2d_pra.m_overlay_height = scanning_parameter.OverlayX;
+            d2d_pra.m_overlay_height = scanning_parameter.OverlayY;
             d2d_pra.m_overlay_width = scanning_parameter.OverlayX;
             // Small die sizes are the small picture size divided by the die factor. A DieFactor of
             // 0 makes this integer division throw DivideByZeroException if the fields are
             // integers.
-            d2d_pra.m_small_die_height = die2diesmallpicwidth / d2d_pra.m_die_factor;
+            d2d_pra.m_small_die_height = die2diesmallpicheight / d2d_pra.m_die_factor;
             d2d_pra.m_small_die_width = die2diesmallpicwidth / d2d_pra.m_die_factor;
             d2d_pra.m_filter_kernel_factor = recipe.InspectSetupPara.FilterKernel;
             d2d_pra.m_filter_batch_num = workflow_setting1.PicCountInBatch;
@@ -466,9 +467,9 @@ namespace AT.Workflow.WinForms
             d2d_pra.m_die_factor = Die2DieDataManagement.GetInstance().DieFactor;
 
             d2d_pra.m_die_thrd = recipe.InspectSetupPara.DefectThrd;
-            d2d_pra.m_overlay_height = scanning_parameter.OverlayX;
+            d2d_pra.m_overlay_height = scanning_parameter.OverlayY;
             d2d_pra.m_overlay_width = scanning_parameter.OverlayX;
-            d2d_pra.m_small_die_height = die2diesmallpicwidth / d2d_pra.m_die_factor;
+            d2d_pra.m_small_die_height = die2diesmallpicheight / d2d_pra.m_die_factor;
             d2d_pra.m_small_die_width = die2diesmallpicwidth / d2d_pra.m_die_factor;
             // The filter kernel factor is fixed at 0 here, while the unpatterned path takes it
             // from the recipe.
