@@ -121,9 +121,9 @@ namespace AT.Workflow.WinForms
             Die2DiePara dtp = new Die2DiePara();
             dtp.m_die_factor = Storm.Die.Die2DieDataManagement.GetInstance().DieFactor;    //die factor
             dtp.m_die_thrd = theSetupRecipe.InspectSetupPara.DefectThrd;
-            dtp.m_overlay_height = ss.OverlayX;    //overlay height
+            dtp.m_overlay_height = ss.OverlayY;    //overlay height
             dtp.m_overlay_width = ss.OverlayX;     //overlay width for two grab pictures , for resCombination
-            dtp.m_small_die_height = (int)iSmallPicWidth / dtp.m_die_factor;       //the height of one small die
+            dtp.m_small_die_height = (int)iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
             dtp.m_small_die_width = (int)iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
             
             dtp.m_filter_kernel_factor = theSetupRecipe.InspectSetupPara.FilterKernel;
@@ -309,9 +309,9 @@ namespace AT.Workflow.WinForms
             Die2DiePara dtp = new Die2DiePara();
             dtp.m_die_factor = Storm.Die.Die2DieDataManagement.GetInstance().DieFactor;    //die factor
             dtp.m_die_thrd = theSetupRecipe.InspectSetupPara.DefectThrd;
-            dtp.m_overlay_height = ss.OverlayX;    //overlay height
+            dtp.m_overlay_height = ss.OverlayY;    //overlay height
             dtp.m_overlay_width = ss.OverlayX;     //overlay width for two grab pictures , for resCombination
-            dtp.m_small_die_height = (int)iSmallPicWidth / dtp.m_die_factor;       //the height of one small die
+            dtp.m_small_die_height = (int)iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
             dtp.m_small_die_width = (int)iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
             
             dtp.m_filter_kernel_factor = theSetupRecipe.InspectSetupPara.FilterKernel;
@@ -500,9 +500,9 @@ namespace AT.Workflow.WinForms
             Die2DiePara dtp = new Die2DiePara();
             dtp.m_die_factor = Storm.Die.Die2DieDataManagement.GetInstance().DieFactor;    //die factor
             dtp.m_die_thrd = theSetupRecipe.InspectSetupPara.DefectThrd;
-            dtp.m_overlay_height = ss.OverlayX;    //overlay height
+            dtp.m_overlay_height = ss.OverlayY;    //overlay height
             dtp.m_overlay_width = ss.OverlayX;     //overlay width for two grab pictures , for resCombination
-            dtp.m_small_die_height = (int)iSmallPicWidth / dtp.m_die_factor;       //the height of one small die
+            dtp.m_small_die_height = (int)iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
             dtp.m_small_die_width = (int)iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
             
             dtp.m_filter_kernel_factor = theSetupRecipe.InspectSetupPara.FilterKernel;
@@ -798,14 +798,14 @@ namespace AT.Workflow.WinForms
             }
         }
 
+        private Rectangle oldMonitor = Rectangle.Empty;
+
         /// <summary>
         /// Hides or shows the taskbar and sets the desktop work area. Returns false, changing
         /// nothing, when the taskbar window is not found.
         /// </summary>
         public bool SetFormFullScreen(bool fullscreen)
         {
-            Rectangle oldMonitor = Rectangle.Empty;
-
             int hwnd = 0;
             hwnd = FindWindow("Shell_TrayWnd", null);
             if (hwnd == 0) return false;
