@@ -70,6 +70,8 @@ namespace AT.Workflow.Tests
             using (var frm = new FormJobSelect())
             {
                 Call(frm, "FormJobSelect_Load", frm, EventArgs.Empty);
+                // A recipe already in the stored tree is not added again to the System folder.
+                Assert.Single(Nodes(Field<Infragistics.Win.UltraWinTree.UltraTree>(frm, "uiTree").Nodes), n => n.Text == "Demo8x8");
                 SelectJob(frm, "Demo8x8_Setup");
                 Call(frm, "DoOpen");
                 Assert.Null(frm.SelectedRecipe);

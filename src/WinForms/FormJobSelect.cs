@@ -112,10 +112,10 @@ namespace AT.Workflow.WinForms
                 else
                 {
                     // Recipes already placed in the tree are struck from the leftover list,
-                    // matching the node name against the dictionary keys.
-                    if (this.recipes.ContainsKey(tn.Name))
+                    // matching the node ID against the dictionary keys.
+                    if (this.recipes.ContainsKey(tn.ID))
                     {
-                        this.recipes.Remove(tn.Name);
+                        this.recipes.Remove(tn.ID);
                     }
 
                     // The indexer overwrites, so with duplicate names the last node wins.
@@ -238,7 +238,7 @@ namespace AT.Workflow.WinForms
                     // ContainsKey check is needed here.
                     this.recipeNodes[tn.Name] = uitn;
 
-                    this.recipes.Remove(tn.Name);
+                    this.recipes.Remove(tn.ID);
 
                     uitn.Override.NodeAppearance.Image = this.uti.RecipeClosed;
                     uitn.Override.ActiveNodeAppearance.Image = this.uti.RecipeOpened;

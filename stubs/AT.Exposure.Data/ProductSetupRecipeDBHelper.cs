@@ -25,7 +25,7 @@ namespace AT.Exposure.Data
             return Path.Combine(RecipeFolder, name, name + ".rcp");
         }
 
-        /// <summary>The stored recipes: name -> id (empty when the recipe file cannot be read).</summary>
+        /// <summary>The stored recipes: id -> name (the name stands for the id when the recipe file cannot be read).</summary>
         public static Dictionary<string, string> GetRecipeIDs()
         {
             Dictionary<string, string> ids = new Dictionary<string, string>();
@@ -35,7 +35,7 @@ namespace AT.Exposure.Data
                 string name = Path.GetFileName(dir);
                 if (!File.Exists(RecipeFile(name))) continue;
                 ProductSetupRecipe recipe = GetRecipe(name);
-                ids[name] = recipe == null ? string.Empty : recipe.ID;
+                ids[recipe == null ? name : recipe.ID] = name;
             }
             return ids;
         }
@@ -61,7 +61,7 @@ namespace AT.Exposure.Data
             CFolderNode system = new CFolderNode("System", "System");
             system.Expended = true;
             foreach (KeyValuePair<string, string> recipe in GetRecipeIDs())
-                system.Add(new CAlignmentRecipeNode(recipe.Value, recipe.Key));
+                system.Add(new CAlignmentRecipeNode(recipe.Key, recipe.Value));
             tree.Nodes.Add(system);
             return tree;
         }

@@ -1,5 +1,5 @@
 // Stand-in for a recipe tree node (AT.Exposure.WinForms): the recipe is loaded from the recipe store on each read
-// (by the node's name, else its id); null when the recipe cannot be read.
+// by the node's name; null when the recipe cannot be read.
 using System;
 using AT.Exposure.Data;
 using AT.Products.Recipes;
@@ -15,7 +15,7 @@ namespace AT.Exposure.WinForms
 
         public IAlignmentRecipe AlignmentRecipe
         {
-            get { return ProductSetupRecipeDBHelper.GetRecipe(Name) ?? ProductSetupRecipeDBHelper.GetRecipe(ID); }
+            get { return ProductSetupRecipeDBHelper.GetRecipe(Name); }
         }
     }
 }
