@@ -122,7 +122,7 @@ namespace AT.Workflow.Workers.Inspect
                         recipe.SetupParamSetting.ManAlignmentSetting.RefPoint.X = destX;
                         recipe.SetupParamSetting.ManAlignmentSetting.RefPoint.Y = destU;
                         step_result = locateAndAlign.LocateDieWithAngle(recipe.MapLayoutSetting.RefField.Row, recipe.MapLayoutSetting.RefField.Col, //Reference Point
-                            m_minRow, m_minCol, //First Point
+                            mScanObject_Inspect_Row, mScanObject_Inspect_Col, //First Point
                             recipe.SetupParamSetting.ManAlignmentSetting.RefPoint.X,
                             recipe.SetupParamSetting.ManAlignmentSetting.RefPoint.Y);
                     }
@@ -178,12 +178,12 @@ namespace AT.Workflow.Workers.Inspect
 
             if (recipe.SetupParamSetting.WaferSetting.FocusMode == (FocusMode)1)
             {
-                // If the hardware focus is missing or not ready, the method returns early and
-                // silently skips the start-point, speed and angle setup below.
+                // If the hardware focus is missing or not ready, an exception is thrown before the
+                // start-point, speed and angle setup below.
                 if (m_hardwareFocus == null || (!m_hardwareFocus.Initialized))
                 {
                     Log.Error(this, "activefocus plug error!");
-                    return;
+                    throw new Exception("定位检测起始点失败");
                 }
                 else
                 {
