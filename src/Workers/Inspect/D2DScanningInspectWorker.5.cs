@@ -476,7 +476,7 @@ namespace AT.Workflow.Workers.Inspect
                 ((deltaDieRow + 1) * pitchSizeHeight - AreaScaningHeight) * 1000 -  //加一个Pitch，误差已经太大，引用抽屉位置
                     (
                         CurrentCol * (picHeight - overlapY) + smallPicRow % scanHeight *
-                        smallPicHeight + defectY - overlapX
+                        smallPicHeight + defectY - overlapY
                     ) * pixelY;
 
             double tempx = ref_x;
@@ -584,7 +584,7 @@ namespace AT.Workflow.Workers.Inspect
                 ((deltaDieRow + 1) * pitchSizeHeight - AreaScaningHeight) * 1000 -  //加一个Pitch，误差已经太大，引用抽屉位置
                     (
                         CurrentCol * (picHeight - overlapY) + smallPicRow % scanHeight *
-                        smallPicHeight + defectY - overlapX
+                        smallPicHeight + defectY - overlapY
                     ) * pixelY;
 
             double tempx = ref_x;
