@@ -462,6 +462,7 @@ namespace AT.Workflow.Workers.Inspect
                                 {
                                     //如果实时更新地址和导入地址一样，则先备份原来的文件，然后更新
                                     BackUpAndDelMapFiles(stream, FileName, _mapFTP.FileNameExtension);
+                                    stream.Position = 0;
                                     router.Update(recipe.Pitchs, m_Cur_defectData.DieArray, stream, _mapFTP.MapTypeFlag);
                                     BackUpStream(stream, FileName);
                                     stream.Flush();
