@@ -336,10 +336,9 @@ namespace AT.Workflow.Workers.Inspect
         {
             get
             {
-                // Reading this property replaces m_Cur_defectData with a fresh instance as a side
-                // effect.
-                m_Cur_defectData = new WaferDefectData("test_task", recipe);
-                return m_Cur_defectData.TotalNeedToInspectDie;
+                // Reading this property counts from a fresh instance; m_Cur_defectData is left as
+                // it is.
+                return new WaferDefectData("test_task", recipe).TotalNeedToInspectDie;
             }
         }
         #region 检测入口函数
