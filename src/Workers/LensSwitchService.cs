@@ -184,7 +184,8 @@ namespace AT.Workflow.Workers
                 {
                     // Compensation runs only when both old and new lens allow it, and is skipped
                     // whenever either lens supports 3D.
-                    if (lens.EnableLensChangedCompensate && lenses[args.OldItem.LensName].EnableLensChangedCompensate)
+                    if (lens.EnableLensChangedCompensate && lenses[args.OldItem.LensName].EnableLensChangedCompensate
+                        && !lens.Support3D && !lenses[args.OldItem.LensName].Support3D)
                     {
                         bool oldlave = false;
                         bool newlave = false;
@@ -248,8 +249,9 @@ namespace AT.Workflow.Workers
                     if (Lamp2.GetLampState() == Lamp530State.MV_THORLAB)
                     {
                         // Lamp 2 chooses its transmitted value from lamp 1's current field, so it
-                        // follows the reflected lamp's bright or dark field setting.
-                        if (Lamp1.QueryCurField() == Reflection_FieldType.BF)
+                        // follows the reflected lamp's bright or dark field setting, or its own
+                        // field when lamp 1 is not installed.
+                        if ((Lamp1 ?? Lamp2).QueryCurField() == Reflection_FieldType.BF)
                         {
                             Lamp2.SetBrightness(lenses[args.NewItem.LensName].Brightness_Trans_BF);
                         }
