@@ -106,7 +106,7 @@ namespace AT.Workflow.Tests
             return view;
         }
 
-        // J10: the inspection window's wafer summary SQL (FormInspectWindow.2.cs:588) runs against the schema.
+        // J10: the inspection window's wafer summary SQL runs against the schema.
         // (UpdateWafersSummary itself names D2DScanningInspectWorker, whose WPF Point3D field does not load under Mono.)
         [Fact]
         public void J10_WindowWaferSummarySql_ListsFinishedTasksOfTheLot()
@@ -187,7 +187,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(2, new FormDefectView(task).LoadDefectFromDB());
         }
 
-        // J17 "导出Map", "保存MAP" and the ribbon's 选择所有 / 导出Excel: ExportMap (.5.cs:114, PitchConverter into
+        // J17 "导出Map", "保存MAP" and the ribbon's 选择所有 / 导出Excel: ExportMap (PitchConverter into
         // Storage.Local) writes the loaded map to the .txt chosen, the map image is saved before any filter was set,
         // and the selected list goes to the .xlsx chosen.
         [Fact]

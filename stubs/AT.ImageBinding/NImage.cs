@@ -1,5 +1,5 @@
 // Stand-in for the image type of the image binding library (AT.ImageBinding); only named by an alias in
-// FormInspectWindow.4.cs.
+// FormInspectWindow.LoadAndMap.cs.
 using System;
 
 namespace AT.ImageBinding

@@ -2,7 +2,7 @@ namespace Storm.Defect
 {
     /// <summary>
     /// 缺陷类型。
-    /// The scan core (worker), the database loader (FormDefectView.2), the defect list (FormDefectView.4)
+    /// The scan core (worker), the database loader (FormDefectView.DefectData), the defect list (FormDefectView.ListAndMap)
     /// and defect.ini (WaferDefectData) name the same kinds of defect with different words; names that
     /// stand for the same kind share one value, so a defect written under one name is read under the other.
     /// </summary>
