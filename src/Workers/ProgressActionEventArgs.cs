@@ -1,6 +1,7 @@
 using AT.Misc;
 using System;
 using System.Linq;
+using System.Net.Sockets;
 
 namespace AT.Workflow.Workers
 {
