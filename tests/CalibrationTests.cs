@@ -21,7 +21,7 @@ using static AT.Workflow.Tests.TestHelpers;
 namespace AT.Workflow.Tests
 {
     /// <summary>
-    /// The calibration windows (jobs J20-J23): the tool window's devices, the single tests and the
+    /// The calibration windows: the tool window's devices, the single tests and the
     /// fiducial-mark chain on the stand-ins, the CALRIVAN manager's flatness grid, the .dmdcali file,
     /// and the chain's geometry (circle fit, rotation).
     /// </summary>

@@ -23,7 +23,7 @@ using static AT.Workflow.Tests.TestHelpers;
 namespace AT.Workflow.Tests
 {
     /// <summary>
-    /// Data jobs (J10, J16-J19) against MariaDB as /work/tools/DB.md and the README describe
+    /// Data jobs against MariaDB as the README describes
     /// (database loaded from db/schema.sql). Each test inserts its own rows.
     /// </summary>
     public class DataTests
@@ -106,10 +106,10 @@ namespace AT.Workflow.Tests
             return view;
         }
 
-        // J10: the inspection window's wafer summary SQL runs against the schema.
+        // The inspection window's wafer summary SQL runs against the schema.
         // (UpdateWafersSummary itself names D2DScanningInspectWorker, whose WPF Point3D field does not load under Mono.)
         [Fact]
-        public void J10_WindowWaferSummarySql_ListsFinishedTasksOfTheLot()
+        public void WindowWaferSummarySql_ListsFinishedTasksOfTheLot()
         {
             CommonInterface db = Db();
             string lot = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -123,10 +123,10 @@ namespace AT.Workflow.Tests
             Assert.Equal("W01", dt.Rows[0]["wafer_id"].ToString());
         }
 
-        // J16: the report center's task browser lists the task; opening it adds its defect view as a tab,
+        // The report center's task browser lists the task; opening it adds its defect view as a tab,
         // and opening it again activates that tab instead of adding another.
         [Fact]
-        public void J16_ReportManager_OpensTaskFromListAsOneTab()
+        public void ReportManager_OpensTaskFromListAsOneTab()
         {
             string lot = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string task = InsertFullTask(lot, "W16");
@@ -155,10 +155,10 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J17: the defect view loads the header, binds the map to the task's recipe with the defect die
+        // The defect view loads the header, binds the map to the task's recipe with the defect die
         // marked NG, and lists the defect.
         [Fact]
-        public void J17_DefectView_LoadsHeaderMapAndDefectList()
+        public void DefectView_LoadsHeaderMapAndDefectList()
         {
             string task = InsertFullTask("L17", "W17");
             FormDefectView view = new FormDefectView(task);
@@ -176,9 +176,9 @@ namespace AT.Workflow.Tests
             Assert.Equal("1,1", grid.Rows[0].Cells["die_id"].Value.ToString());
         }
 
-        // J17: a task that is not in the table gives 1, one without its recipe file gives 2.
+        // A task that is not in the table gives 1, one without its recipe file gives 2.
         [Fact]
-        public void J17_DefectView_LoadFromDb_ReportsMissingTaskAndRecipe()
+        public void DefectView_LoadFromDb_ReportsMissingTaskAndRecipe()
         {
             CommonInterface db = Db();
             string task = InsertTask(db, "LX", "WX", 1);
@@ -187,11 +187,11 @@ namespace AT.Workflow.Tests
             Assert.Equal(2, new FormDefectView(task).LoadDefectFromDB());
         }
 
-        // J17 "导出Map", "保存MAP" and the ribbon's 选择所有 / 导出Excel: ExportMap (PitchConverter into
+        // "导出Map", "保存MAP" and the ribbon's 选择所有 / 导出Excel: ExportMap (PitchConverter into
         // Storage.Local) writes the loaded map to the .txt chosen, the map image is saved before any filter was set,
         // and the selected list goes to the .xlsx chosen.
         [Fact]
-        public void J17_ExportMap_WritesTheLoadedMapAsTxt()
+        public void ExportMap_WritesTheLoadedMapAsTxt()
         {
             string task = InsertFullTask("L17E", "W17E");
             FormDefectView view = new FormDefectView(task);
@@ -215,9 +215,9 @@ namespace AT.Workflow.Tests
             Assert.True(File.Exists(xlsx));
         }
 
-        // J18: the confirm panel builds its buttons from tbl_defectType and writes an edited type back.
+        // The confirm panel builds its buttons from tbl_defectType and writes an edited type back.
         [Fact]
-        public void J18_ConfirmPanel_UpdatesDefectType()
+        public void ConfirmPanel_UpdatesDefectType()
         {
             CommonInterface db = Db();
             db.Execute("INSERT IGNORE INTO tbl_defectType (row, col, identity, defect_name, defect_desc, state) VALUES (4, 3, 'ZZ', 'z', '', 1)");
@@ -234,13 +234,13 @@ namespace AT.Workflow.Tests
             Assert.Equal("0", dt.Rows[0]["state"].ToString());
         }
 
-        // J18: confirming the selected defect with a defect-type button writes its state and type into the
-        // day's defect table and the list. J19: after confirmation "生成报告" hands the template's five data sets
+        // Confirming the selected defect with a defect-type button writes its state and type into the
+        // day's defect table and the list. After confirmation "生成报告" hands the template's five data sets
         // (the confirmed defects in table_Defect_Item) to the report viewer through the shipped template, and the marked
         // image of the defect image is written; with a type unticked under "包含缺陷分类" the report leaves its defects out.
         // The report is made through the ribbon's 生成报告 popup, which still shows after another view was active.
         [Fact]
-        public void J18_J19_ConfirmDefect_UpdatesItsRow_AndReportViewerReceivesDataSetsAndMarkedImage()
+        public void ConfirmDefect_UpdatesItsRow_AndReportViewerReceivesDataSetsAndMarkedImage()
         {
             string task = InsertFullTask("L19", "W19", 2);
             FormReportManager manager = new FormReportManager();
@@ -280,7 +280,7 @@ namespace AT.Workflow.Tests
 
         // Without a confirmation the report is refused (code 2): every defect must be confirmed first.
         [Fact]
-        public void J19_Report_RefusedWhileADefectIsUnconfirmed()
+        public void Report_RefusedWhileADefectIsUnconfirmed()
         {
             string task = InsertFullTask("L19U", "W19U");
             FormDefectView view = new FormDefectView(task);

@@ -72,7 +72,6 @@ namespace AT.Workflow.Tests
             public bool OnComponentChanging() { return true; }
         }
 
-        // J27
         [Fact]
         public void MultiDosePointPrintsAndParsesBack()
         {
@@ -86,7 +85,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(image, back.Dosages[1].Image);
         }
 
-        // J27: the points editor builds N x M points through the property grid's editor.
+        // The points editor builds N x M points through the property grid's editor.
         [Fact]
         public void PointsEditorBuildsGridOfPoints()
         {
@@ -110,7 +109,7 @@ namespace AT.Workflow.Tests
                 Assert.Equal(12, Field<Control>(preview, "txtExposurePoints").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
         }
 
-        // J27: the builder returns the points typed in the chosen format.
+        // The builder returns the points typed in the chosen format.
         [Fact]
         public void PointBuilderReturnsGeneratedText()
         {
@@ -132,7 +131,6 @@ namespace AT.Workflow.Tests
             Assert.Equal("(1,2)(3,4)", value);
         }
 
-        // J28
         [Fact]
         public void LogViewerListsTheLogTheWriterWrote()
         {
@@ -155,7 +153,7 @@ namespace AT.Workflow.Tests
             File.Delete(log);
         }
 
-        // J28: sorting by size lists the smaller file first.
+        // Sorting by size lists the smaller file first.
         [Fact]
         public void LogViewerSortsFilesBySize()
         {
@@ -171,7 +169,6 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J29
         [Fact]
         public void ImageSetRoundTripsItsXml()
         {
@@ -192,7 +189,6 @@ namespace AT.Workflow.Tests
             Assert.Equal(xml, again);
         }
 
-        // J29
         [Fact]
         public void CreateConditionRoundTripsItsXml()
         {
@@ -202,7 +198,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(new[] { "a.bmp", "b.bmp" }, back.Images);
         }
 
-        // J29: the alignment recipe loads the pattern beside the image set.
+        // The alignment recipe loads the pattern beside the image set.
         [Fact]
         public void AlignmentGivesRecipeWithItsPoints()
         {
@@ -216,7 +212,6 @@ namespace AT.Workflow.Tests
             Assert.Equal(2, ((RuntimeAlignmentRecipe)back.GetAlignmentRecipe(dir)).GetPoints().Count);
         }
 
-        // J30
         [Fact]
         public void ExposureArgsSerializeAndShowRxNames()
         {
@@ -232,7 +227,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(ATX.Globalization.RX.GetString("AT.Workflow.ExposureArgs.RepeatCount.Name"), TypeDescriptor.GetProperties(args)["RepeatCount"].DisplayName);
         }
 
-        // J31: pre-alignment (as the factory gives it) on a camera image with a dark frame finds its
+        // Pre-alignment (as the factory gives it) on a camera image with a dark frame finds its
         // edges and sends the stage home.
         [Fact]
         public void PreAlignmentFindsEdgesAndHomesStage()
@@ -267,7 +262,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(0, stage.GetCurrentPosition("Y"), 6);
         }
 
-        // J31: the focus-sensor aligner scans the four edges around the home point it is given, so
+        // The focus-sensor aligner scans the four edges around the home point it is given, so
         // the middle it finds is that home point.
         [Fact]
         public void HardFocusPreAlignmentScansAroundHomePoint()
@@ -279,7 +274,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(-3.0, aligner.MiddlePoint.Y, 6);
         }
 
-        // J32: the client reads the data file's info and strips; a data file the server cannot open is refused.
+        // The client reads the data file's info and strips; a data file the server cannot open is refused.
         [Fact]
         public void DataClientReadsInfoAndStripsFromServer()
         {
@@ -321,7 +316,7 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J25: the extract tool saves the selected area as the pattern and hands its path on.
+        // The extract tool saves the selected area as the pattern and hands its path on.
         [Fact]
         public void ExtractPatternSavesSelectedArea()
         {
@@ -343,7 +338,7 @@ namespace AT.Workflow.Tests
                 Assert.Equal(new Size(20, 15), pattern.Size);
         }
 
-        // J25: "Pattern Position" asks for a source image and a pattern, and shows where the pattern lies.
+        // "Pattern Position" asks for a source image and a pattern, and shows where the pattern lies.
         [Fact]
         public void PatternPositionShowsWhereThePatternLies()
         {
@@ -385,7 +380,7 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J24 / J26: the stage status service follows the stage's reports.
+        // The stage status service follows the stage's reports.
         [Fact]
         public void StageStatusServiceFollowsStage()
         {
@@ -404,7 +399,7 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J26: a lens change moves the stage by the difference of the lens offsets.
+        // A lens change moves the stage by the difference of the lens offsets.
         [Fact]
         public void LensSwitchServiceCompensatesStage()
         {
@@ -430,7 +425,7 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J26: the system service's clean-up removes the inspection tasks older than the days it is
+        // The system service's clean-up removes the inspection tasks older than the days it is
         // handed, with their defect tables and their image folder, laid out by day as the worker writes it (sub-folders too).
         [Fact]
         public void SystemServiceCleanUpRemovesOldTasks()
@@ -454,7 +449,7 @@ namespace AT.Workflow.Tests
             db.Close();
         }
 
-        // J24: the camera view opens an image file in an image window, which zooms, measures a line drawn with
+        // The camera view opens an image file in an image window, which zooms, measures a line drawn with
         // the line tool, saves the image and whose X/Y/Z overlay follows the stage.
         [Fact]
         public void CameraViewOpensCameraImageThatZoomsAndFollowsStage()
@@ -496,7 +491,7 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J33: the set-up step shows the recipe being edited; a die marked as reference die and a
+        // The set-up step shows the recipe being edited; a die marked as reference die and a
         // column of inspect dies are saved with the recipe by OK.
         [Fact]
         public void WaferLayoutMarksDiesAndSavesRecipe()
@@ -526,7 +521,7 @@ namespace AT.Workflow.Tests
             Assert.Equal(3, saved.Pitchs.SelectMany(r => r).OfType<AT.Exposure.Pitchs.AlignmentPitch>().Count(p => p.InspectRequired));
         }
 
-        // J33: OK refuses inspect dies that leave an empty column between the first and the last.
+        // OK refuses inspect dies that leave an empty column between the first and the last.
         [Fact]
         public void WaferLayoutRefusesGapInInspectColumns()
         {
@@ -547,7 +542,7 @@ namespace AT.Workflow.Tests
             Assert.Equal("选择检测 DIE 错误", MessageService.LastMessage);
         }
 
-        // J15: with the cassettes in position, a user clears both lots, maps cassette A, ticks slot 3 and presses Load:
+        // With the cassettes in position, a user clears both lots, maps cassette A, ticks slot 3 and presses Load:
         // the loader flow puts that wafer on the stage.
         [Fact]
         public void WaferLoaderLoadsSelectedWafer()
@@ -583,7 +578,7 @@ namespace AT.Workflow.Tests
             }
         }
 
-        // J15: unloading with no wafer on the stage only reports it.
+        // Unloading with no wafer on the stage only reports it.
         [Fact]
         public void WaferLoaderReportsEmptyStageOnUnload()
         {

@@ -65,7 +65,7 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void J8_SelectJob_RefusesAnUnfinishedRecipe()
+        public void SelectJob_RefusesAnUnfinishedRecipe()
         {
             using (var frm = new FormJobSelect())
             {
@@ -79,7 +79,7 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void J9_Map_ShowsSelectedJob_MarksDies_SavesImage_AndDoubleClickMovesStage()
+        public void Map_ShowsSelectedJob_MarksDies_SavesImage_AndDoubleClickMovesStage()
         {
             Global.IsInspecting = false;
             using (var window = new FormInspectWindow())
@@ -135,7 +135,7 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void J11_LoaderPanel_SelectsSlots_AndReportsAFinishedLotOnce()
+        public void LoaderPanel_SelectsSlots_AndReportsAFinishedLotOnce()
         {
             using (ucWaferLoaderNew loader = NewLoader())
             {
@@ -172,7 +172,7 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void J12_FilterPad_KeepsGroupsInCache_AndFormFilterChartsCheckedRanges()
+        public void FilterPad_KeepsGroupsInCache_AndFormFilterChartsCheckedRanges()
         {
             using (var filter = new FormFilter())
             {
@@ -211,7 +211,7 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void J12_AddRangeToAnEmptyGroupTable_GivesOneRow()
+        public void AddRangeToAnEmptyGroupTable_GivesOneRow()
         {
             using (var pad = new ucDefectFilterPad())
             {
@@ -223,7 +223,7 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void J13_PlcAddressTest_OpensClosesAndQueriesTheTowerLight()
+        public void PlcAddressTest_OpensClosesAndQueriesTheTowerLight()
         {
             var plc = PluginProvider.QueryPlugin<ISwitch>();
             using (var frm = new PLCAddrTest())
@@ -240,7 +240,7 @@ namespace AT.Workflow.Tests
         }
 
         [Fact]
-        public void J14_WaferLoaderTest_SetsLotStateAndMap()
+        public void WaferLoaderTest_SetsLotStateAndMap()
         {
             using (ucWaferLoaderNew loader = NewLoader())
             using (var dlg = new FormWaferLoaderTest(loader))

@@ -15,7 +15,7 @@ using static AT.Workflow.Tests.TestHelpers;
 namespace AT.Workflow.Tests
 {
     /// <summary>
-    /// The maintenance window and its tools (jobs J0-J7), driven through the window's own toolbar.
+    /// The maintenance window and its tools, driven through the window's own toolbar.
     /// </summary>
     [Collection("UI")]
     public class MaintenanceTests
