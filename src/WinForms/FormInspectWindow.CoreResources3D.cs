@@ -123,8 +123,8 @@ namespace AT.Workflow.WinForms
             dtp.m_die_thrd = theSetupRecipe.InspectSetupPara.DefectThrd;
             dtp.m_overlay_height = ss.OverlayY;    //overlay height
             dtp.m_overlay_width = ss.OverlayX;     //overlay width for two grab pictures , for resCombination
-            dtp.m_small_die_height = (int)iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
-            dtp.m_small_die_width = (int)iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
+            dtp.m_small_die_height = iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
+            dtp.m_small_die_width = iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
             
             dtp.m_filter_kernel_factor = theSetupRecipe.InspectSetupPara.FilterKernel;
             dtp.m_filter_batch_num = ws.PicCountInBatch;       //photo number for once reading
@@ -311,8 +311,8 @@ namespace AT.Workflow.WinForms
             dtp.m_die_thrd = theSetupRecipe.InspectSetupPara.DefectThrd;
             dtp.m_overlay_height = ss.OverlayY;    //overlay height
             dtp.m_overlay_width = ss.OverlayX;     //overlay width for two grab pictures , for resCombination
-            dtp.m_small_die_height = (int)iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
-            dtp.m_small_die_width = (int)iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
+            dtp.m_small_die_height = iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
+            dtp.m_small_die_width = iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
             
             dtp.m_filter_kernel_factor = theSetupRecipe.InspectSetupPara.FilterKernel;
             dtp.m_filter_batch_num = ws.PicCountInBatch;       //photo number for once reading
@@ -502,8 +502,8 @@ namespace AT.Workflow.WinForms
             dtp.m_die_thrd = theSetupRecipe.InspectSetupPara.DefectThrd;
             dtp.m_overlay_height = ss.OverlayY;    //overlay height
             dtp.m_overlay_width = ss.OverlayX;     //overlay width for two grab pictures , for resCombination
-            dtp.m_small_die_height = (int)iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
-            dtp.m_small_die_width = (int)iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
+            dtp.m_small_die_height = iSmallPicHeight / dtp.m_die_factor;       //the height of one small die
+            dtp.m_small_die_width = iSmallPicWidth / dtp.m_die_factor;        //the width of one small die    
             
             dtp.m_filter_kernel_factor = theSetupRecipe.InspectSetupPara.FilterKernel;
             dtp.m_filter_batch_num = ws.PicCountInBatch;       //photo number for once reading

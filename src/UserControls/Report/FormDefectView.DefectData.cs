@@ -321,10 +321,10 @@ namespace AT.Workflow.UserControls.Report
                                     // float.Parse, so a non-numeric value throws and ends the
                                     // whole load in the catch of LoadDefectData.
                                     Entity_type entityType = (Entity_type)int.Parse(dr["entity_type"].ToString());
-                                    float entityVal = (float)float.Parse(dr["entity_val"].ToString());
+                                    float entityVal = float.Parse(dr["entity_val"].ToString());
                                     if (entityType == Entity_type.Area_um2)
                                     {
-                                        area1 = (float)entityVal;
+                                        area1 = entityVal;
                                     }
                                     else if (entityType == Entity_type.Gray_level)
                                     {
@@ -362,10 +362,10 @@ namespace AT.Workflow.UserControls.Report
                             foreach (DataRow dr in rows2)
                             {
                                 Entity_type entityType = (Entity_type)int.Parse(dr["entity_type"].ToString());
-                                float entityVal = (float)float.Parse(dr["entity_val"].ToString());
+                                float entityVal = float.Parse(dr["entity_val"].ToString());
                                 if (entityType == Entity_type.Area_um2)
                                 {
-                                    area2 = (float)entityVal;
+                                    area2 = entityVal;
                                 }
                                 else if (entityType == Entity_type.Diagonal_um)
                                 {
@@ -443,7 +443,7 @@ namespace AT.Workflow.UserControls.Report
                             {
 
                                 Entity_type entityType = (Entity_type)int.Parse(dr["entity_type"].ToString());
-                                float entityVal = (float)float.Parse(dr["entity_val"].ToString());
+                                float entityVal = float.Parse(dr["entity_val"].ToString());
                                 int.TryParse(dr["meas_result_OK_flag"].ToString(), out val4_resultOkFalg);
 
                                 if (entityType == Entity_type.Diameter_um)
@@ -554,9 +554,9 @@ namespace AT.Workflow.UserControls.Report
 
                 // The three queries run on one connection, which the finally block always closes,
                 // including when a load throws.
-                tblMap = ci.ExeForDtl(sqlMapData.ToString());
-                tblDefectID = ci.ExeForDtl(sqlPDefectID.ToString());
-                tblDefects = ci.ExeForDtl(sqlPDefect.ToString());
+                tblMap = ci.ExeForDtl(sqlMapData);
+                tblDefectID = ci.ExeForDtl(sqlPDefectID);
+                tblDefects = ci.ExeForDtl(sqlPDefect);
 
                 //再根据des数据加载缺陷数据
                 foreach (DataRow rowdie in tblMap.Rows)
