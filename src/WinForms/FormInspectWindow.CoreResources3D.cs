@@ -617,9 +617,9 @@ namespace AT.Workflow.WinForms
 
             iMinRow = (int)UInt16.MaxValue;
             iMinCol = (int)UInt16.MaxValue;
-            iMaxRow = (int)0;
-            iMaxCol = (int)0;
-            int npitchs = (int)0;
+            iMaxRow = 0;
+            iMaxCol = 0;
+            int npitchs = 0;
 
             //get min row max row and min col maxcol
 
