@@ -187,22 +187,6 @@ namespace AT.Workflow.Workers
                     if (lens.EnableLensChangedCompensate && lenses[args.OldItem.LensName].EnableLensChangedCompensate
                         && !lens.Support3D && !lenses[args.OldItem.LensName].Support3D)
                     {
-                        bool oldlave = false;
-                        bool newlave = false;
-                        SystemLensSetting oldlens = lenses[args.OldItem.LensName];
-                        if (oldlens.Support3D)
-                        {
-                            oldlave = true;
-                        }
-                        SystemLensSetting newlens = lenses[args.NewItem.LensName];
-                        if (newlens.Support3D)
-                        {
-                            newlave = true;
-                        }
-                        if (oldlave == true || newlave == true)
-                        {
-                            return;
-                        }
                         // Z is moved only when the stage does not use a proxy Z axis.
                         if (!stage.UseProxyZ())
                         {
