@@ -265,17 +265,26 @@ namespace AT.Workflow.Forms
             }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Builds the points; a field that does not parse is shown to the user and false returned.
+        /// </summary>
+        private bool TryCreateExposurePoints()
         {
             try
             {
                 CreateExposurePoints();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), ATX.Globalization.RX.GetString("AT.Global.Dialog.Caption.Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                return;
+                return false;
             }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (!TryCreateExposurePoints()) return;
             // Setting DialogResult closes the modal dialog. The points are built first so the
             // caller can read ExposurePoints.
             DialogResult = DialogResult.OK;
@@ -384,15 +393,7 @@ namespace AT.Workflow.Forms
         {
             // Rebuilds the shared point list that ExposurePoints returns. If the dialog is then
             // cancelled, that list still holds the previewed grid.
-            try
-            {
-                CreateExposurePoints();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString(), ATX.Globalization.RX.GetString("AT.Global.Dialog.Caption.Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                return;
-            }
+            if (!TryCreateExposurePoints()) return;
             new FormExposurePointPreview(points).ShowDialog();
         }
 
