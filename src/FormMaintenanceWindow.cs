@@ -165,15 +165,15 @@ namespace AT.Workflow
         }
 
         /// <summary>
-        /// ShowDialog blocks until the trace window closes. Errors from building or showing it are
-        /// shown to the user, not thrown.
+        /// ShowDialog blocks until the trace window closes; disposing it then stops a running trace. Errors
+        /// from building or showing it are shown to the user, not thrown.
         /// </summary>
         private static void Open405Tracer()
         {
             try
             {
-                var tracer = new FormExposureLampTracer();
-                tracer.ShowDialog();
+                using (var tracer = new FormExposureLampTracer())
+                    tracer.ShowDialog();
             }
             catch (Exception ex)
             {

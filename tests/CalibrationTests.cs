@@ -126,7 +126,14 @@ namespace AT.Workflow.Tests
             var saved = new CalibrationSetting(SystemSettingsProvider.Query("Calibrate Settings"));
             Assert.Equal(1.25, saved.Orth_X);
             Assert.Equal(-0.5, saved.Orth_Y);
+
+            // A close asked for (twice) after Stop, while the run is still ending, is carried out once it has ended.
+            Call(form, "btnStart_Click", form, EventArgs.Empty);
+            Call(form, "btnStop_Click", form, EventArgs.Empty);
             form.Close();
+            form.Close();
+            Assert.False(form.IsDisposed);
+            RunUntil(() => form.IsDisposed);
         }
 
         [Fact]

@@ -27,6 +27,7 @@ namespace AT.Workflow.Forms
 
 		private bool suspending = false;
 		private Thread worker;
+		private bool closeWhenStopped;
 		private CalibrationSetting calibrationSetting;
 		private CalibrateDevice device = CalibrateDevice.GetInstance();
 		#endregion
@@ -97,18 +98,21 @@ namespace AT.Workflow.Forms
 		{
 			try
 			{
-				// A running calibration is stopped first; the form closes once the worker has finished.
+				// A running calibration is stopped first (unless Stop already was); the form closes
+				// once the worker has finished, once however often the close is asked for.
 				if (worker != null && worker.IsAlive)
 				{
 					e.Cancel = true;
-					if (btnStop.Enabled)
+					if (!closeWhenStopped)
 					{
-						btnStop_Click(btnStop, EventArgs.Empty);
+						closeWhenStopped = true;
+						if (btnStop.Enabled) btnStop_Click(btnStop, EventArgs.Empty);
 						var running = worker;
 						new Thread(() => { running.Join(); BeginInvoke(new Action(Close)); }) { IsBackground = true }.Start();
 					}
 					return;
 				}
+				closeWhenStopped = false;
 
 				if (btnApply.Enabled)
 				{
