@@ -69,7 +69,7 @@ CREATE TABLE IF NOT EXISTS `tbl_inspection_waferdefect` (
   KEY `idx_defect_task` (`task_name`, `defect_id`)
 ) DEFAULT CHARSET=utf8mb4;
 
--- Defect-type buttons of DefectConfirmPanel: row 0-4, col 0-3; (0,0) is the "ignore" (false defect) button; state 0 disabled, 1 enabled.
+-- Defect-type buttons of DefectConfirmPanel: row 0-4, col 0-3; (0,0) is the "ignore" (false defect) button, which spans all of row 0; state 0 disabled, 1 enabled.
 CREATE TABLE IF NOT EXISTS `tbl_defectType` (
   `row` INT NOT NULL,
   `col` INT NOT NULL,
@@ -83,9 +83,9 @@ CREATE TABLE IF NOT EXISTS `tbl_defectType` (
 
 INSERT IGNORE INTO `tbl_defectType` (`row`, `col`, `identity`, `defect_name`, `defect_desc`, `state`) VALUES
   (0, 0, 'OK', '忽略', '假缺陷', 1),
-  (0, 1, 'PA', '颗粒', '', 1),
-  (0, 2, 'SC', '划痕', '', 1),
-  (0, 3, 'CH', '崩边', '', 1);
+  (1, 0, 'PA', '颗粒', '', 1),
+  (1, 1, 'SC', '划痕', '', 1),
+  (1, 2, 'CH', '崩边', '', 1);
 
 -- Accounts (ConnStrProfile); rolename is the AT.Misc.AccountRole name.
 CREATE TABLE IF NOT EXISTS `system_users` (
