@@ -64,7 +64,7 @@ namespace AT.Products.Devices
 
         public Lamp530State GetLampState()
         {
-            return open ? Lamp530State.Open : Lamp530State.OK;
+            return open ? Lamp530State.NormalLight : Lamp530State.OK;
         }
 
         public Reflection_FieldType QueryCurField()

@@ -22,7 +22,7 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     // A button that stays down; with an OptionSetKey only one tool of the set is down.
-    public partial class StateButtonTool : ToolBase
+    public partial class StateButtonTool : ButtonTool
     {
         private bool isChecked;
 
