@@ -168,6 +168,11 @@ namespace AT.Workflow.Tests
                 // Stopping lot B hands it back to the inspector as stopped.
                 Call(loader, "btnStopLot2_Click", Field<object>(loader, "btnStopLot2"), EventArgs.Empty);
                 Assert.Equal(enLotUseState.Stopped, lotB.UseState);
+
+                // Without a PLC, which the load only warns of, a registered lot still refreshes.
+                Set(loader, "m_plc", null);
+                lotB.UseState = enLotUseState.Registered;
+                Call(loader, "timer1_Tick", null, EventArgs.Empty);
             }
         }
 
@@ -207,6 +212,15 @@ namespace AT.Workflow.Tests
                 string xlsx = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
                 AnsweringDialogs(() => Call(filter, "btnExport_Click", null, EventArgs.Empty), xlsx);
                 Assert.True(System.IO.File.Exists(xlsx));
+
+                // Back on the group, the range above the catch-all does not move below it, and a
+                // range added without saving stays out of the stored group.
+                Call(pad, "cbxFilterGrpList_SelectedIndexChanged", null, EventArgs.Empty);
+                Field<Infragistics.Win.UltraWinGrid.UltraGrid>(pad, "gridView_FilterSetting").Rows[0].Selected = true;
+                Call(pad, "btnTaskMvDown_Click", null, EventArgs.Empty);
+                Assert.Equal("其余", Field<DataTable>(pad, "m_tableFilterSettings").Rows[1]["showname"]);
+                Call(pad, "btnAddNew_Click", null, EventArgs.Empty);
+                Assert.Equal(2, groups[group].Rows.Count);
             }
         }
 
@@ -247,10 +261,19 @@ namespace AT.Workflow.Tests
             {
                 Field<RadioButton>(dlg, "radioInpos1").Checked = true;
                 Field<RadioButton>(dlg, "radioLug1").Checked = false;
-                Field<TextBox>(dlg, "txtWaferSlot1").Text = "3";
                 Field<ComboBox>(dlg, "cbxLotUseState1").SelectedItem = "Registered";
                 Field<ComboBox>(dlg, "cbxWaferState1").SelectedItem = "Inspected_OK";
                 Field<TextBox>(dlg, "txtLot1Map").Text = "Mgn25" + new string('0', 22) + "100";
+
+                // A slot that is no number, or not in the cassette, is refused before the lot is touched.
+                string lotB = loader.m_LotDataB.LotID;
+                Field<TextBox>(dlg, "txtWaferSlot2").Text = "99";
+                dlg.btnTotalSet2_Click(null, EventArgs.Empty);
+                Field<TextBox>(dlg, "txtWaferSlot1").Text = "x";
+                dlg.btnTotalSet1_Click(null, EventArgs.Empty);
+                Assert.Equal(lotB, loader.m_LotDataB.LotID);
+                Assert.Equal(enLotStandState.NotStand, loader.m_LotDataA.LotStandState);
+                Field<TextBox>(dlg, "txtWaferSlot1").Text = "3";
 
                 dlg.btnTotalSet1_Click(null, EventArgs.Empty);
 

@@ -441,9 +441,10 @@ namespace AT.Workflow.Forms
         private void MoveToCenterThread()
         {
             // The start position is saved first so a failed search can drive the stage back to it.
-            PointD pcurrPt = new PointD(device.Stage.GetCurrentPosition("X"), device.Stage.GetCurrentPosition("Y"));//保存当前的坐标
+            PointD pcurrPt = null;
             try
             {
+                pcurrPt = new PointD(device.Stage.GetCurrentPosition("X"), device.Stage.GetCurrentPosition("Y"));//保存当前的坐标
                 string pattern_path = ((TextBoxTool)this.tools.Tools["textPattern"]).Text;
                 // Text shows only the file name; Tag holds the full path. File.Exists returns
                 // false for a null Tag, so "no pattern loaded" takes this branch.
@@ -465,8 +466,9 @@ namespace AT.Workflow.Forms
             catch (Exception ex)
             {
                 this.ShowMessage(ex.Message);
-                // On any other failure the stage returns to the saved start position.
-                this.device.Stage.VectorA(pcurrPt);
+                // On any other failure the stage returns to the saved start position, if it was read.
+                if (pcurrPt != null)
+                    this.device.Stage.VectorA(pcurrPt);
             }
             finally
             {

@@ -316,8 +316,8 @@ namespace AT.Workflow.PreAlignment
         #region 获取图像
 
 		/// <summary>
-		/// Moves to the scan-offset position, focuses, returns to imagePoint, and lights and grabs
-		/// one frame into imageBitmap. Exceptions are shown and logged, not rethrown, so
+		/// Moves to the scan-offset position, focuses, and lights and grabs one frame there into
+		/// imageBitmap, as the callers analyse it at that position. Exceptions are shown and logged, not rethrown, so
 		/// imageBitmap can keep its previous value.
 		/// </summary>
 		private void MoveAndCapture(PointD imagePoint, ref Image imageBitmap, EdgeDirection direction, double nowScanNum, bool doFocus)
@@ -389,7 +389,7 @@ namespace AT.Workflow.PreAlignment
                 double initialPlane = (double)autoFocus.GetProperty("initialPlane");
                 initialPlane = autoFocus.Focus();
                 // 复位
-				stageDoneEvent = stage.BeginMoveA("XY", new double[2] {imagePoint.X, imagePoint.Y });  
+				stageDoneEvent = stage.BeginMoveA("XY", new double[2] {p.X, p.Y });  
                 stage.WaitDone(stageDoneEvent);
 				stageDoneEvent = null;
 				if (captureImage == true)

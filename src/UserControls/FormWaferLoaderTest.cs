@@ -89,6 +89,13 @@ namespace AT.Workflow.UserControls
         public void btnTotalSet1_Click(object sender, EventArgs e)
         {
             LotData lotData = m_waferLoaderContorl.m_LotDataA;
+            // The slot is checked before anything is written, so a bad slot leaves the lot as it was.
+            int pos;
+            if (!int.TryParse(txtWaferSlot1.Text, out pos) || !lotData.Wafers.ContainsKey(pos))
+            {
+                AT.Misc.MessageService.ShowMessage("片位无效");
+                return;
+            }
             lotData.LotStandState = (radioInpos1.Checked) ? Picasso.General.Model.enLotStandState.Stand : Picasso.General.Model.enLotStandState.NotStand;
             lotData.LotLugState = (radioLug1.Checked) ? enLugState.PreLug : Picasso.General.Model.enLugState.Normal;
             // The combo is a DropDownList filled from Enum.GetNames, so its text is always an
@@ -98,10 +105,6 @@ namespace AT.Workflow.UserControls
             // the same second, or at the same time on another day, give the same ID.
             lotData.LotID = "A_" + DateTime.Now.ToString("HHmmss");
 
-            // int.Parse throws on empty or non-numeric slot text. By then the stand, lug, use
-            // state and LotID above are already written to the lot, but the map and UpdateCST
-            // calls below never run.
-            int pos = int.Parse(txtWaferSlot1.Text);
             WaferData wafer = lotData.Wafers[pos];
             wafer.ScanState = (Picasso.General.Model.enWaferScanState)Enum.Parse(typeof(Picasso.General.Model.enWaferScanState), cbxWaferState1.Text);
             // The full set sends the current map text too, so one click applies the map and the
@@ -114,12 +117,17 @@ namespace AT.Workflow.UserControls
         {
             // Same steps as btnTotalSet1_Click, but for m_LotDataB, map index 2 and lot B.
             LotData lotData = m_waferLoaderContorl.m_LotDataB;
+            int pos;
+            if (!int.TryParse(txtWaferSlot2.Text, out pos) || !lotData.Wafers.ContainsKey(pos))
+            {
+                AT.Misc.MessageService.ShowMessage("片位无效");
+                return;
+            }
             lotData.LotStandState = (radioInpos2.Checked) ? Picasso.General.Model.enLotStandState.Stand : Picasso.General.Model.enLotStandState.NotStand;
             lotData.LotLugState = (radioLug2.Checked) ? enLugState.PreLug : Picasso.General.Model.enLugState.Normal;
             lotData.UseState = (Picasso.General.Model.enLotUseState)Enum.Parse(typeof(Picasso.General.Model.enLotUseState), cbxLotUseState2.Text); ;
             lotData.LotID = "B_" + DateTime.Now.ToString("HHmmss");
 
-            int pos = int.Parse(txtWaferSlot2.Text);
             WaferData wafer = lotData.Wafers[pos];
             wafer.ScanState = (Picasso.General.Model.enWaferScanState)Enum.Parse(typeof(Picasso.General.Model.enWaferScanState), cbxWaferState2.Text);
             m_waferLoaderContorl.UpdateMappingData(0, 2, txtLot2Map.Text);

@@ -221,7 +221,8 @@ namespace AT.Workflow.UserControls
             }
             int rowIndex = gridView_FilterSetting.Selected.Rows[0].Index;
 
-            if (rowIndex < m_tableFilterSettings.Rows.Count - 1)
+            // The row above the catch-all stays above it.
+            if (rowIndex < m_tableFilterSettings.Rows.Count - 2)
             {
                 DataRow newRow = m_tableFilterSettings.NewRow();
                 newRow.ItemArray = m_tableFilterSettings.Rows[rowIndex].ItemArray;
@@ -330,10 +331,9 @@ namespace AT.Workflow.UserControls
             string sCurGrp = cbxFilterGrpList.Text;
             if (m_dictFitlerSetting.TryGetValue(sCurGrp, out DataTable tb))
             {
-                // The grid is now bound to the same table object held in the group dictionary, so
-                // edits change that stored table directly, while saving puts a separate copy in
-                // its place.
-                m_tableFilterSettings = tb;
+                // The grid gets a copy of the stored table, so edits reach the group only when
+                // it is saved.
+                m_tableFilterSettings = tb.Copy();
                 List<int> clrs;
                 if(m_dictFilterSettingColor.TryGetValue(sCurGrp,out clrs))
                 {

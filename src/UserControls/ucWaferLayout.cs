@@ -425,13 +425,13 @@ namespace AT.Workflow.UserControls
             int maxRow = 0;
             int maxCol = 0;
             int count = 0;
-            // Every entry in Pitchs is cast to AlignmentPitch. This first pass finds the row and
-            // column span of the inspect dies.
+            // Every non-empty entry in Pitchs is cast to AlignmentPitch. This first pass finds the
+            // row and column span of the inspect dies.
             foreach (PitchField[] rowFields in recipe.Pitchs)
             {
                 foreach (PitchField field in rowFields)
                 {
-                    if (((AlignmentPitch)field).InspectRequired)
+                    if (field != null && ((AlignmentPitch)field).InspectRequired)
                     {
                         count++;
                         if (field.Row > maxRow)
@@ -459,7 +459,7 @@ namespace AT.Workflow.UserControls
                     {
                         foreach (PitchField field in rowFields)
                         {
-                            if (((AlignmentPitch)field).InspectRequired && col == field.Col)
+                            if (field != null && ((AlignmentPitch)field).InspectRequired && col == field.Col)
                                 count++;
                         }
                     }

@@ -735,11 +735,11 @@ namespace AT.Workflow.UserControls
                         //设置Load Finished
                         if (_lotID == enLotID.A)
                         {
-                            m_plc.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, true);
+                            m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, true);
                         }
                         else if (_lotID == enLotID.B)
                         {
-                            m_plc.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, true);
+                            m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, true);
                         }
                     }
                 }
@@ -775,11 +775,11 @@ namespace AT.Workflow.UserControls
 
                         if (_lotID == enLotID.A)
                         {
-                            m_plc.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, true);
+                            m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, true);
                         }
                         else if (_lotID == enLotID.B)
                         {
-                            m_plc.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, true);
+                            m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, true);
                         }
 
                         m_lotsFinshedExe.Remove(lotData);
@@ -815,11 +815,11 @@ namespace AT.Workflow.UserControls
 
                         if (_lotID == enLotID.A)
                         {
-                            m_plc.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, false);
+                            m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, false);
                         }
                         else if (_lotID == enLotID.B)
                         {
-                            m_plc.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, false);
+                            m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, false);
                         }
                     }
                 }
@@ -845,11 +845,11 @@ namespace AT.Workflow.UserControls
 
                     if (_lotID == enLotID.A)
                     {
-                        m_plc.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, false);
+                        m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot1Wafer_OFF, false);
                     }
                     else if (_lotID == enLotID.B)
                     {
-                        m_plc.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, false);
+                        m_plc?.WriteDeviceCmd(PLCCmdCode.RegLot2Wafer_OFF, false);
                     }
                 }
             }
@@ -1196,7 +1196,7 @@ iActWater);
             LotData lotData = cstNo == "1" ? m_LotDataA : m_LotDataB;
             if (lotData == null) return;
 
-            if (!m_plc.Initialized)
+            if (m_plc == null || !m_plc.Initialized)
             {
                 return;
             }

@@ -232,26 +232,23 @@ namespace AT.Workflow.Workers.Inspect
                     double[] z = new double[arrSize];
                     var index = 0;
                     PassiveFocus_Data passiveFocusData;
-                    // If the recipe has no passive focus data, the arrays stay all zero and
-                    // FocusMap is still called with them.
-                    if (recipe.TryGet(out passiveFocusData))
+                    // Without passive focus data in the recipe, the points keep their own Z.
+                    recipe.TryGet(out passiveFocusData);
+                    foreach (KeyValuePair<string, Focusd_Result> kv in Die2DieDataManagement.GetInstance().FocusResult)
                     {
-                        foreach (KeyValuePair<string, Focusd_Result> kv in Die2DieDataManagement.GetInstance().FocusResult)
+                        if (kv.Value.Result == 0)
                         {
-                            if (kv.Value.Result == 0)
+                            x[index] = kv.Value.XYPos.X;
+                            y[index] = kv.Value.XYPos.Y;
+                            if (passiveFocusData != null && passiveFocusData.ZPosCalcMode == (enZPosCalcMode)1)
                             {
-                                x[index] = kv.Value.XYPos.X;
-                                y[index] = kv.Value.XYPos.Y;
-                                if (passiveFocusData.ZPosCalcMode == (enZPosCalcMode)1)
-                                {
-                                    z[index] = kv.Value.ZPos + lens.FocalPlaneDifference;
-                                }
-                                else
-                                {
-                                    z[index] = kv.Value.ZPos;
-                                }
-                                index++;
+                                z[index] = kv.Value.ZPos + lens.FocalPlaneDifference;
                             }
+                            else
+                            {
+                                z[index] = kv.Value.ZPos;
+                            }
+                            index++;
                         }
                     }
                     //移动标记点
