@@ -44,8 +44,9 @@ namespace Infragistics.Win.UltraWinGrid
                 view.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             view.ReadOnly = o.AllowUpdate == DefaultableBoolean.False;
             view.AllowUserToDeleteRows = o.AllowDelete != DefaultableBoolean.False;
+            // A cell click edits or selects the cell; a click on the row selector still selects the row.
             view.SelectionMode = o.CellClickAction == CellClickAction.CellSelect || o.CellClickAction == CellClickAction.EditAndSelectText || o.CellClickAction == CellClickAction.Edit
-                ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+                ? DataGridViewSelectionMode.RowHeaderSelect : DataGridViewSelectionMode.FullRowSelect;
             view.MultiSelect = o.SelectTypeRow != SelectType.Single && o.SelectTypeRow != SelectType.SingleAutoDrag && o.SelectTypeRow != SelectType.None;
             view.RowHeadersVisible = o.RowSelectors != DefaultableBoolean.False;
             if (o.DefaultRowHeight > 0) view.RowTemplate.Height = o.DefaultRowHeight;
