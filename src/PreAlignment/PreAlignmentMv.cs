@@ -317,8 +317,8 @@ namespace AT.Workflow.PreAlignment
 
 		/// <summary>
 		/// Moves to the scan-offset position, focuses, and lights and grabs one frame there into
-		/// imageBitmap, as the callers analyse it at that position. Exceptions are shown and logged, not rethrown, so
-		/// imageBitmap can keep its previous value.
+		/// imageBitmap, where the callers analyse it. Exceptions are shown and logged, not rethrown,
+		/// so imageBitmap can keep its previous value.
 		/// </summary>
 		private void MoveAndCapture(PointD imagePoint, ref Image imageBitmap, EdgeDirection direction, double nowScanNum, bool doFocus)
         {
